@@ -1,0 +1,2 @@
+// Stand-in for Devart dotConnect for PostgreSQL (placeholder until written).
+namespace Devart.Data.PostgreSql { }

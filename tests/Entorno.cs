@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using Galnelin.Core.Users_Login;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Galnelin.CuentasxCobrar.Tests
+{
+    /// <summary>
+    /// Entorno de las pruebas: la base galnelin_test (creada desde db/ por tests/run), el usuario de los datos de
+    /// referencia, un hilo de interfaz unico para los formularios y la respuesta automatica a los cuadros modales.
+    /// </summary>
+    public static class Entorno
+    {
+        public static readonly string Cadena = ConfigurationManager.ConnectionStrings["galnelin"].ConnectionString;
+        public static readonly string Sucursal = ConfigurationManager.AppSettings["sucursal"];
+        public static readonly string Usuario = ConfigurationManager.AppSettings["codigo_empleado"];
+
+        static readonly BlockingCollection<Action> cola = new BlockingCollection<Action>();
+        static readonly Thread hilo;
+
+        static Entorno()
+        {
+            hilo = new Thread(() => { foreach (Action a in cola.GetConsumingEnumerable()) a(); });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.IsBackground = true;
+            hilo.Start();
+        }
+
+        /// <summary>Conexion abierta como la abre el arranque del programa.</summary>
+        public static PgSqlConnection Conexion()
+        {
+            return Galnelin.Core.ConnectionPool.InstanceOf(Cadena).Open();
+        }
+
+        /// <summary>El usuario de App.config, como lo busca el arranque.</summary>
+        public static UsersLogin Login(PgSqlConnection conexion, string empleado = null)
+        {
+            UsersLogin login = new UsersLogin(ref conexion);
+            login.BuscarPass(empleado ?? Usuario);
+            return login;
+        }
+
+        /// <summary>Ejecuta la accion en el hilo de interfaz y devuelve su resultado (o relanza su excepcion).</summary>
+        public static T UI<T>(Func<T> accion)
+        {
+            T resultado = default(T);
+            Exception error = null;
+            using (ManualResetEventSlim listo = new ManualResetEventSlim())
+            {
+                cola.Add(() =>
+                {
+                    Dialogos.Activar();
+                    try { resultado = accion(); }
+                    catch (Exception e) { error = e; }
+                    finally { listo.Set(); }
+                });
+                listo.Wait();
+            }
+            if (error != null)
+                throw error is TargetInvocationException && error.InnerException != null ? error.InnerException : error;
+            return resultado;
+        }
+
+        public static void UI(Action accion)
+        {
+            UI<object>(() => { accion(); return null; });
+        }
+
+        /// <summary>Campo (control) privado de un formulario por nombre.</summary>
+        public static T Campo<T>(object objeto, string nombre)
+        {
+            for (Type t = objeto.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(objeto);
+            }
+            throw new MissingFieldException(objeto.GetType().Name, nombre);
+        }
+
+        /// <summary>Llama un metodo (manejador) privado como lo haria su evento.</summary>
+        public static object Invocar(object objeto, string metodo, params object[] argumentos)
+        {
+            for (Type t = objeto.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == metodo && x.GetParameters().Length == argumentos.Length);
+                if (m != null)
+                {
+                    try { return m.Invoke(m.IsStatic ? null : objeto, argumentos); }
+                    catch (TargetInvocationException e) { throw e.InnerException; }
+                }
+            }
+            throw new MissingMethodException(objeto.GetType().Name, metodo);
+        }
+
+        /// <summary>Procesa mensajes pendientes (trabajos en segundo plano, temporizadores) hasta que se cumpla la condicion.</summary>
+        public static bool Esperar(Func<bool> condicion, int milisegundos = 10000)
+        {
+            DateTime limite = DateTime.Now.AddMilliseconds(milisegundos);
+            while (!condicion())
+            {
+                if (DateTime.Now > limite) return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Valor de una consulta sobre la base de pruebas (con parametros :p0, :p1, ...).</summary>
+        public static object Escalar(PgSqlConnection conexion, string sql, params object[] valores)
+        {
+            using (PgSqlCommand cmd = new PgSqlCommand(sql, conexion))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    cmd.Parameters.AddWithValue("p" + i, valores[i] ?? DBNull.Value);
+                return cmd.ExecuteScalar();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Responde los cuadros modales que abre el codigo mientras corre una prueba, como lo haria una persona, y guarda
+    /// su texto. Los MessageBox se contestan con la respuesta en cola o con su primer boton; un formulario modal se
+    /// pasa a la accion registrada para su tipo, o se cierra con Cancel.
+    /// </summary>
+    public static class Dialogos
+    {
+        public static readonly List<string> Mensajes = new List<string>();
+        static readonly Queue<DialogResult> respuestas = new Queue<DialogResult>();
+        static readonly Dictionary<Type, Action<Form>> acciones = new Dictionary<Type, Action<Form>>();
+        static readonly HashSet<Form> atendidos = new HashSet<Form>();
+        static System.Windows.Forms.Timer temporizador;
+
+        /// <summary>Olvida mensajes, respuestas y acciones de la prueba anterior.</summary>
+        public static void Limpiar()
+        {
+            lock (Mensajes) Mensajes.Clear();
+            respuestas.Clear();
+            acciones.Clear();
+        }
+
+        public static void Responder(params DialogResult[] resultado)
+        {
+            foreach (DialogResult r in resultado) respuestas.Enqueue(r);
+        }
+
+        /// <summary>Cuando aparezca modal un formulario de tipo T, corre la accion (que debe cerrarlo).</summary>
+        public static void Al<T>(Action<T> accion) where T : Form
+        {
+            acciones[typeof(T)] = f => accion((T)f);
+        }
+
+        public static string Texto
+        {
+            get { lock (Mensajes) return string.Join("\n", Mensajes); }
+        }
+
+        internal static void Activar()
+        {
+            if (temporizador != null) return;
+            temporizador = new System.Windows.Forms.Timer { Interval = 50 };
+            temporizador.Tick += (s, e) => Revisar();
+            temporizador.Start();
+        }
+
+        static void Revisar()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!f.Modal || !f.Visible || atendidos.Contains(f)) continue;
+                atendidos.Add(f);
+                FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (texto != null)
+                {
+                    lock (Mensajes) Mensajes.Add(texto.GetValue(f) as string);
+                    f.DialogResult = respuestas.Count > 0 ? respuestas.Dequeue() : PrimerBoton(f);
+                    continue;
+                }
+                lock (Mensajes) Mensajes.Add(f.GetType().Name);
+                Action<Form> accion;
+                if (acciones.TryGetValue(f.GetType(), out accion)) accion(f);
+                else f.DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        static DialogResult PrimerBoton(Form cuadro)
+        {
+            FieldInfo botones = cuadro.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
+            switch (botones == null ? MessageBoxButtons.OK : (MessageBoxButtons)botones.GetValue(cuadro))
+            {
+                case MessageBoxButtons.YesNo:
+                case MessageBoxButtons.YesNoCancel: return DialogResult.Yes;
+                case MessageBoxButtons.RetryCancel: return DialogResult.Retry;
+                case MessageBoxButtons.AbortRetryIgnore: return DialogResult.Ignore;
+                default: return DialogResult.OK;
+            }
+        }
+    }
+}

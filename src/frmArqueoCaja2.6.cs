@@ -13,7 +13,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Galnelin.GeneralData;
 using Galnelin.Recibo;
-using AxctlUSBHIDLib;
 using Infragistics.Win.UltraWinToolbars;
 
 

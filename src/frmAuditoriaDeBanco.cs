@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
-using AxcloudabisSCANRLib;
 using Core.Clases.CajaDialogo;
 using Galnelin.Core;
 using Galnelin.CuentasxCobrar.Comun.BilletesMonedas;

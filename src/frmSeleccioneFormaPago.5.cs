@@ -9,7 +9,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using GalnelinEmitters;
 using CustomerServiceModule;
-using Cloudabis.Sdk.Scanr;
 using Miscelaneos;
 using System.Windows.Forms;
 using System.Drawing.Printing;

@@ -59,7 +59,6 @@ namespace GrapeCity.ActiveReports.Document
         public short Copies { get; set; } = 1;
         public bool Collate { get; set; }
         public string PrinterName { get; set; }
-        public bool IsValid => true;
     }
 
     /// <summary>The printer a document goes to: only its name and settings are kept.</summary>
@@ -68,13 +67,11 @@ namespace GrapeCity.ActiveReports.Document
         public string PrinterName { get; set; } = "";
         public System.Drawing.Printing.PaperKind PaperKind { get; set; } = System.Drawing.Printing.PaperKind.Letter;
         public PrinterSettings PrinterSettings { get; set; } = new PrinterSettings();
-        public bool Landscape { get; set; }
     }
 
+    /// <summary>Print options (kept, not applied).</summary>
     public class PrintOptions
     {
-        public int PagesPerSheet { get; set; } = 1;
-        public string PageRange { get; set; }
     }
 
     /// <summary>A printing done by the stand-in: printer, document name and text.</summary>
@@ -122,8 +119,6 @@ namespace GrapeCity.ActiveReports.Document
             PrintJobs.Add(new PrintJob { PrinterName = impresora, DocumentName = Name, Text = Text, Copies = Printer.PrinterSettings.Copies, File = archivo });
             return true;
         }
-
-        public void Save(string path) => File.WriteAllText(path, Text, Encoding.UTF8);
 
         static string Limpiar(string s)
         {

@@ -53,6 +53,5 @@ namespace GrapeCity.ActiveReports.Export.Xml.Section
     public class TextExport : ExportacionTexto
     {
         public bool Pagination { get; set; }
-        public string TextDelimiter { get; set; }
     }
 }

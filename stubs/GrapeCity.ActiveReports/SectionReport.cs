@@ -67,7 +67,6 @@ namespace GrapeCity.ActiveReports
         public float PrintWidth { get; set; } = 6.5f;
         public bool MasterReport { get; set; } = true;
         public string Name { get; set; }
-        public object UserData { get; set; }
         /// <summary>Number of the page being printed.</summary>
         public int PageNumber { get; private set; }
 

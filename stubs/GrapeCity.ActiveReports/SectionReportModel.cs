@@ -45,9 +45,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
         public virtual string DataField { get; set; }
         public string Style { get; set; }
         public Border Border { get; } = new Border();
-        public Section Parent { get; internal set; }
-        public PointF Location { get => new PointF(Left, Top); set { Left = value.X; Top = value.Y; } }
-        public SizeF Size { get => new SizeF(Width, Height); set { Width = value.Width; Height = value.Height; } }
         public void BeginInit() { }
         public void EndInit() { }
         /// <summary>The text this control prints, or null when it prints none.</summary>
@@ -65,26 +62,17 @@ namespace GrapeCity.ActiveReports.SectionReportModel
         public SummaryRunning SummaryRunning { get; set; }
         public string SummaryGroup { get; set; }
         public SummaryFunc SummaryFunc { get; set; }
-        public string DistinctField { get; set; }
         public bool CanGrow { get; set; } = true;
         public bool CanShrink { get; set; }
-        public bool MultiLine { get; set; } = true;
         public TextAlignment Alignment { get; set; }
         public Font Font { get; set; }
         public float CharacterSpacing { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
         protected internal override string TextoImpreso => Text;
 
         internal static string Formatear(object v, string formato)
         {
             if (v == null || v is DBNull) return "";
             if (string.IsNullOrEmpty(formato)) return Convert.ToString(v);
-            if (v is string s)
-            {
-                // A number or date handed over as text still takes the format.
-                if (decimal.TryParse(s, out decimal d)) v = d; else return s;
-            }
             try { return v is IFormattable f ? f.ToString(formato, null) : v.ToString(); }
             catch (FormatException) { return v.ToString(); }
         }
@@ -97,9 +85,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
         public string HyperLink { get; set; }
         public TextAlignment Alignment { get; set; }
         public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
-        public bool MultiLine { get; set; } = true;
         protected internal override string TextoImpreso => Text;
     }
 
@@ -107,7 +92,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     {
         public LineStyle LineStyle { get; set; }
         public float LineWeight { get; set; } = 1;
-        public Color LineColor { get; set; } = Color.Black;
         public float X1 { get; set; }
         public float X2 { get; set; }
         public float Y1 { get; set; }
@@ -160,14 +144,12 @@ namespace GrapeCity.ActiveReports.SectionReportModel
 
     public class ControlCollection : CollectionBase
     {
-        readonly Section seccion;
-        internal ControlCollection(Section s) { seccion = s; }
         public ARControl this[int i] => (ARControl)List[i];
         public ARControl this[string nombre]
         {
             get { foreach (ARControl c in List) if (c.Name == nombre) return c; return null; }
         }
-        public int Add(ARControl c) { c.Parent = seccion; return List.Add(c); }
+        public int Add(ARControl c) => List.Add(c);
         public void AddRange(ARControl[] cs) { foreach (var c in cs) Add(c); }
         public void Remove(ARControl c) => List.Remove(c);
         public bool Contains(ARControl c) => List.Contains(c);
@@ -176,15 +158,12 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     /// <summary>Base of every section: its controls and the Format/BeforePrint/AfterPrint events Run() raises.</summary>
     public abstract class Section : ISupportInitialize
     {
-        protected Section() { Controls = new ControlCollection(this); }
-        public ControlCollection Controls { get; }
+        public ControlCollection Controls { get; } = new ControlCollection();
         public string Name { get; set; }
         public float Height { get; set; }
         public bool Visible { get; set; } = true;
         public bool CanGrow { get; set; } = true;
         public bool CanShrink { get; set; }
-        public Color BackColor { get; set; }
-        public object Tag { get; set; }
         public abstract SectionType Type { get; }
         public event EventHandler Format;
         public event EventHandler BeforePrint;
@@ -205,8 +184,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     {
         public override SectionType Type => SectionType.Detail;
         public float ColumnSpacing { get; set; }
-        public int ColumnCount { get; set; } = 1;
-        public bool KeepTogether { get; set; }
     }
     /// <summary>A group header: a new group starts whenever the value of DataField changes.</summary>
     public class GroupHeader : Section

@@ -4,6 +4,7 @@ namespace GrapeCity.ActiveReports.Controls
 {
     public struct CornersRadius
     {
+        public CornersRadius(float defaultRadius) : this(defaultRadius, null, null, null, null) { }
         public CornersRadius(float defaultRadius, float? topLeft, float? topRight, float? bottomLeft, float? bottomRight)
         {
             Default = defaultRadius; TopLeft = topLeft; TopRight = topRight; BottomLeft = bottomLeft; BottomRight = bottomRight;

@@ -66,9 +66,8 @@ namespace GrapeCity.ActiveReports
         public StyleSheet StyleSheet { get; } = new StyleSheet();
         public float PrintWidth { get; set; } = 6.5f;
         public bool MasterReport { get; set; } = true;
-        public string Name { get; set; }
         /// <summary>Number of the page being printed.</summary>
-        public int PageNumber { get; private set; }
+        internal int PageNumber { get; private set; }
 
         public event EventHandler ReportStart;
         public event EventHandler ReportEnd;
@@ -80,11 +79,6 @@ namespace GrapeCity.ActiveReports
 
         public void BeginInit() { }
         public void EndInit() { }
-
-        bool detener;
-        /// <summary>Stops the run after the record being printed.</summary>
-        public void Stop() => detener = true;
-        public void Cancel() => detener = true;
 
         public void Run() => Run(false);
 
@@ -116,7 +110,6 @@ namespace GrapeCity.ActiveReports
 
             public void Correr()
             {
-                r.detener = false;
                 r.PageNumber = 0;
                 r.Document.Pages.Clear();
                 ClasificarSecciones();
@@ -158,7 +151,6 @@ namespace GrapeCity.ActiveReports
                     algunRegistro = true;
                     anteriores = valores;
                     instantanea = Instantanea();
-                    if (r.detener) break;
                     hay = Siguiente();
                 }
                 if (algunRegistro)

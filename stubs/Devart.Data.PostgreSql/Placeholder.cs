@@ -1,2 +1,0 @@
-// Stand-in for Devart dotConnect for PostgreSQL (placeholder until written).
-namespace Devart.Data.PostgreSql { }

@@ -41,7 +41,9 @@ namespace Devart.Data.PostgreSql
                 for (int i = 0; i < n; i++)
                 {
                     res.Nombres[i] = r.GetName(i);
-                    res.Tipos[i] = r.GetFieldType(i);
+                    Type tipo;
+                    try { tipo = r.GetFieldType(i); } catch (Exception) { tipo = typeof(object); }
+                    res.Tipos[i] = tipo == null || tipo == typeof(DBNull) ? typeof(object) : tipo; // void: columna sin tipo
                     res.TiposPg[i] = r.GetDataTypeName(i);
                 }
                 while (r.Read())

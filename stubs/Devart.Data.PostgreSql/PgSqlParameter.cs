@@ -103,7 +103,7 @@ namespace Devart.Data.PostgreSql
             if (v == null || v is DBNull)
             {
                 p.Value = DBNull.Value;
-                if (tipoPuesto) p.NpgsqlDbType = TipoNpgsql(tipo) ?? NpgsqlDbType.Text;
+                if (tipoPuesto) p.NpgsqlDbType = TipoNpgsql(tipo) ?? NpgsqlDbType.Unknown;
                 return p;
             }
             if (!tipoPuesto)
@@ -163,13 +163,15 @@ namespace Devart.Data.PostgreSql
                 switch (t)
                 {
                     case PgSqlType.Int: case PgSqlType.Int4: case PgSqlType.Integer:
-                        if (v is string || v is char || v is DateTime || v is TimeSpan) return null;
+                        if (v is string si) return decimal.TryParse(si.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal di) ? Convertir(t, di) : null;
+                        if (v is char || v is DateTime || v is TimeSpan) return null;
                         if (v is bool b0) return b0 ? 1 : 0;
                         long l = Convert.ToInt64(v, CultureInfo.InvariantCulture);
                         if (Convert.ToDecimal(v, CultureInfo.InvariantCulture) != l) return null;
                         return l >= int.MinValue && l <= int.MaxValue ? (object)(int)l : l;
                     case PgSqlType.Decimal: case PgSqlType.Numeric:
-                        if (v is string || v is char || v is DateTime || v is TimeSpan) return null;
+                        if (v is string sn) return decimal.TryParse(sn.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal dn) ? (object)dn : null;
+                        if (v is char || v is DateTime || v is TimeSpan) return null;
                         return Convert.ToDecimal(v, CultureInfo.InvariantCulture);
                     case PgSqlType.Boolean:
                         if (v is bool) return v;

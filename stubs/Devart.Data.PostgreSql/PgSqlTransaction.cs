@@ -33,7 +33,7 @@ namespace Devart.Data.PostgreSql
 
         public override void Rollback()
         {
-            if (Interna == null) throw new InvalidOperationException("La transacción ya terminó.");
+            if (Interna == null) return; // ya terminó (p. ej. falló el Commit): nada que deshacer
             try { Interna.Rollback(); }
             catch (Exception ex) { throw PgSqlException.Convertir(ex); }
             finally { Terminar(); }

@@ -179,7 +179,8 @@ namespace Devart.Data.PostgreSql
                         return Convert.ToDecimal(v, CultureInfo.InvariantCulture) != 0;
                     case PgSqlType.Date:
                     case PgSqlType.TimeStamp: case PgSqlType.Timestamp:
-                        return v is DateTime ? v : null;
+                        if (v is string sd) return DateTime.TryParse(sd.Trim(), CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime dd) ? (object)dd : null;
+                        return v is DateTime ? v : v is DateTimeOffset o ? (object)o.DateTime : null;
                     case PgSqlType.Time:
                         if (v is TimeSpan) return v;
                         if (v is DateTime d) return d.TimeOfDay;

@@ -597,8 +597,7 @@ namespace Infragistics.Win.UltraWinSchedule
 
     public class UltraCalendarCombo : DateEditorBase
     {
-        public UltraCalendarCombo() { EventManager = new CalendarComboEventManager(); }
-        public CalendarComboEventManager EventManager { get; private set; }
+        public CalendarComboEventManager EventManager { get; } = new CalendarComboEventManager();
         public DateButtonsCollection DateButtons { get; } = new DateButtonsCollection();
         public string Format2 { get; set; }
         public new string Format { get { return FormatString; } set { FormatString = value; } }

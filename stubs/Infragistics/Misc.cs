@@ -16,7 +16,7 @@ namespace Infragistics.Win.Misc
         public UltraButton() { appearance = new Appearance(); }
         Appearance appearance;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public new Appearance Appearance
+        public Appearance Appearance
         {
             get { return appearance; }
             set { appearance = value ?? new Appearance(); Aplicar(); }

@@ -150,9 +150,9 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsItemInList() { return seleccionada != null; }
         public bool IsItemInList(string text) { return FilaPorTexto(text) != null; }
 
-        public UltraGridRow SelectedRow { get { return seleccionada; } set { Seleccionar(value, true); } }
-        public UltraGridRow ActiveRow { get { return seleccionada; } set { Seleccionar(value, true); } }
-        internal override UltraGridRow ActiveRowBase { get { return seleccionada; } set { Seleccionar(value, true); } }
+        public UltraGridRow SelectedRow { get { return seleccionada; } set { Elegir(value, true); } }
+        public UltraGridRow ActiveRow { get { return seleccionada; } set { Elegir(value, true); } }
+        internal override UltraGridRow ActiveRowBase { get { return seleccionada; } set { Elegir(value, true); } }
 
         /// <summary>The ValueMember of the selected row; the typed text when no row matches.</summary>
         public object Value
@@ -185,7 +185,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (caja == null) { base.Text = value; return; }
                 var r = FilaPorTexto(value);
-                if (r != null) { Seleccionar(r, true); return; }
+                if (r != null) { Elegir(r, true); return; }
                 var anterior = Value;
                 interno = true;
                 try { seleccionada = null; valorLibre = null; PonerTexto(value ?? ""); } finally { interno = false; }
@@ -204,7 +204,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        void Seleccionar(UltraGridRow r, bool porCodigo)
+        void Elegir(UltraGridRow r, bool porCodigo)
         {
             if (r == seleccionada && r != null) return;
             var anterior = Value;
@@ -281,12 +281,12 @@ namespace Infragistics.Win.UltraWinGrid
                     if (caja.IsHandleCreated) caja.DroppedDown = false; return true;
                 case UltraComboAction.ToggleDropdown:
                     if (caja.IsHandleCreated) caja.DroppedDown = !caja.DroppedDown; return true;
-                case UltraComboAction.FirstRow: if (visibles.Count > 0) Seleccionar(visibles[0], true); return true;
-                case UltraComboAction.LastRow: if (visibles.Count > 0) Seleccionar(visibles[visibles.Count - 1], true); return true;
+                case UltraComboAction.FirstRow: if (visibles.Count > 0) Elegir(visibles[0], true); return true;
+                case UltraComboAction.LastRow: if (visibles.Count > 0) Elegir(visibles[visibles.Count - 1], true); return true;
                 case UltraComboAction.NextRow:
-                    { int i = seleccionada == null ? -1 : visibles.IndexOf(seleccionada); if (i + 1 < visibles.Count) Seleccionar(visibles[i + 1], true); return true; }
+                    { int i = seleccionada == null ? -1 : visibles.IndexOf(seleccionada); if (i + 1 < visibles.Count) Elegir(visibles[i + 1], true); return true; }
                 case UltraComboAction.PrevRow:
-                    { int i = seleccionada == null ? visibles.Count : visibles.IndexOf(seleccionada); if (i > 0) Seleccionar(visibles[i - 1], true); return true; }
+                    { int i = seleccionada == null ? visibles.Count : visibles.IndexOf(seleccionada); if (i > 0) Elegir(visibles[i - 1], true); return true; }
             }
             return false;
         }

@@ -76,11 +76,11 @@ namespace Infragistics.Win.UltraWinGrid
         // ---- events ----
         public event CellEventHandler AfterCellUpdate, CellChange, ClickCellButton, AfterCellCancelUpdate, AfterCellListCloseUp, CellListSelect;
         public event BeforeCellUpdateEventHandler BeforeCellUpdate;
-        public event CancelableRowEventHandler BeforeRowUpdate, BeforeRowExpanded, BeforeRowCollapsed, BeforeRowCancelUpdate, BeforeRowActivate2;
+        public event CancelableRowEventHandler BeforeRowUpdate, BeforeRowExpanded, BeforeRowCollapsed, BeforeRowCancelUpdate;
         public event RowEventHandler AfterRowInsert, AfterRowUpdate, AfterRowCancelUpdate, AfterRowExpanded, AfterRowCollapsed, BeforeRowActivate, RowUpdated;
         public event EventHandler AfterRowActivate, AfterCellActivate, AfterRowsDeleted, AfterEnterEditMode, AfterExitEditMode;
         public event CancelableCellEventHandler BeforeCellActivate, BeforeCellListDropDown;
-        public event CancelEventHandler BeforeCellDeactivate, BeforeRowDeactivate, BeforeEnterEditMode, BeforeExitEditMode2;
+        public event CancelEventHandler BeforeCellDeactivate, BeforeRowDeactivate, BeforeEnterEditMode;
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
         public event BeforeRowInsertEventHandler BeforeRowInsert;

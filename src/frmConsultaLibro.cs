@@ -693,7 +693,7 @@ namespace Galnelin.CuentasxCobrar
 		{
 			// The report receives the same account and dates as the grid, so the printout matches
 			// the screen.
-			GrapeCity.ActiveReports.SectionReport report = new rptLibroBanco(psConnnection, System.Convert.ToString(cmbNumeroCuenta.Text.Trim()), System.Convert.ToInt32(cmbNumeroCuenta.Value), System.Convert.ToDateTime(cmbDesde.Value), System.Convert.ToDateTime(cmbHasta.Value));
+			GrapeCity.ActiveReports.SectionReport report = new rptLibroBancos(psConnnection, System.Convert.ToDateTime(cmbDesde.Value), System.Convert.ToDateTime(cmbHasta.Value), System.Convert.ToString(cmbNumeroCuenta.Text.Trim()), System.Convert.ToInt32(cmbNumeroCuenta.Value));
 			frmReporteador frm = new frmReporteador(report);
 			// Sharing the MDI parent opens the viewer in the same workspace as this form.
 			frm.MdiParent = this.MdiParent;

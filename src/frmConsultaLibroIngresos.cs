@@ -1325,9 +1325,10 @@ namespace Galnelin.CuentasxCobrar
 
 			try
 			{
-				// Each call appends to the partida table. The bank grid's filter keeps only the
-				// current entry visible.
-				pgData.Fill(dsLibroIngresos1.partida);
+				// Each entry's lines are appended to the partida table once; the bank grid's filter
+				// keeps only the current entry visible.
+				if (dsLibroIngresos1.partida.Select("numeropartida = " + Convert.ToInt32(e.Cells["numeropartida"].Value)).Length == 0)
+					pgData.Fill(dsLibroIngresos1.partida);
 			}
 			catch(Exception)
 			{

@@ -1602,7 +1602,8 @@ public class frmIngresoNotas : System.Windows.Forms.Form
       cmQuery2.Parameters.Add("newmotivo",                PgSqlType.VarChar).Value = "Nota de Debito por Cambio Devolucion";
       PgSqlParameter p_newmonto = cmQuery2.Parameters.Add("newmonto",                 PgSqlType.Numeric);
       PgSqlParameter p_newtipotransaccion = cmQuery2.Parameters.Add("newtipotransaccion",       PgSqlType.Char);
-      p_newmonto.Value = p_newtipotransaccion.Value = "";
+      p_newmonto.Value = ValorMovimiento;
+      p_newtipotransaccion.Value = "N/C";
 
       try
       {

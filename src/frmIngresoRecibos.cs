@@ -1361,7 +1361,7 @@ namespace Galnelin.CuentasXCobrar
 									// AgregarRegistro.
 									ConceptoCollection pcCollection = this.mccSaldos.CrearCreditos(this.txtNumeroRecibo.Text, "REC", System.DateTime.Parse(this.txtFechaEmision.Value.ToString())).CrearConceptos("REC");			
 
-									Recibo pRecibo = new Recibo(this.pscConnection);
+									Galnelin.Core.Recibo pRecibo = new Galnelin.Core.Recibo(this.pscConnection);
 									pRecibo.AgregarRegistro(this.txtNumeroRecibo.Text.Trim(), this.sSucursal.NumSucursal, this.ccCuentaCredito, System.DateTime.Parse(this.txtFechaEmision.Value.ToString()),this.txtMontoTotal.Value, pcCollection, this.cmbEmisorRecibo.Text.Trim(), this.txtConcepto.Text.Trim());
 									// The settled documents are built with the same issue date as
 									// the receipt, so both movements carry one date.
@@ -1537,7 +1537,7 @@ namespace Galnelin.CuentasXCobrar
 									 
 									if(MessageBox.Show("Se ha creado el Recibo No. " + rd.sNumeroRecibo + "\nDesea Imprimirlo?", "GALNELIN", MessageBoxButtons.YesNo ,MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes ) 
 									{
-                                    if(new Galnelin.Core.Facturacion.Base.Documento_Contables(pscConnection,this.txtNumeroRecibo.Text.Trim(),this.sSucursal.NumSucursal,Galnelin.Core.Facturacion.Base.Documento_Contables.Enumerador_Documentos_Contables.Recibo).IncrementarCantidadImpresiones(false,ulUserLogin))
+                                    if(new Galnelin.Core.Facturacion.Base.Documento_Contables(pscConnection,rd.sNumeroRecibo,this.sSucursal.NumSucursal,Galnelin.Core.Facturacion.Base.Documento_Contables.Enumerador_Documentos_Contables.Recibo).IncrementarCantidadImpresiones(false,ulUserLogin))
                                     {
                                         rptRecibos rptDocumento = new Galnelin.Reportes.rptRecibos(rd.sNumeroRecibo, this.sSucursal.NumSucursal, "", this.pscConnection,Galnelin.Core.Utilidades.Caja.Original_Copia_Documento_Caja.Original);
                                         ImprimirRecibo(rptDocumento);

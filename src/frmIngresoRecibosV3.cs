@@ -1228,7 +1228,7 @@ namespace Galnelin.CuentasXCobrar
 									ConceptoCollection ccConceptos = mccSaldos.CrearCreditos(txtNumeroRecibo.Text,"REC", 
 										DateTime.Parse(txtFechaEmision.Value.ToString())).CrearConceptos("REC");
 									
-									Recibo rRecibo = new Recibo(pscConnection);
+									Galnelin.Core.Recibo rRecibo = new Galnelin.Core.Recibo(pscConnection);
 									rRecibo.AgregarRegistro(txtNumeroRecibo.Text.Trim(), sSucursal.NumSucursal, ccCuentaCredito, 
 										DateTime.Parse(txtFechaEmision.Value.ToString()), txtMontoTotal.Value, ccConceptos, 
 										cmbEmisorRecibo.Text.Trim(), txtConcepto.Text.Trim());
@@ -1424,7 +1424,7 @@ namespace Galnelin.CuentasXCobrar
 								MessageBox.Show("Guardado Satisfactoriamente!!!");
 
 								// imprimir el recibo							
-								recibo.ImprimirRecibo(this.MdiParent);								
+								recibo.ImprimirRecibo(this);								
 								this.cmdCancelar_Click(sender,e);
 							}
 							catch(Exception exc)

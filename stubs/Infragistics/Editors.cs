@@ -300,6 +300,7 @@ namespace Infragistics.Win.UltraWinEditors
         bool interno;
         public UltraOptionSet()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = true, AutoScroll = false };
             Controls.Add(panel);
             Items = new ValueListItemsCollection();

@@ -60,7 +60,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool UseAppStyling { get; set; }
         public bool UseFlatMode2 { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
-        public bool SyncWithCurrencyManager { get; set; }
+        public bool SyncWithCurrencyManager { get; set; } = true;
         public string StyleLibraryName { get; set; }
         public string StyleSetName { get; set; }
 
@@ -180,6 +180,7 @@ namespace Infragistics.Win.UltraWinGrid
             RefrescarVista();
         }
         internal virtual void AntesDeEnlazar() { }
+        internal virtual void CeldaReemplazada(UltraGridCell vieja, UltraGridCell nueva) { }
         internal virtual void DespuesDeEnlazar() { }
 
         UltraGridBand CrearBanda(string key, PropertyDescriptorCollection props, UltraGridBand padre, PropertyDescriptor relacion,
@@ -187,10 +188,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             int indice = DisplayLayout.Bands.Count;
             UltraGridBand band = null;
-            if (indice < anteriores.Count && (anteriores[indice].Key == key || anteriores[indice].Columns.Count == 0 || string.IsNullOrEmpty(anteriores[indice].Key))) band = anteriores[indice];
-            else if (indice < anteriores.Count && indice < DisplayLayout.BandsSerializer.Count && anteriores[indice] == DisplayLayout.BandsSerializer[indice]) band = anteriores[indice];
-            if (band == null)
-                foreach (var a in anteriores) if (a.Key == key && !DisplayLayout.Bands.lista.Contains(a)) { band = a; break; }
+            if (indice < anteriores.Count) band = anteriores[indice];
             if (band == null && indice < DisplayLayout.BandsSerializer.Count) band = DisplayLayout.BandsSerializer[indice];
             if (band == null) band = new UltraGridBand(key, padre == null ? -1 : padre.Index);
             band.Key = key;
@@ -199,11 +197,15 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout.Bands.Agregar(band);
             foreach (UltraGridColumn c in band.Columns) c.Descriptor = null;
             var hijas = new List<PropertyDescriptor>();
+            var nombres = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (PropertyDescriptor pd in props) nombres.Add(pd.Name);
+            // columns an earlier binding brought that the new list lacks go away (designer and unbound columns stay)
+            band.Columns.lista.RemoveAll(c => c.DeEnlace && !nombres.Contains(c.Key));
             foreach (PropertyDescriptor pd in props)
             {
                 if (typeof(IList).IsAssignableFrom(pd.PropertyType) || typeof(IBindingList) == pd.PropertyType) { hijas.Add(pd); continue; }
                 var col = Claves.Buscar(band.Columns.lista, pd.Name, x => x.Key);
-                if (col == null) { col = new UltraGridColumn(pd.Name); band.Columns.Agregar(col); }
+                if (col == null) { col = new UltraGridColumn(pd.Name) { DeEnlace = true }; band.Columns.Agregar(col); }
                 col.Descriptor = pd;
             }
             if (profundidad < 4)
@@ -274,7 +276,9 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var nueva = AgregarFila(cell.Row.Band);
                 if (nueva == null) return false;
+                var vieja = cell;
                 cell = nueva.Cells[cell.Column];
+                CeldaReemplazada(vieja, cell);
             }
             object conv = cell.Column.Convertir(value);
             var be = new BeforeCellUpdateEventArgs(cell, conv);

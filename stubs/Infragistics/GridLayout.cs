@@ -482,6 +482,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; internal set; }
         public int Index { get { return Band == null ? -1 : Band.Columns.IndexOf(this); } }
         internal PropertyDescriptor Descriptor;
+        internal bool DeEnlace;     // created by a binding (not by the designer or Columns.Add)
         public bool IsBound { get { return Descriptor != null; } }
         public PropertyDescriptor PropertyDescriptor { get { return Descriptor; } }
         public ColumnHeader Header { get; private set; }

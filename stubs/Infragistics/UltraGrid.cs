@@ -156,7 +156,6 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 if (value == FilaActivaInterna) return;
-                if (value != null && value.EsPlantilla) { AgregarFila(value.Band); return; }
                 if (FilaActivaInterna != null)
                 {
                     var ce = new CancelEventArgs();
@@ -173,6 +172,29 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
         internal override void FilaQuitada() { FilaActivaInterna = null; celdaActiva = null; }
+        internal override void CeldaReemplazada(UltraGridCell vieja, UltraGridCell nueva)
+        {
+            if (celdaActiva == vieja) celdaActiva = nueva;
+            if (CeldaEnEdicion == vieja) CeldaEnEdicion = nueva;
+        }
+        /// <summary>The grid follows the list's current position: after binding the first row is the active row.</summary>
+        internal override void DespuesDeEnlazar()
+        {
+            celdaActiva = null; CeldaEnEdicion = null;
+            if (!SyncWithCurrencyManager) return;
+            foreach (UltraGridRow r in Rows) if (!r.Hidden && !r.IsFilteredOut) { FilaActivaInterna = r; break; }
+        }
+        bool ConPlantilla
+        {
+            get
+            {
+                var b = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
+                var a = b != null && b.Override.AllowAddNew != AllowAddNew.Default ? b.Override.AllowAddNew : DisplayLayout.Override.AllowAddNew;
+                return a == AllowAddNew.TemplateOnBottom || a == AllowAddNew.TemplateOnTop || a == AllowAddNew.TemplateOnTopWithTabRepeat
+                    || a == AllowAddNew.FixedAddRowOnTop || a == AllowAddNew.FixedAddRowOnBottom;
+            }
+        }
+        bool plantillaVisible;
 
         public UltraGridCell ActiveCell
         {
@@ -243,6 +265,9 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var a in new[] { c.Column.CellActivation, c.Row.Activation, c.Activation, band.Override.CellActivation, DisplayLayout.Override.CellActivation })
                 if (a != Activation.AllowEdit) return false;
             if (c.Column.Style == ColumnStyle.Button) return false;
+            var cca = c.Column.CellClickAction != CellClickAction.Default ? c.Column.CellClickAction
+                    : band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : DisplayLayout.Override.CellClickAction;
+            if (cca == CellClickAction.RowSelect) return false;
             return true;
         }
 
@@ -266,21 +291,27 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>Leaves edit mode; with commit the edited text becomes the cell's value.</summary>
+        bool saliendo;
         bool SalirEdicion(bool commit)
         {
-            if (CeldaEnEdicion == null) return true;
+            if (CeldaEnEdicion == null || saliendo) return true;
             var be = new BeforeExitEditModeEventArgs(!commit, false);
             Evento(GridEventIds.BeforeExitEditMode, be);
             if (be.Cancel) return false;
             var c = CeldaEnEdicion;
             var texto = TextoEnEdicion;
-            if (vista.IsCurrentCellInEditMode)
+            saliendo = true;
+            try
             {
-                if (commit) { vista.EndEdit(); }
-                else vista.CancelEdit();
-                if (vista.IsCurrentCellInEditMode) vista.EndEdit(DataGridViewDataErrorContexts.Commit);
+                if (vista.IsCurrentCellInEditMode)
+                {
+                    if (commit) vista.EndEdit();
+                    else vista.CancelEdit();
+                    if (vista.IsCurrentCellInEditMode) vista.EndEdit(DataGridViewDataErrorContexts.Commit);
+                }
+                else if (commit && texto != null) { CeldaEnEdicion = null; TextoEnEdicion = null; EscribirDesdeUsuario(c, texto); }
             }
-            else if (commit && texto != null) EscribirDesdeUsuario(c, texto);
+            finally { saliendo = false; }
             CeldaEnEdicion = null; TextoEnEdicion = null;
             Evento(GridEventIds.AfterExitEditMode, EventArgs.Empty);
             return true;
@@ -464,7 +495,9 @@ namespace Infragistics.Win.UltraWinGrid
                 if (band != null && !band.Hidden) foreach (UltraGridColumn c in band.Columns) if (!c.Hidden) cols.Add(c);
                 cols.Sort((a, b) => a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition));
                 var firma = string.Join("|", cols.ConvertAll(c => c.Key + ":" + c.Header.Caption + ":" + c.Width + ":" + c.Style + ":" + (c.DataType == typeof(bool))));
-                firma += DisplayLayout.AutoFitStyle + ":" + (band != null && band.ColHeadersVisible);
+                firma += DisplayLayout.AutoFitStyle + ":" + (band != null && band.ColHeadersVisible) + string.Join(",", cols.ConvertAll(c => (c.ValueList != null).ToString()));
+                var cca = band != null && band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : DisplayLayout.Override.CellClickAction;
+                vista.SelectionMode = cca == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
                 vista.RowCount = 0;
                 if (firma != firmaColumnas)
                 {
@@ -474,6 +507,7 @@ namespace Infragistics.Win.UltraWinGrid
                     {
                         DataGridViewColumn dc;
                         if (c.Style == ColumnStyle.Button) dc = new DataGridViewButtonColumn();
+                        else if (c.ValueList != null && c.Style != ColumnStyle.CheckBox) dc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat };
                         else if (c.DataType == typeof(bool) || c.DataType == typeof(bool?) || c.Style == ColumnStyle.CheckBox) dc = new DataGridViewCheckBoxColumn();
                         else dc = new DataGridViewTextBoxColumn();
                         dc.Name = c.Key; dc.HeaderText = c.Header.Caption ?? c.Key; dc.Width = Math.Max(c.Width, 5); dc.Tag = c;
@@ -484,9 +518,20 @@ namespace Infragistics.Win.UltraWinGrid
                     vista.ColumnHeadersVisible = band == null || band.ColHeadersVisible;
                 }
                 columnasVista = cols;
+                for (int i = 0; i < cols.Count && i < vista.Columns.Count; i++)
+                {
+                    var cb = vista.Columns[i] as DataGridViewComboBoxColumn;
+                    if (cb != null && cols[i].ValueList != null)
+                    {
+                        cb.Items.Clear();
+                        foreach (var kv in cols[i].ValueList.GetItems()) if (kv.Value != null && !cb.Items.Contains(kv.Value)) cb.Items.Add(kv.Value);
+                    }
+                    vista.Columns[i].ReadOnly = cols[i].CellActivation != Activation.AllowEdit;
+                }
                 visibles = new List<UltraGridRow>();
                 foreach (UltraGridRow r in Rows) if (!r.Hidden && !r.IsFilteredOut) visibles.Add(r);
-                vista.RowCount = visibles.Count;
+                plantillaVisible = band != null && ConPlantilla && ListaRaiz != null;
+                vista.RowCount = visibles.Count + (plantillaVisible ? 1 : 0);
                 vista.ClearSelection();
                 foreach (var r in Seleccion.Rows.lista) { int i = visibles.IndexOf(r); if (i >= 0) vista.Rows[i].Selected = true; }
                 SincronizarActual();
@@ -501,9 +546,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         void SincronizarActual()
         {
-            if (!vista.IsHandleCreated || vista.RowCount != visibles.Count) return;
+            if (!vista.IsHandleCreated || vista.RowCount != visibles.Count + (plantillaVisible ? 1 : 0)) return;
             var r = FilaActivaInterna;
-            int fi = r == null ? -1 : visibles.IndexOf(r);
+            int fi = r == null ? -1 : (r.EsPlantilla && plantillaVisible ? visibles.Count : visibles.IndexOf(r));
             if (fi < 0 || vista.Columns.Count == 0) return;
             int ci = celdaActiva != null ? columnasVista.IndexOf(celdaActiva.Column) : -1;
             if (ci < 0) ci = vista.CurrentCell != null ? vista.CurrentCell.ColumnIndex : 0;
@@ -516,7 +561,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         UltraGridCell Celda(int fila, int col)
         {
-            if (fila < 0 || fila >= visibles.Count || col < 0 || col >= columnasVista.Count) return null;
+            if (col < 0 || col >= columnasVista.Count) return null;
+            if (plantillaVisible && fila == visibles.Count) return Rows.TemplateAddRow.Cells[columnasVista[col]];
+            if (fila < 0 || fila >= visibles.Count) return null;
             return visibles[fila].Cells[columnasVista[col]];
         }
 
@@ -532,7 +579,7 @@ namespace Infragistics.Win.UltraWinGrid
                     e.Value = v is bool ? v : (v == null || v is DBNull ? (object)false : Convert.ToBoolean(v));
                 }
                 else if (vista.Columns[e.ColumnIndex] is DataGridViewButtonColumn) e.Value = c.Text.Length > 0 ? c.Text : "...";
-                else e.Value = c.Text;
+                else e.Value = c.Row.EsPlantilla && c.Value == null ? "" : c.Text;
             }
             catch (Exception) { e.Value = null; }
         }
@@ -541,7 +588,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var c = Celda(e.RowIndex, e.ColumnIndex);
             if (c == null) return;
-            EscribirDesdeUsuario(c, e.Value);
+            bool antes = saliendo;
+            saliendo = true;
+            try { EscribirDesdeUsuario(c, e.Value); } finally { saliendo = antes; }
         }
 
         void Vista_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

@@ -82,7 +82,17 @@ namespace Infragistics.Win.UltraWinGrid
         internal virtual bool Activo(GridEventIds id) { return true; }
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
         protected virtual void OnInitializeRow(InitializeRowEventArgs e) { InitializeRow?.Invoke(this, e); }
-        internal void DispararInitializeRow(UltraGridRow r, bool re) { if (Activo(GridEventIds.InitializeRow)) OnInitializeRow(new InitializeRowEventArgs(r, re)); }
+        readonly HashSet<object> enCurso = new HashSet<object>();
+        /// <summary>An event about a row or cell is not raised again for the same row or cell while its handler runs.</summary>
+        internal bool Entrar(object sujeto) { return enCurso.Add(sujeto); }
+        internal void Salir(object sujeto) { enCurso.Remove(sujeto); }
+        internal void DispararInitializeRow(UltraGridRow r, bool re)
+        {
+            if (!Activo(GridEventIds.InitializeRow)) return;
+            var k = Tuple.Create("InitializeRow", (object)r);
+            if (!Entrar(k)) return;
+            try { OnInitializeRow(new InitializeRowEventArgs(r, re)); } finally { Salir(k); }
+        }
         internal bool DispararCancelableRow(GridEventIds id, UltraGridRow r)
         {
             var e = new CancelableRowEventArgs(r); Evento(id, e); return !e.Cancel;
@@ -282,7 +292,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             object conv = cell.Column.Convertir(value);
             var be = new BeforeCellUpdateEventArgs(cell, conv);
-            Evento(GridEventIds.BeforeCellUpdate, be);
+            var kb = Tuple.Create("BeforeCellUpdate", (object)cell);
+            if (Entrar(kb)) try { Evento(GridEventIds.BeforeCellUpdate, be); } finally { Salir(kb); }
             if (be.Cancel) return false;
             var row = cell.Row;
             var anterior = cell.Value;
@@ -290,7 +301,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (row.Originales == null) row.Originales = new Dictionary<UltraGridColumn, object>();
             if (!row.Originales.ContainsKey(cell.Column)) row.Originales[cell.Column] = anterior;
             Pendientes.Add(row);
-            Evento(GridEventIds.AfterCellUpdate, new CellEventArgs(cell));
+            // a combo used as the column's editor shows the row of the value just chosen
+            var combo = cell.Column.EditorComponent as UltraCombo;
+            if (combo != null) combo.MostrarValor(cell.Value);
+            var ka = Tuple.Create("AfterCellUpdate", (object)cell);
+            if (Entrar(ka)) try { Evento(GridEventIds.AfterCellUpdate, new CellEventArgs(cell)); } finally { Salir(ka); }
             DispararInitializeRow(row, true);
             RefrescarVista();
             return true;

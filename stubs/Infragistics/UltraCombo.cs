@@ -204,6 +204,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Selects the row of a value without raising the combo's events (grid cell editor use).</summary>
+        internal void MostrarValor(object valor)
+        {
+            var r = FilaPorValor(valor);
+            if (r == null) return;
+            interno = true;
+            try { seleccionada = r; valorLibre = null; PonerTexto(TextoDe(r)); } finally { interno = false; }
+        }
         void Elegir(UltraGridRow r, bool porCodigo)
         {
             if (r == seleccionada && r != null) return;

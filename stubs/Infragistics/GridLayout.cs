@@ -96,7 +96,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ScrollBounds ScrollBounds { get; set; }
         public ScrollStyle ScrollStyle { get; set; }
         public Scrollbars Scrollbars { get; set; }
-        public ViewStyle ViewStyle { get; set; }
+        public ViewStyle ViewStyle { get; set; } = ViewStyle.MultiBand;
         public ViewStyleBand ViewStyleBand { get; set; }
         AutoFitStyle autoFit;
         public AutoFitStyle AutoFitStyle { get { return autoFit; } set { autoFit = value; Grid?.RefrescarVista(); } }

@@ -13,53 +13,23 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public class UltraGrid : UltraGridBase
     {
-        readonly DataGridView vista;
+        readonly VistaBanda vista, detalle;
+        readonly SplitContainer division;
         readonly Label pie;
-        List<UltraGridRow> visibles = new List<UltraGridRow>();
-        List<UltraGridColumn> columnasVista = new List<UltraGridColumn>();
-        string firmaColumnas;
-        bool sincronizando, programado;
+        bool programado;
         UltraGridCell celdaActiva;
 
         public UltraGrid()
         {
-            vista = new DataGridView
-            {
-                Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = true,
-                AllowUserToResizeRows = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.CellSelect,
-                MultiSelect = true, BackgroundColor = SystemColors.Window, AutoGenerateColumns = false,
-                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2
-            };
-            pie = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false, TextAlign = ContentAlignment.MiddleRight };
-            Controls.Add(vista);
-            Controls.Add(pie);
             EventManager = new GridEventManager();
-            vista.CellValueNeeded += Vista_CellValueNeeded;
-            vista.CellValuePushed += Vista_CellValuePushed;
-            vista.CellFormatting += Vista_CellFormatting;
-            vista.CurrentCellChanged += Vista_CurrentCellChanged;
-            vista.CellBeginEdit += Vista_CellBeginEdit;
-            vista.CellEndEdit += Vista_CellEndEdit;
-            vista.EditingControlShowing += Vista_EditingControlShowing;
-            vista.CurrentCellDirtyStateChanged += Vista_CurrentCellDirtyStateChanged;
-            vista.CellContentClick += Vista_CellContentClick;
-            vista.CellDoubleClick += Vista_CellDoubleClick;
-            vista.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) Evento(GridEventIds.ClickCell, new ClickCellEventArgs(Celda(e.RowIndex, e.ColumnIndex))); };
-            vista.SelectionChanged += Vista_SelectionChanged;
-            vista.UserDeletingRow += Vista_UserDeletingRow;
-            vista.DataError += (s, e) => { e.ThrowException = false; };
-            vista.CellMouseEnter += Vista_CellMouseEnter;
-            vista.ColumnWidthChanged += (s, e) => { var c = e.Column.Tag as UltraGridColumn; if (c != null && !sincronizando) c.Width = e.Column.Width; };
-            vista.KeyDown += (s, e) => OnKeyDown(e);
-            vista.KeyUp += (s, e) => OnKeyUp(e);
-            vista.KeyPress += (s, e) => OnKeyPress(e);
-            vista.Click += (s, e) => OnClick(e);
-            vista.DoubleClick += (s, e) => OnDoubleClick(e);
-            vista.MouseUp += (s, e) => OnMouseUp(e);
-            vista.MouseDown += (s, e) => OnMouseDown(e);
-            vista.MouseMove += (s, e) => OnMouseMove(e);
-            vista.Enter += (s, e) => OnEnter(e);
-            vista.Leave += (s, e) => OnLeave(e);
+            division = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Panel2Collapsed = true };
+            vista = new VistaBanda(this);
+            detalle = new VistaBanda(this);
+            division.Panel1.Controls.Add(vista.Dgv);
+            division.Panel2.Controls.Add(detalle.Dgv);
+            pie = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false, TextAlign = ContentAlignment.MiddleRight };
+            Controls.Add(division);
+            Controls.Add(pie);
         }
 
         public GridEventManager EventManager { get; private set; }
@@ -69,8 +39,9 @@ namespace Infragistics.Win.UltraWinGrid
         public string Caption { get { return Text; } set { Text = value; } }
         public Infragistics.Win.UltraWinGrid.RowScrollRegion ActiveRowScrollRegion { get; } = new RowScrollRegion(0);
         public Infragistics.Win.UltraWinGrid.ColScrollRegion ActiveColScrollRegion { get; } = new ColScrollRegion(0);
-        public DataGridView VistaInterna { get { return vista; } }
-        public new bool Focus() { return vista.Focus(); }
+        public DataGridView VistaInterna { get { return vista.Dgv; } }
+        public DataGridView VistaDetalle { get { return detalle.Dgv; } }
+        public new bool Focus() { return vista.Dgv.Focus(); }
         public bool IsInEditMode { get { return CeldaEnEdicion != null; } }
 
         // ---- events ----
@@ -93,7 +64,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event UIElementEventHandler MouseEnterElement, MouseLeaveElement;
         public event CellDataErrorEventHandler CellDataError;
         public event ErrorEventHandler Error;
-        public event EventHandler AfterSortChange, AfterColPosChanged, AfterRowFilterChanged;
+        public event EventHandler AfterColPosChanged, AfterRowFilterChanged;
 
         internal override bool Activo(GridEventIds id) { return EventManager.IsEnabled(id); }
         internal override void Evento(GridEventIds id, EventArgs e)
@@ -143,6 +114,7 @@ namespace Infragistics.Win.UltraWinGrid
                     case GridEventIds.CellDataError: CellDataError?.Invoke(this, (CellDataErrorEventArgs)e); break;
                     case GridEventIds.Error: Error?.Invoke(this, (ErrorEventArgs)e); break;
                     case GridEventIds.AfterRowFilterChanged: AfterRowFilterChanged?.Invoke(this, e); break;
+                    case GridEventIds.AfterSortChange: AfterSortChange?.Invoke(this, e); break;
                 }
             }
             finally { EventManager.Salir(id); }
@@ -184,17 +156,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (!SyncWithCurrencyManager) return;
             foreach (UltraGridRow r in Rows) if (!r.Hidden && !r.IsFilteredOut) { FilaActivaInterna = r; break; }
         }
-        bool ConPlantilla
+        bool ConPlantilla(UltraGridBand b)
         {
-            get
-            {
-                var b = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
-                var a = b != null && b.Override.AllowAddNew != AllowAddNew.Default ? b.Override.AllowAddNew : DisplayLayout.Override.AllowAddNew;
-                return a == AllowAddNew.TemplateOnBottom || a == AllowAddNew.TemplateOnTop || a == AllowAddNew.TemplateOnTopWithTabRepeat
-                    || a == AllowAddNew.FixedAddRowOnTop || a == AllowAddNew.FixedAddRowOnBottom;
-            }
+            var a = b != null && b.Override.AllowAddNew != AllowAddNew.Default ? b.Override.AllowAddNew : DisplayLayout.Override.AllowAddNew;
+            return a == AllowAddNew.TemplateOnBottom || a == AllowAddNew.TemplateOnTop || a == AllowAddNew.TemplateOnTopWithTabRepeat
+                || a == AllowAddNew.FixedAddRowOnTop || a == AllowAddNew.FixedAddRowOnBottom;
         }
-        bool plantillaVisible;
 
         public UltraGridCell ActiveCell
         {
@@ -222,7 +189,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        internal override int IndiceVisible(UltraGridRow r) { return visibles.IndexOf(r); }
         internal override void CambioSeleccion()
         {
             Evento(GridEventIds.AfterSelectChange, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
@@ -281,11 +247,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (ce.Cancel) return false;
             CeldaEnEdicion = c;
             TextoEnEdicion = null;
-            if (vista.IsHandleCreated && vista.CurrentCell != null && !vista.IsCurrentCellInEditMode)
-            {
-                sincronizando = true;
-                try { vista.BeginEdit(true); } finally { sincronizando = false; }
-            }
+            (c.Row.Band.Padre != null ? detalle : vista).EmpezarEdicion();
             Evento(GridEventIds.AfterEnterEditMode, EventArgs.Empty);
             return true;
         }
@@ -303,11 +265,12 @@ namespace Infragistics.Win.UltraWinGrid
             saliendo = true;
             try
             {
-                if (vista.IsCurrentCellInEditMode)
+                var dgv = DgvDe(c);
+                if (dgv.IsCurrentCellInEditMode)
                 {
-                    if (commit) vista.EndEdit();
-                    else vista.CancelEdit();
-                    if (vista.IsCurrentCellInEditMode) vista.EndEdit(DataGridViewDataErrorContexts.Commit);
+                    if (commit) dgv.EndEdit();
+                    else dgv.CancelEdit();
+                    if (dgv.IsCurrentCellInEditMode) dgv.EndEdit(DataGridViewDataErrorContexts.Commit);
                 }
                 else if (commit && texto != null) { CeldaEnEdicion = null; TextoEnEdicion = null; EscribirDesdeUsuario(c, texto); }
             }
@@ -481,239 +444,52 @@ namespace Infragistics.Win.UltraWinGrid
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); programado = false; RefrescarVista(); }
 
-        /// <summary>Brings the DataGridView in line with the model (columns, visible rows, current cell, summaries).</summary>
+        /// <summary>The band-0 row whose child rows the detail view shows.</summary>
+        internal UltraGridRow FilaMaestra
+        {
+            get
+            {
+                var r = FilaActivaInterna;
+                while (r != null && r.ParentRow != null) r = r.ParentRow;
+                if (r != null && !r.EsPlantilla) maestra = r;
+                if (maestra != null && maestra.Eliminada) maestra = null;
+                return maestra;
+            }
+        }
+        UltraGridRow maestra;
+
+        /// <summary>Brings the views in line with the model (band 0 above, the master row's first child band below).</summary>
         public void Reconstruir()
         {
             programado = false;
             if (IsDisposed) return;
-            if (vista.IsCurrentCellInEditMode) { programado = true; BeginInvoke((MethodInvoker)Reconstruir); return; }
-            sincronizando = true;
-            try
-            {
-                var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
-                var cols = new List<UltraGridColumn>();
-                if (band != null && !band.Hidden) foreach (UltraGridColumn c in band.Columns) if (!c.Hidden) cols.Add(c);
-                cols.Sort((a, b) => a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition));
-                var firma = string.Join("|", cols.ConvertAll(c => c.Key + ":" + c.Header.Caption + ":" + c.Width + ":" + c.Style + ":" + (c.DataType == typeof(bool))));
-                firma += DisplayLayout.AutoFitStyle + ":" + (band != null && band.ColHeadersVisible) + string.Join(",", cols.ConvertAll(c => (c.ValueList != null).ToString()));
-                var cca = band != null && band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : DisplayLayout.Override.CellClickAction;
-                vista.SelectionMode = cca == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
-                vista.RowCount = 0;
-                if (firma != firmaColumnas)
-                {
-                    firmaColumnas = firma;
-                    vista.Columns.Clear();
-                    foreach (var c in cols)
-                    {
-                        DataGridViewColumn dc;
-                        if (c.Style == ColumnStyle.Button) dc = new DataGridViewButtonColumn();
-                        else if (c.ValueList != null && c.Style != ColumnStyle.CheckBox) dc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Flat };
-                        else if (c.DataType == typeof(bool) || c.DataType == typeof(bool?) || c.Style == ColumnStyle.CheckBox) dc = new DataGridViewCheckBoxColumn();
-                        else dc = new DataGridViewTextBoxColumn();
-                        dc.Name = c.Key; dc.HeaderText = c.Header.Caption ?? c.Key; dc.Width = Math.Max(c.Width, 5); dc.Tag = c;
-                        dc.SortMode = DataGridViewColumnSortMode.NotSortable;
-                        if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns) dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                        vista.Columns.Add(dc);
-                    }
-                    vista.ColumnHeadersVisible = band == null || band.ColHeadersVisible;
-                }
-                columnasVista = cols;
-                for (int i = 0; i < cols.Count && i < vista.Columns.Count; i++)
-                {
-                    var cb = vista.Columns[i] as DataGridViewComboBoxColumn;
-                    if (cb != null && cols[i].ValueList != null)
-                    {
-                        cb.Items.Clear();
-                        foreach (var kv in cols[i].ValueList.GetItems()) if (kv.Value != null && !cb.Items.Contains(kv.Value)) cb.Items.Add(kv.Value);
-                    }
-                    vista.Columns[i].ReadOnly = cols[i].CellActivation != Activation.AllowEdit;
-                }
-                visibles = new List<UltraGridRow>();
-                foreach (UltraGridRow r in Rows) if (!r.Hidden && !r.IsFilteredOut) visibles.Add(r);
-                plantillaVisible = band != null && ConPlantilla && ListaRaiz != null;
-                vista.RowCount = visibles.Count + (plantillaVisible ? 1 : 0);
-                vista.ClearSelection();
-                foreach (var r in Seleccion.Rows.lista) { int i = visibles.IndexOf(r); if (i >= 0) vista.Rows[i].Selected = true; }
-                SincronizarActual();
-                var textos = new List<string>();
-                if (band != null) foreach (SummaryValue s in Rows.SummaryValues) if (!s.SummarySettings.Hidden) textos.Add(s.SummaryText);
-                pie.Text = string.Join("    ", textos);
-                pie.Visible = textos.Count > 0;
-                vista.Invalidate();
-            }
-            finally { sincronizando = false; }
+            if (vista.EnEdicion || detalle.EnEdicion) { programado = true; BeginInvoke((MethodInvoker)Reconstruir); return; }
+            var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
+            vista.Reconstruir(band, band == null ? null : Rows, band != null && ConPlantilla(band) && ListaRaiz != null);
+            UltraGridBand hija = null;
+            if (band != null && DisplayLayout.ViewStyle != ViewStyle.SingleBand)
+                foreach (var h in band.Hijas) if (!h.Hidden) { hija = h; break; }
+            var m = hija == null ? null : FilaMaestra;
+            bool conDetalle = hija != null;
+            if (division.Panel2Collapsed == conDetalle) division.Panel2Collapsed = !conDetalle;
+            if (conDetalle) detalle.Reconstruir(hija, m == null ? null : m.ChildBands[hija].Rows, m != null && ConPlantilla(hija));
+            var textos = new List<string>();
+            if (band != null && ListaRaiz != null) foreach (SummaryValue s in Rows.SummaryValues) if (!s.SummarySettings.Hidden) textos.Add(s.SummaryText);
+            pie.Text = string.Join("    ", textos);
+            pie.Visible = textos.Count > 0;
         }
-
         void SincronizarActual()
         {
-            if (!vista.IsHandleCreated || vista.RowCount != visibles.Count + (plantillaVisible ? 1 : 0)) return;
-            var r = FilaActivaInterna;
-            int fi = r == null ? -1 : (r.EsPlantilla && plantillaVisible ? visibles.Count : visibles.IndexOf(r));
-            if (fi < 0 || vista.Columns.Count == 0) return;
-            int ci = celdaActiva != null ? columnasVista.IndexOf(celdaActiva.Column) : -1;
-            if (ci < 0) ci = vista.CurrentCell != null ? vista.CurrentCell.ColumnIndex : 0;
-            if (ci >= vista.Columns.Count) ci = 0;
-            if (vista.CurrentCell != null && vista.CurrentCell.RowIndex == fi && vista.CurrentCell.ColumnIndex == ci) return;
-            bool antes = sincronizando;
-            sincronizando = true;
-            try { vista.CurrentCell = vista.Rows[fi].Cells[ci]; } catch (InvalidOperationException) { } finally { sincronizando = antes; }
-        }
-
-        UltraGridCell Celda(int fila, int col)
-        {
-            if (col < 0 || col >= columnasVista.Count) return null;
-            if (plantillaVisible && fila == visibles.Count) return Rows.TemplateAddRow.Cells[columnasVista[col]];
-            if (fila < 0 || fila >= visibles.Count) return null;
-            return visibles[fila].Cells[columnasVista[col]];
-        }
-
-        void Vista_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
-        {
-            var c = Celda(e.RowIndex, e.ColumnIndex);
-            if (c == null || c.Row.Eliminada) return;
-            try
+            vista.Sincronizar();
+            if (!division.Panel2Collapsed)
             {
-                if (vista.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
-                {
-                    var v = c.Value;
-                    e.Value = v is bool ? v : (v == null || v is DBNull ? (object)false : Convert.ToBoolean(v));
-                }
-                else if (vista.Columns[e.ColumnIndex] is DataGridViewButtonColumn) e.Value = c.Text.Length > 0 ? c.Text : "...";
-                else e.Value = c.Row.EsPlantilla && c.Value == null ? "" : c.Text;
-            }
-            catch (Exception) { e.Value = null; }
-        }
-
-        void Vista_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
-        {
-            var c = Celda(e.RowIndex, e.ColumnIndex);
-            if (c == null) return;
-            bool antes = saliendo;
-            saliendo = true;
-            try { EscribirDesdeUsuario(c, e.Value); } finally { saliendo = antes; }
-        }
-
-        void Vista_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            var c = Celda(e.RowIndex, e.ColumnIndex);
-            if (c == null) return;
-            Color fondo = !c.Appearance.BackColor.IsEmpty ? c.Appearance.BackColor
-                        : !c.Row.CellAppearance.BackColor.IsEmpty ? c.Row.CellAppearance.BackColor
-                        : !c.Row.Appearance.BackColor.IsEmpty ? c.Row.Appearance.BackColor
-                        : c.Column.CellAppearance.BackColor;
-            Color letra = !c.Appearance.ForeColor.IsEmpty ? c.Appearance.ForeColor
-                        : !c.Row.CellAppearance.ForeColor.IsEmpty ? c.Row.CellAppearance.ForeColor
-                        : !c.Row.Appearance.ForeColor.IsEmpty ? c.Row.Appearance.ForeColor
-                        : c.Column.CellAppearance.ForeColor;
-            if (!fondo.IsEmpty) e.CellStyle.BackColor = fondo;
-            if (!letra.IsEmpty) e.CellStyle.ForeColor = letra;
-            var h = c.Column.CellAppearance.TextHAlign;
-            if (h == HAlign.Right) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            else if (h == HAlign.Center) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        }
-
-        void Vista_CurrentCellChanged(object sender, EventArgs e)
-        {
-            if (sincronizando || vista.CurrentCell == null) return;
-            var c = Celda(vista.CurrentCell.RowIndex, vista.CurrentCell.ColumnIndex);
-            if (c == null) return;
-            ActiveCell = c;
-            if (celdaActiva != c) BeginInvoke((MethodInvoker)SincronizarActual);
-        }
-
-        void Vista_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
-        {
-            var c = Celda(e.RowIndex, e.ColumnIndex);
-            if (c == null) { e.Cancel = true; return; }
-            if (sincronizando) return;
-            if (celdaActiva != c) ActiveCell = c;
-            if (celdaActiva != c || !EntrarEdicion()) e.Cancel = true;
-        }
-
-        void Vista_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            if (CeldaEnEdicion == null) return;
-            CeldaEnEdicion = null; TextoEnEdicion = null;
-            Evento(GridEventIds.AfterExitEditMode, EventArgs.Empty);
-        }
-
-        Control editorActual;
-        void Vista_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
-        {
-            if (editorActual != null) editorActual.TextChanged -= Editor_TextChanged;
-            editorActual = e.Control;
-            editorActual.TextChanged += Editor_TextChanged;
-            var tb = e.Control as TextBox;
-            if (tb != null && CeldaEnEdicion != null)
-            {
-                tb.CharacterCasing = CeldaEnEdicion.Column.CharacterCasing;
-                tb.MaxLength = CeldaEnEdicion.Column.MaxLength > 0 ? CeldaEnEdicion.Column.MaxLength : 32767;
+                if (detalle.Filas != null && FilaMaestra != null && FilaActivaInterna != null && FilaActivaInterna.ParentRow == null && detalle.Filas.ParentRow != FilaActivaInterna) RefrescarVista();
+                else detalle.Sincronizar();
             }
         }
-        void Editor_TextChanged(object sender, EventArgs e)
-        {
-            if (CeldaEnEdicion == null || sincronizando) return;
-            TextoEnEdicion = ((Control)sender).Text;
-            Evento(GridEventIds.CellChange, new CellEventArgs(CeldaEnEdicion));
-        }
-
-        void Vista_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            if (sincronizando || !(vista.CurrentCell is DataGridViewCheckBoxCell) || !vista.IsCurrentCellDirty) return;
-            var c = CeldaEnEdicion ?? celdaActiva;
-            if (c == null) return;
-            var nuevo = vista.CurrentCell.EditedFormattedValue;
-            TextoEnEdicion = Convert.ToString(nuevo);
-            CeldaEnEdicion = c;
-            Evento(GridEventIds.CellChange, new CellEventArgs(c));
-            vista.CommitEdit(DataGridViewDataErrorContexts.Commit);
-        }
-
-        void Vista_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            var c = Celda(e.RowIndex, e.ColumnIndex);
-            if (c == null) return;
-            if (c.Column.Style == ColumnStyle.Button || c.Column.Style == ColumnStyle.EditButton)
-                Evento(GridEventIds.ClickCellButton, new CellEventArgs(c));
-        }
-
-        void Vista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex < 0) return;
-            var c = Celda(e.RowIndex, Math.Max(e.ColumnIndex, 0));
-            if (c == null) return;
-            if (e.ColumnIndex >= 0) Evento(GridEventIds.DoubleClickCell, new DoubleClickCellEventArgs(c));
-            Evento(GridEventIds.DoubleClickRow, new DoubleClickRowEventArgs(c.Row));
-        }
-
-        void Vista_SelectionChanged(object sender, EventArgs e)
-        {
-            if (sincronizando) return;
-            var l = Seleccion.Rows.lista;
-            var antes = new List<UltraGridRow>(l);
-            l.Clear();
-            foreach (DataGridViewRow r in vista.SelectedRows) if (r.Index >= 0 && r.Index < visibles.Count) l.Add(visibles[r.Index]);
-            l.Sort((a, b) => a.Index.CompareTo(b.Index));
-            Seleccion.Cells.Clear();
-            foreach (DataGridViewCell dc in vista.SelectedCells) { var c = Celda(dc.RowIndex, dc.ColumnIndex); if (c != null) Seleccion.Cells.Add(c); }
-            Evento(GridEventIds.AfterSelectChange, new AfterSelectChangeEventArgs(antes.Count != l.Count ? typeof(UltraGridRow) : typeof(UltraGridCell)));
-        }
-
-        void Vista_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
-        {
-            e.Cancel = true;
-            var permitido = DisplayLayout.Override.AllowDelete == DefaultableBoolean.True || DisplayLayout.Bands[0].Override.AllowDelete == DefaultableBoolean.True;
-            if (!permitido) return;
-            BeginInvoke((MethodInvoker)(() => DeleteSelectedRows(true)));
-        }
-
-        void Vista_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
-        {
-            var c = Celda(e.RowIndex, e.ColumnIndex);
-            if (c == null) return;
-            Evento(GridEventIds.MouseEnterElement, new UIElementEventArgs(Elemento(c)));
-        }
-        UIElement Elemento(UltraGridCell c)
+        internal DataGridView DgvDe(UltraGridCell c) { return c != null && c.Row.Band != null && c.Row.Band.Padre != null ? detalle.Dgv : vista.Dgv; }
+        internal override int IndiceVisible(UltraGridRow r) { return vista.Visibles.IndexOf(r); }
+        internal UIElement Elemento(UltraGridCell c)
         {
             var fila = new UIElement(c.Row, Rectangle.Empty) { Parent = ElementoRaiz() };
             return new UIElement(c, Rectangle.Empty) { Parent = fila };
@@ -721,16 +497,91 @@ namespace Infragistics.Win.UltraWinGrid
         internal override UIElement ElementoRaiz()
         {
             var raiz = new UIElement(this, ClientRectangle);
-            raiz.Hit = p =>
-            {
-                var pv = vista.PointToClient(PointToScreen(p));
-                var h = vista.HitTest(pv.X, pv.Y);
-                var c = Celda(h.RowIndex, h.ColumnIndex);
-                if (c == null && h.RowIndex >= 0 && h.RowIndex < visibles.Count) return new UIElement(visibles[h.RowIndex], Rectangle.Empty) { Parent = raiz };
-                return c == null ? null : Elemento(c);
-            };
+            raiz.Hit = p => vista.Elemento(PointToScreen(p), raiz) ?? detalle.Elemento(PointToScreen(p), raiz);
             return raiz;
         }
+
+        // called by the views
+        internal void DesdeVistaCeldaActual(UltraGridCell c, VistaBanda v)
+        {
+            if (c.Row.EsPlantilla && c.Row != FilaActivaInterna && c.Row.Band.Padre != null) { }
+            ActiveCell = c;
+            if (celdaActiva != c) BeginInvoke((MethodInvoker)SincronizarActual);
+            else if (v == vista && !division.Panel2Collapsed && c.Row.ParentRow == null) RefrescarVista();
+        }
+        internal bool DesdeVistaInicioEdicion(UltraGridCell c)
+        {
+            if (celdaActiva != c) ActiveCell = c;
+            return celdaActiva == c && EntrarEdicion();
+        }
+        internal void DesdeVistaFinEdicion()
+        {
+            if (CeldaEnEdicion == null) return;
+            CeldaEnEdicion = null; TextoEnEdicion = null;
+            Evento(GridEventIds.AfterExitEditMode, EventArgs.Empty);
+        }
+        internal void DesdeVistaTextoEditado(string texto)
+        {
+            if (CeldaEnEdicion == null) return;
+            TextoEnEdicion = texto;
+            Evento(GridEventIds.CellChange, new CellEventArgs(CeldaEnEdicion));
+        }
+        internal void DesdeVistaCasilla(UltraGridCell c, string texto)
+        {
+            TextoEnEdicion = texto;
+            CeldaEnEdicion = c;
+            Evento(GridEventIds.CellChange, new CellEventArgs(c));
+        }
+        internal void DesdeVistaValor(UltraGridCell c, object valor)
+        {
+            bool antes = saliendo;
+            saliendo = true;
+            try { EscribirDesdeUsuario(c, valor); } finally { saliendo = antes; }
+        }
+        internal void DesdeVistaSeleccion(List<UltraGridRow> filas, List<UltraGridCell> celdas)
+        {
+            var l = Seleccion.Rows.lista;
+            bool cambioFilas = l.Count != filas.Count;
+            l.Clear(); l.AddRange(filas);
+            Seleccion.Cells.Clear();
+            foreach (var c in celdas) Seleccion.Cells.Add(c);
+            Evento(GridEventIds.AfterSelectChange, new AfterSelectChangeEventArgs(cambioFilas ? typeof(UltraGridRow) : typeof(UltraGridCell)));
+        }
+        internal void DesdeVistaBorrar(UltraGridBand band)
+        {
+            var permitido = DisplayLayout.Override.AllowDelete == DefaultableBoolean.True || band.Override.AllowDelete == DefaultableBoolean.True;
+            if (!permitido) return;
+            BeginInvoke((MethodInvoker)(() => DeleteSelectedRows(true)));
+        }
+        internal void DesdeVistaOrden(UltraGridBand band, UltraGridColumn col)
+        {
+            var hca = band.Override.HeaderClickAction != HeaderClickAction.Default ? band.Override.HeaderClickAction : DisplayLayout.Override.HeaderClickAction;
+            if (hca == HeaderClickAction.Select || hca == HeaderClickAction.Default) return;
+            var nuevo = col.SortIndicator == SortIndicator.Ascending ? SortIndicator.Descending : SortIndicator.Ascending;
+            foreach (UltraGridColumn c in band.Columns) if (c != col && c.SortIndicator != SortIndicator.Disabled) c.SortIndicator = SortIndicator.None;
+            col.SortIndicator = nuevo;
+            band.SortedColumns.Clear(); band.SortedColumns.Add(col);
+            Evento(GridEventIds.AfterSortChange, EventArgs.Empty);
+            Reconstruir();
+        }
+        internal void DesdeVistaEvento(GridEventIds id, EventArgs e) { Evento(id, e); }
+        internal void Teclado(KeyEventArgs e, int tipo) { if (tipo == 0) OnKeyDown(e); else OnKeyUp(e); }
+        internal void TecladoPress(KeyPressEventArgs e) { OnKeyPress(e); }
+        internal void Raton(MouseEventArgs e, Control origen, int tipo)
+        {
+            var p = PointToClient(origen.PointToScreen(e.Location));
+            var m = new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+            if (tipo == 0) OnMouseDown(m); else if (tipo == 1) OnMouseUp(m); else OnMouseMove(m);
+        }
+        internal void Otro(int tipo)
+        {
+            switch (tipo)
+            {
+                case 0: OnClick(EventArgs.Empty); break;
+                case 1: OnDoubleClick(EventArgs.Empty); break;
+            }
+        }
+        public event EventHandler AfterSortChange;
     }
 
     public class ClickCellEventArgs : EventArgs

@@ -548,7 +548,10 @@ namespace Infragistics.Win.UltraWinSchedule
                     if (EventosActivos) OnValueChanged(EventArgs.Empty);
                     return;
                 }
-                var d = value is DateTime ? (DateTime)value : Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+                DateTime d;
+                if (value is DateTime) d = (DateTime)value;
+                else if (!(value is IConvertible)) return;   // e.g. a designer resource that is not a date
+                else d = Convert.ToDateTime(value, CultureInfo.CurrentCulture);
                 if (d < MinDate) d = MinDate;
                 if (d > MaxDate) d = MaxDate;
                 bool eraNulo = nulo;

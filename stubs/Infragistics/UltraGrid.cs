@@ -22,7 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid()
         {
             EventManager = new GridEventManager();
-            division = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Panel2Collapsed = true };
+            division = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Panel2Collapsed = true, Panel1MinSize = 0, Panel2MinSize = 0 };
             vista = new VistaBanda(this);
             detalle = new VistaBanda(this);
             division.Panel1.Controls.Add(vista.Dgv);
@@ -471,7 +471,11 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (var h in band.Hijas) if (!h.Hidden) { hija = h; break; }
             var m = hija == null ? null : FilaMaestra;
             bool conDetalle = hija != null;
-            if (division.Panel2Collapsed == conDetalle) division.Panel2Collapsed = !conDetalle;
+            if (division.Panel2Collapsed == conDetalle)
+            {
+                division.Panel2Collapsed = !conDetalle;
+                if (conDetalle) try { division.SplitterDistance = Math.Max(0, division.Height * 3 / 5); } catch (Exception) { }
+            }
             if (conDetalle) detalle.Reconstruir(hija, m == null ? null : m.ChildBands[hija].Rows, m != null && ConPlantilla(hija));
             var textos = new List<string>();
             if (band != null && ListaRaiz != null) foreach (SummaryValue s in Rows.SummaryValues) if (!s.SummarySettings.Hidden) textos.Add(s.SummaryText);

@@ -151,6 +151,12 @@ namespace Infragistics.Win.UltraWinGrid
                 f += L.AutoFitStyle + ":" + (band != null && band.ColHeadersVisible);
                 var cca = band != null && band.Override.CellClickAction != CellClickAction.Default ? band.Override.CellClickAction : L.Override.CellClickAction;
                 Dgv.SelectionMode = cca == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+                var sel = band != null && band.Override.RowSelectors != DefaultableBoolean.Default ? band.Override.RowSelectors : L.Override.RowSelectors;
+                Dgv.RowHeadersVisible = sel != DefaultableBoolean.False;
+                var upd = band != null && band.Override.AllowUpdate != DefaultableBoolean.Default ? band.Override.AllowUpdate : L.Override.AllowUpdate;
+                Dgv.ReadOnly = upd == DefaultableBoolean.False;
+                var max = band != null && band.Override.MaxSelectedRows > 0 ? band.Override.MaxSelectedRows : L.Override.MaxSelectedRows;
+                Dgv.MultiSelect = max != 1;
                 if (f != firma)
                 {
                     firma = f;

@@ -340,6 +340,8 @@ namespace Infragistics.Win.UltraWinEditors
             }
             panel.ResumeLayout();
             if (marcado >= botones.Count) marcado = -1;
+            if (pendiente >= 0 && pendiente < botones.Count && marcado < 0) { marcado = pendiente; pendiente = -1; }
+            if (valorPendiente != null && marcado < 0) { var it = Items.FindByValue(valorPendiente); if (it != null) marcado = it.Index; valorPendiente = null; }
             Reflejar();
         }
         void Reflejar()
@@ -354,11 +356,13 @@ namespace Infragistics.Win.UltraWinEditors
             if (ReadOnly) { Reflejar(); return; }
             CheckedIndex = (int)rb.Tag;
         }
+        int pendiente = -1;   // an index set before the items exist (designer order)
         public int CheckedIndex
         {
             get { return marcado; }
             set
             {
+                if (value >= Items.Count && Items.Count == 0) { pendiente = value; return; }
                 if (value < -1 || value >= Items.Count) value = -1;
                 if (value == marcado) return;
                 marcado = value;
@@ -375,8 +379,13 @@ namespace Infragistics.Win.UltraWinEditors
         public object Value
         {
             get { var i = CheckedItem; return i == null ? null : i.DataValue; }
-            set { var i = Items.FindByValue(value); CheckedIndex = i == null ? -1 : i.Index; }
+            set
+            {
+                if (Items.Count == 0) { valorPendiente = value; return; }
+                var i = Items.FindByValue(value); CheckedIndex = i == null ? -1 : i.Index;
+            }
         }
+        object valorPendiente;
         public override string Text
         {
             get { var i = CheckedItem; return i == null ? "" : i.DisplayText; }

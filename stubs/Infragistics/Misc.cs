@@ -13,14 +13,15 @@ namespace Infragistics.Win.Misc
 
     public class UltraButton : Button, System.ComponentModel.ISupportInitialize
     { public void BeginInit() { } public void EndInit() { }
-        public UltraButton() { appearance = new Appearance(); }
+        public UltraButton() { appearance = new Appearance(); appearance.Cambio += AlCambiar; }
         Appearance appearance;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public Appearance Appearance
         {
             get { return appearance; }
-            set { appearance = value ?? new Appearance(); Aplicar(); }
+            set { appearance.Cambio -= AlCambiar; appearance = value ?? new Appearance(); appearance.Cambio += AlCambiar; Aplicar(); }
         }
+        void AlCambiar(object s, EventArgs e) { Aplicar(); }
         public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public Appearance PressedAppearance { get; set; } = new Appearance();
         public Appearance FocusedAppearance { get; set; } = new Appearance();
@@ -51,9 +52,11 @@ namespace Infragistics.Win.Misc
 
     public class UltraLabel : Label, System.ComponentModel.ISupportInitialize
     { public void BeginInit() { } public void EndInit() { }
-        Appearance appearance = new Appearance();
+        Appearance appearance;
+        public UltraLabel() { appearance = new Appearance(); appearance.Cambio += AlCambiar; }
+        void AlCambiar(object s, EventArgs e) { Aplicar(); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public Appearance Appearance { get { return appearance; } set { appearance = value ?? new Appearance(); Aplicar(); } }
+        public Appearance Appearance { get { return appearance; } set { appearance.Cambio -= AlCambiar; appearance = value ?? new Appearance(); appearance.Cambio += AlCambiar; Aplicar(); } }
         public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
         public new UIElementBorderStyle BorderStyle { get; set; }

@@ -30,7 +30,16 @@ namespace Infragistics.Win.UltraWinGrid
             pie = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false, TextAlign = ContentAlignment.MiddleRight };
             Controls.Add(division);
             Controls.Add(pie);
+            Appearance.CualquierCambio += AparienciaCambio;
         }
+        bool repintar;
+        void AparienciaCambio(object sender, EventArgs e)
+        {
+            if (repintar || !IsHandleCreated || IsDisposed) return;
+            repintar = true;
+            try { BeginInvoke((MethodInvoker)(() => { repintar = false; vista.Dgv.Invalidate(); detalle.Dgv.Invalidate(); })); } catch (InvalidOperationException) { repintar = false; }
+        }
+        protected override void Dispose(bool disposing) { Appearance.CualquierCambio -= AparienciaCambio; base.Dispose(disposing); }
 
         public GridEventManager EventManager { get; private set; }
         public Selected Selected { get { return Seleccion; } }

@@ -58,7 +58,12 @@ namespace Infragistics.Win
         public Appearance() { FontData = new FontData(); }
         public Appearance(string key) : this() { Key = key; }
         public string Key { get; set; }
-        public Color BackColor { get; set; }
+        Color backColor, foreColor; object image; HAlign textHAlign;
+        /// <summary>Raised when a drawn setting changes (back/fore colour, image, alignment).</summary>
+        public event EventHandler Cambio;
+        internal static event EventHandler CualquierCambio;
+        void Cambiar() { Cambio?.Invoke(this, EventArgs.Empty); CualquierCambio?.Invoke(this, EventArgs.Empty); }
+        public Color BackColor { get { return backColor; } set { if (backColor == value) return; backColor = value; Cambiar(); } }
         public Color BackColor2 { get; set; }
         public Color BackColorDisabled { get; set; }
         public Color BackColorDisabled2 { get; set; }
@@ -68,14 +73,14 @@ namespace Infragistics.Win
         public Color BorderColor { get; set; }
         public Color BorderColor3DBase { get; set; }
         public FontData FontData { get; private set; }
-        public Color ForeColor { get; set; }
+        public Color ForeColor { get { return foreColor; } set { if (foreColor == value) return; foreColor = value; Cambiar(); } }
         public Color ForeColorDisabled { get; set; }
-        public object Image { get; set; }
+        public object Image { get { return image; } set { image = value; Cambiar(); } }
         public object ImageBackground { get; set; }
         public ImageBackgroundStyle ImageBackgroundStyle { get; set; }
         public HAlign ImageHAlign { get; set; }
         public VAlign ImageVAlign { get; set; }
-        public HAlign TextHAlign { get; set; }
+        public HAlign TextHAlign { get { return textHAlign; } set { if (textHAlign == value) return; textHAlign = value; Cambiar(); } }
         public VAlign TextVAlign { get; set; }
         public string TextHAlignAsString { get { return TextHAlign.ToString(); } set { HAlign h; TextHAlign = Enum.TryParse(value, true, out h) ? h : HAlign.Default; } }
         public string TextVAlignAsString { get { return TextVAlign.ToString(); } set { VAlign v; TextVAlign = Enum.TryParse(value, true, out v) ? v : VAlign.Default; } }
@@ -89,7 +94,7 @@ namespace Infragistics.Win
             BackColor = BackColor2 = BackColorDisabled = BackColorDisabled2 = BorderColor = ForeColor = ForeColorDisabled = Color.Empty;
             Image = null; TextHAlign = HAlign.Default; TextVAlign = VAlign.Default; FontData.Reset();
         }
-        public object Clone() { return MemberwiseClone(); }
+        public object Clone() { var a = (Appearance)MemberwiseClone(); a.Cambio = null; return a; }
     }
 
     /// <summary>Collection of named appearances (accepted).</summary>

@@ -237,9 +237,11 @@ namespace Infragistics.Win.UltraWinEditors
             try { Items.Clear(); Items.AddRange(l.ToArray()); } finally { interno = false; }
             Sincronizar();
         }
+        object valorPendiente;
         void Sincronizar()
         {
             var sel = SelectedItem;
+            if (sel == null && valorPendiente != null) { sel = Items.FindByValue(valorPendiente); if (sel != null) valorPendiente = null; }
             bool antes = interno;
             interno = true;
             try
@@ -271,6 +273,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 var i = Items.FindByValue(value);
                 if (i != null) { base.SelectedItem = i; return; }
+                if (Items.Count == 0) valorPendiente = value is DBNull ? null : value;
                 var antes = Value;
                 interno = true;
                 try

@@ -250,7 +250,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         List<UltraGridRow> visibles = new List<UltraGridRow>();
         internal override void AntesDeEnlazar() { seleccionada = null; }
-        internal override void DespuesDeEnlazar() { Llenar(); }
+        internal override void DespuesDeEnlazar()
+        {
+            Llenar();
+        }
         internal override void Miembros() { Llenar(); }
         internal override void RefrescarVista() { Llenar(); }
         void Llenar()
@@ -272,6 +275,8 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                 caja.EndUpdate();
                 if (seleccionada != null && (seleccionada.Eliminada || !visibles.Contains(seleccionada))) seleccionada = null;
+                // a value given before the list was bound (or before ValueMember) selects its row now
+                if (seleccionada == null && valorLibre != null) { var r = FilaPorValor(valorLibre); if (r != null) { seleccionada = r; valorLibre = null; } }
                 if (seleccionada != null) caja.SelectedIndex = visibles.IndexOf(seleccionada);
                 else if (caja.DropDownStyle != ComboBoxStyle.DropDownList) caja.Text = texto;
             }

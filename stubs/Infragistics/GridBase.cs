@@ -41,6 +41,7 @@ namespace Infragistics.Win.UltraWinGrid
         object dataSource;
         string dataMember = "";
         RowsCollection filas;
+        internal RowsCollection RowsRaiz { get { return filas; } }
         int enInit;
 
         public UltraGridLayout DisplayLayout { get; private set; }
@@ -264,6 +265,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridRow FilaActivaInterna;
         internal virtual UltraGridRow ActiveRowBase { get { return FilaActivaInterna; } set { FilaActivaInterna = value; } }
         internal virtual void FilaQuitada() { FilaActivaInterna = null; }
+        internal virtual void RaizReconstruida(RowsCollection rows) { }
         internal virtual int IndiceVisible(UltraGridRow r) { return r.Index; }
         internal virtual void Seleccionar(UltraGridRow r, bool sel)
         {

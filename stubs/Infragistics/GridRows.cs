@@ -82,6 +82,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             foreach (var r in nuevos) grid.DispararInitializeRow(r, false);
             if (quitadasActiva()) grid.FilaQuitada();
+            if (ParentRow == null) grid.RaizReconstruida(this);
         }
         bool quitadasActiva()
         {

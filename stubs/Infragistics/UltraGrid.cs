@@ -130,7 +130,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         // ---- active row / cell ----
-        public UltraGridRow ActiveRow { get { return FilaActivaInterna; } set { ActiveRowBase = value; } }
+        public UltraGridRow ActiveRow { get { RowsRaiz?.Asegurar(); return FilaActivaInterna; } set { ActiveRowBase = value; } }
         internal override UltraGridRow ActiveRowBase
         {
             get { return FilaActivaInterna; }
@@ -153,6 +153,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
         internal override void FilaQuitada() { FilaActivaInterna = null; celdaActiva = null; }
+        /// <summary>Like the list's current position, the active row falls back to the first row when it has gone.</summary>
+        internal override void RaizReconstruida(RowsCollection rows)
+        {
+            if (!SyncWithCurrencyManager || FilaActivaInterna != null || rows != RowsRaiz) return;
+            foreach (UltraGridRow r in rows) if (!r.Hidden && !r.IsFilteredOut) { FilaActivaInterna = r; break; }
+        }
         internal override void CeldaReemplazada(UltraGridCell vieja, UltraGridCell nueva)
         {
             if (celdaActiva == vieja) celdaActiva = nueva;
@@ -174,7 +180,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridCell ActiveCell
         {
-            get { return celdaActiva; }
+            get { RowsRaiz?.Asegurar(); return celdaActiva; }
             set
             {
                 if (value == celdaActiva) return;

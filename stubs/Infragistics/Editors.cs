@@ -184,8 +184,16 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
-    { public void BeginInit() { } public void EndInit() { }
+    public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize, IValueList
+    {
+        string IValueList.GetText(object dataValue) { var i = Items.FindByValue(dataValue); return i == null ? null : i.DisplayText; }
+        object IValueList.GetValue(string text, out bool found) { var i = Items.FindByText(text); found = i != null; return i == null ? null : i.DataValue; }
+        IList<KeyValuePair<object, string>> IValueList.GetItems()
+        {
+            var l = new List<KeyValuePair<object, string>>();
+            foreach (ValueListItem i in Items) l.Add(new KeyValuePair<object, string>(i.DataValue, i.DisplayText));
+            return l;
+        } public void BeginInit() { } public void EndInit() { }
         bool interno;
         object fuente;
         public UltraComboEditor()

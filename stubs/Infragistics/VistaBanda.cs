@@ -7,6 +7,22 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
+    /// <summary>DataGridView whose Enter/Tab/Escape go to the grid's KeyDown first; Enter does not move down.</summary>
+    internal class RejillaDgv : DataGridView
+    {
+        public Func<Keys, bool> Tecla;
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (Tecla != null && Tecla(keyData)) return true;
+            return base.ProcessDialogKey(keyData);
+        }
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && Tecla != null && Tecla(e.KeyData)) return true;
+            return base.ProcessDataGridViewKey(e);
+        }
+    }
+
     internal class VistaBanda
     {
         readonly UltraGrid g;
@@ -22,13 +38,14 @@ namespace Infragistics.Win.UltraWinGrid
         public VistaBanda(UltraGrid grid)
         {
             g = grid;
-            Dgv = new DataGridView
+            Dgv = new RejillaDgv
             {
                 Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = true,
                 AllowUserToResizeRows = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.RowHeaderSelect,
                 MultiSelect = true, BackgroundColor = SystemColors.Window, AutoGenerateColumns = false,
                 EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2
             };
+            ((RejillaDgv)Dgv).Tecla = TeclaDialogo;
             Dgv.CellValueNeeded += CellValueNeeded;
             Dgv.CellValuePushed += (s, e) => { var c = Celda(e.RowIndex, e.ColumnIndex); if (c != null) g.DesdeVistaValor(c, e.Value); };
             Dgv.CellFormatting += CellFormatting;
@@ -48,9 +65,10 @@ namespace Infragistics.Win.UltraWinGrid
             Dgv.CellEndEdit += (s, e) => g.DesdeVistaFinEdicion();
             Dgv.EditingControlShowing += (s, e) =>
             {
-                if (editor != null) editor.TextChanged -= Editor_TextChanged;
+                if (editor != null) { editor.TextChanged -= Editor_TextChanged; editor.KeyDown -= Editor_KeyDown; editor.KeyUp -= Editor_KeyUp; editor.KeyPress -= Editor_KeyPress; }
                 editor = e.Control;
                 editor.TextChanged += Editor_TextChanged;
+                editor.KeyDown += Editor_KeyDown; editor.KeyUp += Editor_KeyUp; editor.KeyPress += Editor_KeyPress;
                 var tb = e.Control as TextBox;
                 var c = g.CeldaEnEdicion;
                 if (tb != null && c != null)
@@ -112,6 +130,32 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public bool EnEdicion { get { return Dgv.IsCurrentCellInEditMode; } }
+
+        // keys typed in a cell editor reach the grid's key events, as they do in the grid
+        void Editor_KeyDown(object sender, KeyEventArgs e) { g.Teclado(e, 0); }
+        void Editor_KeyUp(object sender, KeyEventArgs e) { g.Teclado(e, 1); }
+        void Editor_KeyPress(object sender, KeyPressEventArgs e) { g.TecladoPress(e); }
+        bool enTecla;
+        bool TeclaDialogo(Keys k)
+        {
+            var codigo = k & Keys.KeyCode;
+            if (enTecla || (codigo != Keys.Enter && codigo != Keys.Tab && codigo != Keys.Escape)) return false;
+            if (codigo != Keys.Enter && !Dgv.IsCurrentCellInEditMode) return false;   // then the key reaches KeyDown normally
+            enTecla = true;
+            try
+            {
+                var e = new KeyEventArgs(k);
+                g.Teclado(e, 0);
+                if (e.Handled || e.SuppressKeyPress) return true;
+                if (codigo == Keys.Enter)
+                {
+                    if (Dgv.IsCurrentCellInEditMode) Dgv.EndEdit();
+                    return true;
+                }
+                return false;
+            }
+            finally { enTecla = false; }
+        }
 
         void Editor_TextChanged(object sender, EventArgs e)
         {

@@ -118,7 +118,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (c != null) g.DesdeVistaEvento(GridEventIds.MouseEnterElement, new UIElementEventArgs(g.Elemento(c)));
             };
             Dgv.ColumnHeaderMouseClick += (s, e) => { if (banda != null && e.ColumnIndex >= 0 && e.ColumnIndex < cols.Count) g.DesdeVistaOrden(banda, cols[e.ColumnIndex]); };
-            Dgv.ColumnWidthChanged += (s, e) => { var c = e.Column.Tag as UltraGridColumn; if (c != null && !sincronizando) c.Width = e.Column.Width; };
             Dgv.KeyDown += (s, e) => g.Teclado(e, 0);
             Dgv.KeyUp += (s, e) => g.Teclado(e, 1);
             Dgv.KeyPress += (s, e) => g.TecladoPress(e);
@@ -215,7 +214,7 @@ namespace Infragistics.Win.UltraWinGrid
                         else dc = new DataGridViewTextBoxColumn();
                         dc.Name = c.Key; dc.HeaderText = c.Header.Caption ?? c.Key; dc.Width = Math.Max(c.Width, 5); dc.Tag = c;
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
-                        if (L.AutoFitStyle == AutoFitStyle.ResizeAllColumns) dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                        if (L.AutoFitStyle == AutoFitStyle.ResizeAllColumns) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; dc.FillWeight = Math.Max(c.Width, 10); }
                         Dgv.Columns.Add(dc);
                     }
                     Dgv.ColumnHeadersVisible = band == null || band.ColHeadersVisible;

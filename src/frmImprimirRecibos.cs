@@ -245,7 +245,7 @@ namespace Galnelin.CuentasxCobrar
             {
                 CajaDialogo.Warning("Falta la Clave [impresora_facturas_credito]");
             }
-            Reportes.frmReporteador reporteador = new Reportes.frmReporteador(rpt);
+            Galnelin.Reportes.frmReporteador reporteador = new Galnelin.Reportes.frmReporteador(rpt);
             // The viewer joins this form's MDI parent, so it stays open after this dialog closes.
             // If there is no parent it becomes a standalone window.
             reporteador.MdiParent = base.MdiParent;

@@ -167,7 +167,7 @@ namespace Galnelin.CuentasxCobrar
                                     // impresora_termica_caja. Every other value takes the same
                                     // path as an empty setting.
                                     case "3 pulgadas - impacto":
-                                        Reportes.rptCambioDevolucionNCND3PLG documentoCambioDevolucion3PLGImpacto = new Galnelin.Reportes.rptCambioDevolucionNCND3PLG(psConnection, numerodocumento, sSucursal);
+                                        Galnelin.Reportes.rptCambioDevolucionNCND3PLG documentoCambioDevolucion3PLGImpacto = new Galnelin.Reportes.rptCambioDevolucionNCND3PLG(psConnection, numerodocumento, sSucursal);
                                         documentoCambioDevolucion3PLGImpacto.Document.Name = numerodocumento;
 
                                         try
@@ -187,11 +187,11 @@ namespace Galnelin.CuentasxCobrar
                                             // If direct printing fails, the report opens in a
                                             // preview window so it can still be printed by hand.
                                             global::Core.Clases.CajaDialogo.CajaDialogo.Warning("No se pudo enviar orden de impresión directa..." + exc.Message);
-                                            new Reportes.frmReporteador(documentoCambioDevolucion3PLGImpacto) { MdiParent = MdiParent }.Show();
+                                            new Galnelin.Reportes.frmReporteador(documentoCambioDevolucion3PLGImpacto) { MdiParent = MdiParent }.Show();
                                         }
                                         break;
                                     default:
-                                        Reportes.rptCambioDevolucion documentoCambioDevolucion = new Galnelin.Reportes.rptCambioDevolucion(psConnection, numerodocumento, sSucursal); ;
+                                        Galnelin.Reportes.rptCambioDevolucion documentoCambioDevolucion = new Galnelin.Reportes.rptCambioDevolucion(psConnection, numerodocumento, sSucursal); ;
                                         documentoCambioDevolucion.Document.Name = numerodocumento;
                                         ImprimirDocumentoPapelTamañoFacturaCredito(documentoCambioDevolucion);
                                         break;
@@ -201,7 +201,7 @@ namespace Galnelin.CuentasxCobrar
                             }
                             else
                             {
-                                Reportes.rptCambioDevolucion documentoCambioDevolucion = new Galnelin.Reportes.rptCambioDevolucion(psConnection, numerodocumento, sSucursal);
+                                Galnelin.Reportes.rptCambioDevolucion documentoCambioDevolucion = new Galnelin.Reportes.rptCambioDevolucion(psConnection, numerodocumento, sSucursal);
                                 documentoCambioDevolucion.Document.Name = numerodocumento;
                                 ImprimirDocumentoPapelTamañoFacturaCredito(documentoCambioDevolucion);
                             }

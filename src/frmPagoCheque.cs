@@ -503,7 +503,7 @@ namespace Galnelin.CuentasxCobrar
             if (txtIdentidadPortador.Text == "" || txtNombreDueño.Text == "" || txtNombrePortador.Text == "" || cmbEmisorCheque.Value == System.DBNull.Value || cmbEmisorCheque.Value == null  
                 || txtTelefonoPortador.Text == "" )
             {
-                Core.Clases.CajaDialogo.CajaDialogo.Error("Todavia Faltan Datos que llenar!");
+                global::Core.Clases.CajaDialogo.CajaDialogo.Error("Todavia Faltan Datos que llenar!");
                 return;
             }
 
@@ -511,7 +511,7 @@ namespace Galnelin.CuentasxCobrar
             // well.
             if (Convert.ToDecimal(txtmontoCheque.Value) == 0)
             {
-                Core.Clases.CajaDialogo.CajaDialogo.Error("Monto del cheque no puede ser Cero!");
+                global::Core.Clases.CajaDialogo.CajaDialogo.Error("Monto del cheque no puede ser Cero!");
                 txtmontoCheque.SelectAll();
                 txtmontoCheque.Focus();
                 return;

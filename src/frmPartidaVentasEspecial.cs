@@ -666,7 +666,7 @@ namespace Galnelin.CuentasxCobrar
 
                 // The report is opened only after the commit, using the newly created entry
                 // number.
-                Reportes.frmReporteador f1 = new Reportes.frmReporteador(new RptPartidaVenta(psConnection, liPartida, 1,""));
+                Galnelin.Reportes.frmReporteador f1 = new Galnelin.Reportes.frmReporteador(new RptPartidaVenta(psConnection, liPartida, 1,""));
                 f1.ShowDialog();
 
                 // Clears the detail and disables Contabilizar, so the entry just posted cannot be

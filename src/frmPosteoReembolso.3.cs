@@ -346,7 +346,7 @@ namespace Galnelin.CuentasxCobrar
                     // The report covers a single day, with cmbFecha as both start and end. It is
                     // filtered by the sSucursal field, not by the branch chosen in cmbSucursal.
                     rptDetalleDeducciones rptDetalleDeducciones = new rptDetalleDeducciones(psConnection, (DateTime)cmbFecha.Value, (DateTime)cmbFecha.Value, sSucursal);
-                    Reportes.frmReporteador frmReporteador = new Reportes.frmReporteador(rptDetalleDeducciones);
+                    Galnelin.Reportes.frmReporteador frmReporteador = new Galnelin.Reportes.frmReporteador(rptDetalleDeducciones);
                     // It is opened as a child of this form's MDI parent, so it stays open after
                     // this form closes.
                     frmReporteador.MdiParent = this.MdiParent;

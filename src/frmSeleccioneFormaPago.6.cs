@@ -33,7 +33,7 @@ namespace Galnelin.CuentasxCobrar
         private bool ImprimirFacturaRpt3Plg(NumeroAndTipoDocumento pTipoDocumento, string nFacturaImprimir, int Tipo)
         {
             bool bImprimirtodo = false;
-            TipoDocumentoCargado= Enum.GetName(typeof(TipoDocumento), TipoDocumentoRef).Trim();
+            TipoDocumentoCargado= TipoDocumento(TipoDocumentoRef).ToString().Trim();
             
             //recuperamos el nombre del cajero
             PgSqlCommand pgComando = new PgSqlCommand("select * from public.sp_devuelve_nombre_cajero(:p_cajero_id)", psConnection);
@@ -92,7 +92,7 @@ namespace Galnelin.CuentasxCobrar
         private void ImprimirVoucherCodigoBarraPuntos(Factura fFactura) {
             try
             {
-                SectionReport reporte = new Reportes.rptImprimirVoucher(psConnection, fFactura.NumeroFactura, Reportes.rptImprimirVoucher.TiposDocumentos.Factura, sSucursal, 0, 0);
+                SectionReport reporte = new Galnelin.Reportes.rptImprimirVoucher(psConnection, fFactura.NumeroFactura, Galnelin.Reportes.rptImprimirVoucher.TiposDocumentos.Factura, sSucursal, 0, 0);
                 reporte.Document.Printer.PrinterName = System.Configuration.ConfigurationSettings.AppSettings["impresora_termica_caja"].ToString();
                 reporte.Run();
                 reporte.Document.Print(false, false);

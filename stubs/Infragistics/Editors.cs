@@ -184,8 +184,16 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
-    { public void BeginInit() { } public void EndInit() { }
+    public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize, IValueList
+    {
+        string IValueList.GetText(object dataValue) { var i = Items.FindByValue(dataValue); return i == null ? null : i.DisplayText; }
+        object IValueList.GetValue(string text, out bool found) { var i = Items.FindByText(text); found = i != null; return i == null ? null : i.DataValue; }
+        IList<KeyValuePair<object, string>> IValueList.GetItems()
+        {
+            var l = new List<KeyValuePair<object, string>>();
+            foreach (ValueListItem i in Items) l.Add(new KeyValuePair<object, string>(i.DataValue, i.DisplayText));
+            return l;
+        } public void BeginInit() { } public void EndInit() { }
         bool interno;
         object fuente;
         public UltraComboEditor()
@@ -237,9 +245,11 @@ namespace Infragistics.Win.UltraWinEditors
             try { Items.Clear(); Items.AddRange(l.ToArray()); } finally { interno = false; }
             Sincronizar();
         }
+        object valorPendiente;
         void Sincronizar()
         {
             var sel = SelectedItem;
+            if (sel == null && valorPendiente != null) { sel = Items.FindByValue(valorPendiente); if (sel != null) valorPendiente = null; }
             bool antes = interno;
             interno = true;
             try
@@ -271,6 +281,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 var i = Items.FindByValue(value);
                 if (i != null) { base.SelectedItem = i; return; }
+                if (Items.Count == 0) valorPendiente = value is DBNull ? null : value;
                 var antes = Value;
                 interno = true;
                 try
@@ -340,6 +351,8 @@ namespace Infragistics.Win.UltraWinEditors
             }
             panel.ResumeLayout();
             if (marcado >= botones.Count) marcado = -1;
+            if (pendiente >= 0 && pendiente < botones.Count && marcado < 0) { marcado = pendiente; pendiente = -1; }
+            if (valorPendiente != null && marcado < 0) { var it = Items.FindByValue(valorPendiente); if (it != null) marcado = it.Index; valorPendiente = null; }
             Reflejar();
         }
         void Reflejar()
@@ -354,11 +367,13 @@ namespace Infragistics.Win.UltraWinEditors
             if (ReadOnly) { Reflejar(); return; }
             CheckedIndex = (int)rb.Tag;
         }
+        int pendiente = -1;   // an index set before the items exist (designer order)
         public int CheckedIndex
         {
             get { return marcado; }
             set
             {
+                if (value >= Items.Count && Items.Count == 0) { pendiente = value; return; }
                 if (value < -1 || value >= Items.Count) value = -1;
                 if (value == marcado) return;
                 marcado = value;
@@ -375,8 +390,13 @@ namespace Infragistics.Win.UltraWinEditors
         public object Value
         {
             get { var i = CheckedItem; return i == null ? null : i.DataValue; }
-            set { var i = Items.FindByValue(value); CheckedIndex = i == null ? -1 : i.Index; }
+            set
+            {
+                if (Items.Count == 0) { valorPendiente = value; return; }
+                var i = Items.FindByValue(value); CheckedIndex = i == null ? -1 : i.Index;
+            }
         }
+        object valorPendiente;
         public override string Text
         {
             get { var i = CheckedItem; return i == null ? "" : i.DisplayText; }
@@ -548,7 +568,10 @@ namespace Infragistics.Win.UltraWinSchedule
                     if (EventosActivos) OnValueChanged(EventArgs.Empty);
                     return;
                 }
-                var d = value is DateTime ? (DateTime)value : Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+                DateTime d;
+                if (value is DateTime) d = (DateTime)value;
+                else if (!(value is IConvertible)) return;   // e.g. a designer resource that is not a date
+                else d = Convert.ToDateTime(value, CultureInfo.CurrentCulture);
                 if (d < MinDate) d = MinDate;
                 if (d > MaxDate) d = MaxDate;
                 bool eraNulo = nulo;

@@ -458,6 +458,7 @@ namespace Infragistics.Win.UltraWinGrid
             try { BeginInvoke((MethodInvoker)Reconstruir); } catch (InvalidOperationException) { programado = false; }
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); programado = false; RefrescarVista(); }
+        public override void Refresh() { if (IsHandleCreated) Reconstruir(); base.Refresh(); }
 
         /// <summary>The band-0 row whose child rows the detail view shows.</summary>
         internal UltraGridRow FilaMaestra

@@ -20,7 +20,9 @@ namespace Galnelin.CuentasxCobrar.Tests
     /// </summary>
     public static class Entorno
     {
-        public static readonly string Cadena = ConfigurationManager.ConnectionStrings["galnelin"].ConnectionString;
+        /// <summary>La cadena de tests/App.config, con la base que tests/run creo (GALNELIN_BD).</summary>
+        public static readonly string Cadena = ConfigurationManager.ConnectionStrings["galnelin"].ConnectionString
+            .Replace("galnelin_test", Environment.GetEnvironmentVariable("GALNELIN_BD") ?? "galnelin_test");
         public static readonly string Sucursal = ConfigurationManager.AppSettings["sucursal"];
         public static readonly string Usuario = ConfigurationManager.AppSettings["codigo_empleado"];
 

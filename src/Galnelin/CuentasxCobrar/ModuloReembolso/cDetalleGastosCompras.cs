@@ -61,7 +61,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             foreach (UltraGridColumn col in banda.Columns)
                 col.CellActivation = Activation.NoEdit;
             banda.Columns.Add("Modificar");
-            banda.Columns["Modificar"].Style = ColumnStyle.Button;
+            banda.Columns["Modificar"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             grdDetalle.ClickCellButton += grdDetalle_ClickCellButton;
             grdDetalle.KeyDown += Evento_KeyDown;
 

@@ -270,6 +270,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             cmdCancelar.Text = "Salir (F12)";
             cmdCancelar.Click += (s, e) => { DialogResult = DialogResult.Cancel; };
 
+            utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[0];
             Controls.Add(utTabPrincipal);
             Controls.Add(pEnc);
             Controls.Add(pBot);
@@ -277,12 +278,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
 
         private UltraTabPageControl NuevaPestana(string pClave, string pTexto)
         {
-            UltraTab tab = utTabPrincipal.Tabs.Add(pClave, pTexto);
-            UltraTabPageControl pagina = new UltraTabPageControl();
-            pagina.Dock = DockStyle.Fill;
-            tab.TabPage = pagina;
-            utTabPrincipal.Controls.Add(pagina);
-            return pagina;
+            return utTabPrincipal.Tabs.Add(pClave, pTexto).TabPage;
         }
 
         private void CargarListas()

@@ -33,7 +33,7 @@ namespace Galnelin.CuentasxCobrar
 
         public PgSqlConnection PgConnection { get; set; }
         public string Sucursal { get; set; }
-        public int NumeroPartida { get; set; }
+        public long NumeroPartida { get; set; }
         public int CodigoMoneda { get; set; }
         public int CodigoBanco { get; set; }
         public int TipoTransaccion { get; set; }
@@ -191,7 +191,7 @@ namespace Galnelin.CuentasxCobrar
             ComportamientoActual = ComportamientoControlPartida.CargarPartida;
             dtDetalle.Clear();
             PgSqlCommand cmd = new PgSqlCommand("select codigocuenta, descripcion, sucursal, depto, debe, haber, excenta from contabilidad.sp_devuelve_detalle_partida(:numeropartida, :codigomoneda)", PgConnection);
-            cmd.Parameters.Add("numeropartida", PgSqlType.Int).Value = NumeroPartida;
+            cmd.Parameters.Add("numeropartida", PgSqlType.Int).Value = (int)NumeroPartida;
             cmd.Parameters.Add("codigomoneda", PgSqlType.Int).Value = CodigoMoneda;
             PgSqlDataReader dr = cmd.ExecuteReader();
             List<object[]> filas = new List<object[]>();
@@ -345,7 +345,7 @@ namespace Galnelin.CuentasxCobrar
             PgSqlCommand cmd = new PgSqlCommand("select codigocuenta, descripcion, debe, haber, sucursal, depto, excenta from contabilidad.ft_genera_partida_ventas_recontabilizacion(:sucursal, :fecha, :numeropartida)", PgConnection);
             cmd.Parameters.Add("sucursal", PgSqlType.VarChar).Value = Sucursal;
             cmd.Parameters.Add("fecha", PgSqlType.Date).Value = Fecha;
-            cmd.Parameters.Add("numeropartida", PgSqlType.Int).Value = NumeroPartida;
+            cmd.Parameters.Add("numeropartida", PgSqlType.Int).Value = (int)NumeroPartida;
             CargarLineas(cmd);
         }
 

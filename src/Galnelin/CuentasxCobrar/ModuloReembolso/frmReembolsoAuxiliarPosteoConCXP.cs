@@ -582,6 +582,16 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             }
         }
 
+        /// <summary>Abono a proveedores: la pestaña de cuentas por pagar elegida, o abonos sin compra.</summary>
+        private bool EsCuentasPorPagar()
+        {
+            if (!utTabPrincipal.Tabs[1].Visible)
+                return false;
+            if (utTabPrincipal.SelectedTab != null && utTabPrincipal.SelectedTab.Key == TabCXP)
+                return true;
+            return ObtenerCantidadAbonos() > 0 && Convert.ToDecimal(txtTotal.Value) == 0;
+        }
+
         private void grDetalle_AfterCellUpdate(object sender, CellEventArgs e)
         {
             if (e.Cell.Column.Key != "abono")
@@ -686,8 +696,8 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             if (txtNumeroDocumentoMask.Text.Trim() == "") { CajaDialogo.Error("Datos Faltantes : Numero de Documento "); return; }
             decimal porcentaje = Convert.ToDecimal(txtPorcentaje.Value ?? 0M);
             decimal baseRetencion = Convert.ToDecimal(txtSubTotal_15.Value) + Convert.ToDecimal(txtSubTotal18.Value) + Convert.ToDecimal(txtSubExcento.Value);
-            if (utTabPrincipal.SelectedTab != null && utTabPrincipal.SelectedTab.Key == TabCXP)
-                baseRetencion = Convert.ToDecimal(txtMontoBaseRetencionCXP.Value);
+            if (EsCuentasPorPagar())
+                baseRetencion = Convert.ToDecimal(txtMontoBaseRetencionCXP.Value) > 0 ? Convert.ToDecimal(txtMontoBaseRetencionCXP.Value) : ObtenerCantidadAbonos();
             if (porcentaje <= 0 || baseRetencion <= 0)
             {
                 CajaDialogo.Error("Debe indicar el porcentaje y el monto sujeto a retención.");
@@ -750,9 +760,11 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
                 return;
             }
             if (Proveedor1 == null && !RecuperarProveedor(true)) { txtCodigoProveedor.Focus(); return; }
-            bool esCXP = utTabPrincipal.SelectedTab != null && utTabPrincipal.SelectedTab.Key == TabCXP;
+            bool esCXP = EsCuentasPorPagar();
             if (esCXP)
             {
+                // Los llamadores distinguen el abono a proveedores por la pestaña elegida.
+                utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[1];
                 if (ObtenerCantidadAbonos() <= 0)
                 {
                     CajaDialogo.Error("Debe abonar al menos a una factura del proveedor.");

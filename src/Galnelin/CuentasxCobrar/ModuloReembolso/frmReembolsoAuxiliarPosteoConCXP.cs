@@ -159,7 +159,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             Panel pEnc = new Panel();
             pEnc.Dock = DockStyle.Top;
             pEnc.Height = 88;
-            txtCodigoProveedor = Agregar(pEnc, new UltraTextEditor(), "Proveedor (F2):", 8, 6, 110);
+            txtCodigoProveedor = Agregar(pEnc, new UltraTextEditor(), "Proveedor:", 8, 6, 110);
             txtNombreProveedor = Agregar(pEnc, new UltraTextEditor(), null, 250, 6, 330);
             txtNombreProveedor.ReadOnly = true;
             txtNumeroDocumentoMask = Agregar(pEnc, new UltraMaskedEdit(), "No. Documento:", 8, 32, 170);
@@ -169,7 +169,6 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             txtValorCheque = Monto(pEnc, "Valor Cheque:", 320, 58);
             txtValorCheque.ReadOnly = true;
             txtCodigoProveedor.Validating += txtCodigoProveedor_Validating;
-            txtCodigoProveedor.KeyDown += txtCodigoProveedor_KeyDown;
 
             utTabPrincipal = new UltraTabControl();
             utTabPrincipal.Dock = DockStyle.Fill;
@@ -622,19 +621,6 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             if (!BloquearRecargaComprobantesISR)
                 CargarComboComprobantes(0);
             CargarSaldosCXP();
-        }
-
-        private void txtCodigoProveedor_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.F2)
-            {
-                Galnelin.Core.Proveedores.frmNuevaConsultaProveedores frm = new Galnelin.Core.Proveedores.frmNuevaConsultaProveedores(psConnection);
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    txtCodigoProveedor.Text = frm.CodigoProveedorSeleccionado;
-                    txtCodigoProveedor_Validating(sender, new CancelEventArgs());
-                }
-            }
         }
 
         private decimal TasaISV()

@@ -175,10 +175,7 @@ BEGIN
     IF v_auditada IS NULL THEN
         RAISE EXCEPTION 'No existe la nota de debito %', p_numerotransaccion;
     END IF;
-    IF EXISTS (SELECT 1 FROM information_schema.columns WHERE table_schema = 'contabilidad' AND table_name = 'partida'
-               AND column_name = 'auditada') THEN
-        EXECUTE 'UPDATE contabilidad.partida SET auditada = $1 WHERE numeropartida = $2' USING v_auditada, p_numeropartida;
-    END IF;
+    UPDATE contabilidad.partida SET partidaauditada = v_auditada WHERE numeropartida = p_numeropartida;
     RETURN v_auditada;
 END $$ LANGUAGE plpgsql;
 
@@ -271,4 +268,37 @@ CREATE OR REPLACE FUNCTION planilla.insertar_deducciones(p_tipodeduccion integer
     VALUES (p_tipodeduccion, p_montototal, p_codigoempleado, p_fechaotorgado, p_montoperiodo, p_primerpago, p_sucursal, p_deducirpor,
         p_reembolsoid, p_montototal)
     RETURNING iddeduccion;
+$$ LANGUAGE sql;
+
+-- Cuentas por pagar a proveedores: cargos 'FAC' y abonos 'ABO' por documento.
+CREATE TABLE IF NOT EXISTS public.movimientocxp (id serial PRIMARY KEY);
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS codigoproveedor varchar(20);
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS tipomovimiento varchar(3) DEFAULT 'FAC';
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS monto numeric(14,2) DEFAULT 0;
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS fecha timestamp DEFAULT now();
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS sucursal varchar(4);
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS usuario varchar(20);
+ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS reembolsoid integer;
+
+-- Reembolso ligado a un cheque o nota de debito ("ND-" + numero): devuelve su id.
+CREATE OR REPLACE FUNCTION contabilidad.sp_insert_reembolso(p_numerodocumento varchar, p_fecha date, p_numerocuentabancaria varchar,
+    p_codigobanco integer) RETURNS integer AS $$
+    INSERT INTO contabilidad.reembolso_cheque (numerodocumento, fecha, numerocuentabancaria, codigobanco)
+    VALUES (p_numerodocumento, p_fecha, p_numerocuentabancaria, p_codigobanco) RETURNING reembolsoid;
+$$ LANGUAGE sql;
+
+-- Comprobante de nota de debito: datos de la nota repetidos en cada linea de su asiento.
+CREATE OR REPLACE FUNCTION public.ft_datos_comprobante_nota_debito(p_numerotransaccion integer)
+    RETURNS TABLE (numerotransaccion integer, fecha timestamp, numerocuenta varchar, bancodescripcion varchar, monto numeric,
+                   pagado_a varchar, concepto_pago varchar, razon varchar, ref_numero varchar, numeropartida integer,
+                   codigocuenta varchar, descripcion varchar, debe numeric, haber numeric) AS $$
+    SELECT nd.numerotransaccion, nd.fecha, trim(nd.numerocuenta)::varchar, bco.bancodescripcion, nd.monto, nd.pagado_a, nd.concepto_pago,
+           nd.razon, nd.ref_numero, nd.numeropartida, pd.codigocuenta, c.nombre, pd.debe, pd.haber
+    FROM public.b_notadebito nd
+    LEFT JOIN public.b_banco bco ON bco.codigobanco = nd.codigobanco
+    LEFT JOIN contabilidad.partidadetalle pd ON pd.numeropartida = nd.numeropartida
+    LEFT JOIN contabilidad.cuentas c ON c.codigocuenta = pd.codigocuenta
+    WHERE nd.numerotransaccion = p_numerotransaccion
+    ORDER BY pd.id;
 $$ LANGUAGE sql;

@@ -302,3 +302,12 @@ CREATE OR REPLACE FUNCTION public.ft_datos_comprobante_nota_debito(p_numerotrans
     WHERE nd.numerotransaccion = p_numerotransaccion
     ORDER BY pd.id;
 $$ LANGUAGE sql;
+
+-- Abonos a deducciones de empleados pagados con un cheque o una nota de debito.
+CREATE TABLE IF NOT EXISTS planilla.pagos_deducciones (id serial PRIMARY KEY);
+ALTER TABLE planilla.pagos_deducciones ADD COLUMN IF NOT EXISTS iddeduccion integer;
+ALTER TABLE planilla.pagos_deducciones ADD COLUMN IF NOT EXISTS monto numeric(14,2) DEFAULT 0;
+ALTER TABLE planilla.pagos_deducciones ADD COLUMN IF NOT EXISTS numerocheque varchar(30);
+ALTER TABLE planilla.pagos_deducciones ADD COLUMN IF NOT EXISTS numerocuenta varchar(30);
+ALTER TABLE planilla.pagos_deducciones ADD COLUMN IF NOT EXISTS codigobanco integer;
+ALTER TABLE planilla.pagos_deducciones ADD COLUMN IF NOT EXISTS fecha date;

@@ -457,7 +457,7 @@ namespace Galnelin.CuentasxCobrar
             {
 
 
-                Reportes.frmReporteador f = new Reportes.frmReporteador(new rptComprobanteNotaDebito(psConnection, numeroTransaccion));
+                Galnelin.Reportes.frmReporteador f = new Galnelin.Reportes.frmReporteador(new rptComprobanteNotaDebito(psConnection, numeroTransaccion));
                 f.MdiParent = this.MdiParent;
                 f.Show();
             }
@@ -643,7 +643,7 @@ namespace Galnelin.CuentasxCobrar
         {
             // The journal entry is shown modally, so the voucher opens only after it is closed.
             // The voucher then opens as a non-modal MDI child.
-            Reportes.frmReporteador f = new Reportes.frmReporteador(new RptPartidaVenta(psConnection, numeropartida, 1));
+            Galnelin.Reportes.frmReporteador f = new Galnelin.Reportes.frmReporteador(new RptPartidaVenta(psConnection, numeropartida, 1));
             f.ShowDialog();
         }
 

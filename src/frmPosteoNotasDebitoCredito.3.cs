@@ -386,7 +386,7 @@ namespace Galnelin.CuentasxCobrar {
                 this.cmbFecha2.Value = datos.GetDateTime(3);
                 this.txtLugar2.Value = datos.GetString(4);
                 this.cmbRazones2.Text = datos.GetString(6);
-                this.iNumeroPartida = datos.GetInt32(7);
+                this.iNumeroPartida = datos.IsDBNull(7) ? 0 : datos.GetInt32(7);
                 this.cmbEstado.Visible = true;
                 this.lblestado.Visible = true;
                 this.cmbEstado.Value = datos.GetInt32(8);
@@ -440,7 +440,9 @@ namespace Galnelin.CuentasxCobrar {
             }
             else {
                 CajaDialogo.Error("No se pudo cargar el reembolso...");
-                this.Close();
+                // Before ShowDialog, closing would dispose the form the caller is still preparing.
+                if (this.Visible)
+                    this.Close();
             }
         }
 

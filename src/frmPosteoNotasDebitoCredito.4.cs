@@ -275,13 +275,16 @@ namespace Galnelin.CuentasxCobrar
                         // as the cheque number on supplier payments.
                         string numerocheque = "ND-" + txtNumeroTransaccion.Value.ToString().Trim();
 
-                         // A note that already has a reimbursement gets its old deductions removed
-                         // so they can be posted again from the grid. This runs even when the grid
-                         // is now empty, so clearing every row removes the earlier deductions. A
-                         // note without one gets a new reimbursement keyed by the voucher number.
+                         // A note that already has a reimbursement gets its old deductions, purchase
+                         // detail and payables removed so they can be posted again from the grids.
+                         // This runs even when the grids are now empty, so clearing every row removes
+                         // the earlier ones. A note without one gets a new reimbursement keyed by the
+                         // voucher number.
                          if (this.ReembolsoID > 0)
                         {
                              this.BorrarDeducciones(this.ReembolsoID);
+                             this.BorrarDetalleReembolso(this.ReembolsoID);
+                             this.BorrarCuentaPorPagar(this.ReembolsoID);
                         }
                         else
                         {

@@ -280,7 +280,7 @@ namespace Galnelin.CuentasxCobrar
                 cPartida_Detalle2.Limpiar();
                 cPartida_Detalle2.CargarPrimeraFila();
 
-                cPartida_Detalle2.CargarDetallePartidaReembolsGastosComprasConCXP_V2(Convert.ToDecimal(txtmonto.Value), "", tISR, tGravado, tExcenta, tISV, tDeducciones, tProveedoresNacionales, ISR_1, ISR_12, ISR_Sin_Cuenta);
+                cPartida_Detalle2.CargarDetallePartidaReembolsGastosComprasConCXP_V2(Convert.ToDecimal(txtMonto2.Value), "", tISR, tGravado, tExcenta, tISV, tDeducciones, tProveedoresNacionales, ISR_1, ISR_12, ISR_Sin_Cuenta);
 
                 if (tProveedoresNacionales > 0)
                 {
@@ -308,9 +308,9 @@ namespace Galnelin.CuentasxCobrar
         {
             if (cmdVerDetalleCompras.Enabled == true)
             {
-                utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[1];
-                utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[1];
-                cDetalleCuentasPorPagar1.Focus();
+                utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[2];
+                utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[2];
+                cDetalleCuentasPorPagar2.Focus();
             }
             else
             {
@@ -320,7 +320,7 @@ namespace Galnelin.CuentasxCobrar
 
         private void cmdVerDeducciones_Click(object sender, EventArgs e)
         {
-            utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[2];
+            utTabPrincipal.SelectedTab = utTabPrincipal.Tabs[3];
         }
 
         private void cmdVerPartida_Click(object sender, EventArgs e)
@@ -346,19 +346,20 @@ namespace Galnelin.CuentasxCobrar
 
         private void cDetalleGastosCompras2_OnComprasDetalleDataChange(object sender, EventArgs e)
         {
-            this.txtmonto.Enabled = false;
-            this.txtmonto.Value = Math.Round(Convert.ToDecimal(this.txtmonto.Value) * Convert.ToDecimal(this.txtCambioPXE.Value), 2) - cDetalleCuentasPorPagar1.ObtenerTotalRetenidoISR();
-            this.txtmonto.Enabled = true;
+            this.txtMonto2.Enabled = false;
+            this.txtMonto2.Value = Math.Round(Convert.ToDecimal(this.txtMonto2.Value) * Convert.ToDecimal(this.txtCambioPXE2.Value), 2) - cDetalleCuentasPorPagar2.ObtenerTotalRetenidoISR();
+            this.txtMonto2.Enabled = true;
 
             GenerarPartidaAutomaticamente_Auditoria();
         }
 
         /// <summary>
-        /// Leaving the amount rebuilds the entry for every note kind except payroll.
+        /// Leaving the amount rebuilds the entry from the detail grids for every note kind except
+        /// payroll. With no detail rows, txtmonto_Leave has already seeded or kept the entry lines.
         /// </summary>
         private void txtmonto_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (opcionNDPlanilla.Checked == false)
+            if (opcionNDPlanilla.Checked == false && (cDetalleCuentasPorPagar1.grdDetalle.Rows.Count > 0 || cDetalleDeducciones1.grdDetalle.Rows.Count > 0 || cDetalleGastosCompras1.grdDetalle.Rows.Count > 0))
             {
                 GenerarPartidaAutomaticamente(sender);
             }
@@ -372,7 +373,7 @@ namespace Galnelin.CuentasxCobrar
 
         private void cmbFecha2_ValueChanged(object sender, EventArgs e)
         {
-            cDetalleGastosCompras2.FechaReembolso = Convert.ToDateTime(cmbFecha.Value);
+            cDetalleGastosCompras2.FechaReembolso = Convert.ToDateTime(cmbFecha2.Value);
         }
 
         private void ultraButton1_Click(object sender, EventArgs e)

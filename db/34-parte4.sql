@@ -27,6 +27,10 @@ ALTER TABLE contabilidad.monedas ADD COLUMN IF NOT EXISTS descripcion varchar(50
 CREATE TABLE IF NOT EXISTS contabilidad.cambio (codigomoneda integer);
 ALTER TABLE contabilidad.cambio ADD COLUMN IF NOT EXISTS cambiopxe numeric(12,4) DEFAULT 1;
 
+-- Cuenta contable de cada cuenta bancaria por tipo de transaccion (debe_haber: 1 debe, 2 haber).
+CREATE TABLE IF NOT EXISTS public.b_conf_bancos_contabilidad (numerocuenta varchar(30) NOT NULL, codigobanco integer NOT NULL,
+    codigocuenta varchar(30) NOT NULL, tipotransaccion integer NOT NULL, debe_haber integer NOT NULL DEFAULT 1);
+
 -- Movimientos bancarios: un numero de transaccion por documento (1 cheque, 2 deposito, 3 N/C, 4 N/D).
 CREATE TABLE IF NOT EXISTS public.b_movimientosbancos (numerotransaccion serial PRIMARY KEY);
 ALTER TABLE public.b_movimientosbancos ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
@@ -284,16 +288,20 @@ ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS reembolsoid integer;
 -- Reembolso ligado a un cheque o nota de debito ("ND-" + numero): devuelve su id.
 CREATE OR REPLACE FUNCTION contabilidad.sp_insert_reembolso(p_numerodocumento varchar, p_fecha date, p_numerocuentabancaria varchar,
     p_codigobanco integer) RETURNS integer AS $$
+DECLARE v_id integer;
+BEGIN
     INSERT INTO contabilidad.reembolso_cheque (numerodocumento, fecha, numerocuentabancaria, codigobanco)
-    VALUES (p_numerodocumento, p_fecha, p_numerocuentabancaria, p_codigobanco) RETURNING reembolsoid;
-$$ LANGUAGE sql;
+    VALUES (p_numerodocumento, p_fecha, p_numerocuentabancaria, p_codigobanco) RETURNING reembolsoid INTO v_id;
+    RETURN v_id;
+END $$ LANGUAGE plpgsql;
 
 -- Comprobante de nota de debito: datos de la nota repetidos en cada linea de su asiento.
 CREATE OR REPLACE FUNCTION public.ft_datos_comprobante_nota_debito(p_numerotransaccion integer)
     RETURNS TABLE (numerotransaccion integer, fecha timestamp, numerocuenta varchar, bancodescripcion varchar, monto numeric,
                    pagado_a varchar, concepto_pago varchar, razon varchar, ref_numero varchar, numeropartida integer,
                    codigocuenta varchar, descripcion varchar, debe numeric, haber numeric) AS $$
-    SELECT nd.numerotransaccion, nd.fecha, trim(nd.numerocuenta)::varchar, bco.bancodescripcion, nd.monto, nd.pagado_a, nd.concepto_pago,
+BEGIN
+    RETURN QUERY SELECT nd.numerotransaccion, nd.fecha, trim(nd.numerocuenta)::varchar, bco.bancodescripcion, nd.monto, nd.pagado_a, nd.concepto_pago,
            nd.razon, nd.ref_numero, nd.numeropartida, pd.codigocuenta, c.nombre, pd.debe, pd.haber
     FROM public.b_notadebito nd
     LEFT JOIN public.b_banco bco ON bco.codigobanco = nd.codigobanco
@@ -301,7 +309,7 @@ CREATE OR REPLACE FUNCTION public.ft_datos_comprobante_nota_debito(p_numerotrans
     LEFT JOIN contabilidad.cuentas c ON c.codigocuenta = pd.codigocuenta
     WHERE nd.numerotransaccion = p_numerotransaccion
     ORDER BY pd.id;
-$$ LANGUAGE sql;
+END $$ LANGUAGE plpgsql;
 
 -- Abonos a deducciones de empleados pagados con un cheque o una nota de debito.
 CREATE TABLE IF NOT EXISTS planilla.pagos_deducciones (id serial PRIMARY KEY);

@@ -42,3 +42,11 @@ SELECT c.conceptoid, e.c, '01', e.m
 FROM planilla.conceptos c, (VALUES ('E100', 4000.00), ('E101', 3250.00)) AS e(c, m)
 WHERE c.concepto = 'AGUINALDO' AND c.sucursal = '01'
   AND NOT EXISTS (SELECT 1 FROM planilla.salariosadicionales);
+
+-- Cuenta contable de las cuentas bancarias por tipo de transaccion (2 deposito y 3 N/C al debe, 4 N/D al haber).
+INSERT INTO public.b_conf_bancos_contabilidad (numerocuenta, codigobanco, codigocuenta, tipotransaccion, debe_haber)
+SELECT c.numerocuenta, c.codigobanco, '1-010102-01', t.tipo, t.lado
+FROM (VALUES ('1100223344', 1), ('2200334455', 2)) AS c(numerocuenta, codigobanco),
+     (VALUES (2, 1), (3, 1), (4, 2)) AS t(tipo, lado)
+WHERE NOT EXISTS (SELECT 1 FROM public.b_conf_bancos_contabilidad x
+                  WHERE x.numerocuenta = c.numerocuenta AND x.codigobanco = c.codigobanco AND x.tipotransaccion = t.tipo);

@@ -398,12 +398,13 @@ namespace Galnelin.CuentasxCobrar
             }
             else
             {
+                // A credit note has no entry to balance, so only a refused amount disables Modify.
                 if (!(Convert.ToDecimal(txtMonto2.Value) > 0))
                 {
                     MessageBox.Show("Cantidad No puede ser CERO!");
                     txtNumeroTransaccion_Leave(sender, e);
+                    cmdModificar.Enabled = false;
                 }
-                cmdModificar.Enabled = false;
             }
         }
 

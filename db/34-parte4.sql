@@ -24,6 +24,7 @@ ALTER TABLE public.b_razon ADD COLUMN IF NOT EXISTS descripcion varchar(100);
 
 CREATE TABLE IF NOT EXISTS contabilidad.monedas (codigomoneda integer PRIMARY KEY);
 ALTER TABLE contabilidad.monedas ADD COLUMN IF NOT EXISTS descripcion varchar(50);
+ALTER TABLE contabilidad.monedas ADD COLUMN IF NOT EXISTS signo varchar(5) DEFAULT 'L.';
 CREATE TABLE IF NOT EXISTS contabilidad.cambio (codigomoneda integer);
 ALTER TABLE contabilidad.cambio ADD COLUMN IF NOT EXISTS cambiopxe numeric(12,4) DEFAULT 1;
 

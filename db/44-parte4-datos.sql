@@ -16,7 +16,7 @@ INSERT INTO public.b_razon (codigorazon, descripcion) VALUES
     ('01', 'INTERESES GANADOS'), ('02', 'COMISIONES BANCARIAS'), ('03', 'PAGO DE PLANILLA')
 ON CONFLICT DO NOTHING;
 
-INSERT INTO contabilidad.monedas (codigomoneda, descripcion) SELECT 1, 'LEMPIRAS'
+INSERT INTO contabilidad.monedas (codigomoneda, descripcion, signo) SELECT 1, 'LEMPIRAS', 'L.'
 WHERE NOT EXISTS (SELECT 1 FROM contabilidad.monedas WHERE codigomoneda::text = '1');
 INSERT INTO contabilidad.cambio (codigomoneda, cambiopxe) SELECT 1, 1
 WHERE NOT EXISTS (SELECT 1 FROM contabilidad.cambio WHERE codigomoneda::text = '1');

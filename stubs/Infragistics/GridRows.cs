@@ -43,7 +43,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
-                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) return;
+                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) { if (ParentRow == null) grid.Enlazar(); return; }
             sucio = true;
             grid.RefrescarVista();
         }

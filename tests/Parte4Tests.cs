@@ -1,0 +1,183 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using static Galnelin.CuentasxCobrar.Tests.Entorno;
+
+namespace Galnelin.CuentasxCobrar.Tests
+{
+    /// <summary>Parte 4: notas de debito y credito, depositos, deducciones y planilla a debitar (trabajos 4.01-4.18).</summary>
+    public class Parte4Tests
+    {
+        const string Cuenta = "1100223344";
+
+        static T C<T>(object f, string nombre) => Campo<T>(f, nombre);
+        static void H(object f, string manejador) => Invocar(f, manejador, f, EventArgs.Empty);
+
+        /// <summary>Crea la forma, la muestra y corre la prueba en el hilo de interfaz; despues la cierra.</summary>
+        static void ConForma<T>(Func<PgSqlConnection, T> crear, Action<PgSqlConnection, T> prueba) where T : Form
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                T f = crear(cx);
+                try
+                {
+                    f.Show();
+                    prueba(cx, f);
+                }
+                finally
+                {
+                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(x => x != f && x.GetType().Name == "frmReporteador").ToList())
+                        abierta.Dispose();
+                    f.Dispose();
+                }
+            });
+        }
+
+        static int Numero(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
+
+        // ---------- Deducciones ----------
+
+        static frmPosteoDeduccion NuevaDeduccion(PgSqlConnection cx) => new frmPosteoDeduccion(cx, Sucursal);
+
+        [Fact] // 4.14
+        public void DeduccionEligeEmpleadoYConceptos()
+        {
+            ConForma(NuevaDeduccion, (cx, f) =>
+            {
+                H(f, "cmbSucursal_Leave");
+                UltraCombo empleado = C<UltraCombo>(f, "cmbCodigoEmpleado");
+                Assert.Contains(((DataTable)empleado.DataSource).Rows.Cast<DataRow>(), r => (string)r["codigoempleado"] == "E100");
+                empleado.Value = "E100";
+                H(f, "cmbCodigoEmpleado_Leave");
+                Assert.Equal("ANA MARIA LOPEZ DIAZ", Convert.ToString(C<UltraTextEditor>(f, "txtNombreEmpleado").Value));
+                C<UltraComboEditor>(f, "OpcionDeducirPor").Value = (short)2;
+                Assert.Equal(2, C<UltraGrid>(f, "grDetalle").Rows.Count);
+                C<UltraComboEditor>(f, "OpcionDeducirPor").Value = (short)1;
+                Assert.Equal(0, C<UltraGrid>(f, "grDetalle").Rows.Count);
+            });
+        }
+
+        [Fact] // 4.15
+        public void DeduccionesSeListanYSeAceptan()
+        {
+            ConForma(NuevaDeduccion, (cx, f) =>
+            {
+                H(f, "cmdPostearDeduccion_Click");
+                Assert.Contains("No ha posteado ninguna deduccion!!!", Dialogos.Texto);
+
+                H(f, "cmbSucursal_Leave");
+                C<UltraCombo>(f, "cmbCodigoEmpleado").Value = "E100";
+                H(f, "cmbCodigoEmpleado_Leave");
+                C<UltraNumericEditor>(f, "txtMontoTotal").Value = 1200.0;
+                C<UltraNumericEditor>(f, "txtPeriodo").Value = 100.0;
+                C<UltraComboEditor>(f, "OpcionDeducirPor").Value = (short)2;
+                C<UltraGrid>(f, "grDetalle").Rows[0].Cells["seleccionada"].Value = true;
+                H(f, "cmdPasarAbajo_Click");
+                var ds = ((frmPosteoDeduccion)f).dsDeducciones1;
+                Assert.Equal(1, ds.deducciones.Rows.Count);
+                Assert.Equal("E100", ds.deducciones.Rows[0]["codigoempleado"]);
+                Assert.Equal(1200m, ds.deducciones.Rows[0]["montototal"]);
+                Assert.Equal(1, ds.conceptos.Rows.Count);
+                Assert.Equal("", C<UltraTextEditor>(f, "txtNombreEmpleado").Text);
+
+                H(f, "cmdPostearDeduccion_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            });
+        }
+
+        [Fact] // 4.15: faltan datos
+        public void DeduccionSinMontoPorPeriodoNoSeAgrega()
+        {
+            ConForma(NuevaDeduccion, (cx, f) =>
+            {
+                H(f, "cmbSucursal_Leave");
+                C<UltraCombo>(f, "cmbCodigoEmpleado").Value = "E101";
+                H(f, "cmbCodigoEmpleado_Leave");
+                C<UltraNumericEditor>(f, "txtMontoTotal").Value = 500.0;
+                C<UltraNumericEditor>(f, "txtPeriodo").Value = 0.0;
+                H(f, "cmdPasarAbajo_Click");
+                Assert.Contains("Faltan datos que llenar!!!", Dialogos.Texto);
+                Assert.Empty(f.dsDeducciones1.deducciones.Rows.Cast<DataRow>());
+            });
+        }
+
+        [Fact] // 4.16
+        public void UnaDeduccionSePosteaDesdeSuControl()
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                using (frmPrincipal principal = new frmPrincipal(cx, Cadena, Sucursal, Login(cx)))
+                using (Form host = (Form)Invocar(principal, "HostPosteoDeducciones"))
+                {
+                    host.Show();
+                    cPosteoDeducciones control = host.Controls.OfType<cPosteoDeducciones>().Single();
+                    C<UltraCombo>(control, "cmbCodigoEmpleado").Value = "E101";
+                    H(control, "cmbCodigoEmpleado_Leave");
+                    Assert.Equal("JUAN JOSE PEREZ CRUZ", Convert.ToString(C<UltraTextEditor>(control, "txtNombreEmpleado").Value));
+                    C<UltraNumericEditor>(control, "txtMontoTotal").Value = 654.0;
+                    C<UltraNumericEditor>(control, "txtPeriodo").Value = 54.5;
+
+                    C<UltraOptionSet>(control, "OpcionDeducirPor").Value = (short)2;
+                    C<UltraGrid>(control, "grDetalle").ActiveRow = null;
+                    H(control, "cmdPostear_Click");
+                    Assert.Contains("No se puede continuar ya que no ha seleccionado una fila de la cuadricula!!!", Dialogos.Texto);
+
+                    C<UltraOptionSet>(control, "OpcionDeducirPor").Value = (short)1;
+                    H(control, "cmdPostear_Click");
+                    Assert.Equal(DialogResult.OK, host.DialogResult);
+                    Assert.Equal(1, Numero(cx, "select count(*) from planilla.deducciones where codigoempleado = 'E101' and montototal = 654 and montoperiodo = 54.5 and deducirpor = 1"));
+                }
+            });
+        }
+
+        // ---------- Planilla a debitar ----------
+
+        static frmDetallePlanillaDebitar NuevaPlanilla(PgSqlConnection cx) => new frmDetallePlanillaDebitar(cx, 14500m, new DateTime(2026, 11, 30), Sucursal);
+
+        [Fact] // 4.17 y 4.18
+        public void PlanillaSeCargaSeMarcaYSeGuarda()
+        {
+            ConForma(NuevaPlanilla, (cx, f) =>
+            {
+                C<UltraOptionSet>(f, "OpcionSalario").Value = (short)1;
+                f.cmbSucursal.Value = Sucursal;
+                f.cmbFecha.Value = new DateTime(2026, 11, 30);
+                H(f, "cmdGenerar_Click");
+                UltraGrid grid = C<UltraGrid>(f, "grDetalle");
+                Assert.Equal(2, grid.Rows.Count);
+                H(f, "cmdAcreditarTodos_Click");
+                Assert.Equal(14500m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMontoTotal").Value));
+                H(f, "cmdGuardar_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(2, Numero(cx, "select count(*) from planilla.detalleplanilla where fechapagado = '2026-11-30' and sucursal = :p0 and listoparaprocesar", Sucursal));
+                H(f, "ultraButton1_Click");
+                Assert.Equal(0m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMontoTotal").Value));
+            });
+        }
+
+        [Fact] // 4.17: salarios adicionales por concepto
+        public void PlanillaDeSalariosAdicionalesPorConcepto()
+        {
+            ConForma(NuevaPlanilla, (cx, f) =>
+            {
+                Assert.Contains(((DataTable)f.cmbConcepto.DataSource).Rows.Cast<DataRow>(), r => (string)r["concepto"] == "AGUINALDO");
+                f.OpcionSalario.Value = (short)2;
+                Assert.True(f.cmbConcepto.Visible);
+                f.cmbSucursal.Value = Sucursal;
+                f.cmbConcepto.Value = Numero(cx, "select conceptoid from planilla.conceptos where concepto = 'AGUINALDO' and sucursal = :p0", Sucursal);
+                H(f, "cmdGenerar_Click");
+                Assert.Equal(2, C<UltraGrid>(f, "grDetalle").Rows.Count);
+                Assert.Equal(7250m, C<UltraGrid>(f, "grDetalle").Rows.Cast<UltraGridRow>().Sum(r => Convert.ToDecimal(r.Cells["monto"].Value)));
+            });
+        }
+    }
+}

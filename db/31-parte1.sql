@@ -9,6 +9,12 @@ CREATE SCHEMA IF NOT EXISTS accounts;
 CREATE SCHEMA IF NOT EXISTS area_servicio;
 CREATE SCHEMA IF NOT EXISTS planilla;
 
+CREATE TABLE IF NOT EXISTS planilla.empleados (codigoempleado varchar(20));
+ALTER TABLE planilla.empleados ADD COLUMN IF NOT EXISTS codigopublico varchar(20);
+ALTER TABLE planilla.empleados ADD COLUMN IF NOT EXISTS primernombre varchar(60);
+ALTER TABLE planilla.empleados ADD COLUMN IF NOT EXISTS primerapellido varchar(60);
+ALTER TABLE planilla.empleados ADD COLUMN IF NOT EXISTS clave varchar(100);
+
 -- ---------------------------------------------------------------- cajas y cajeros
 CREATE TABLE IF NOT EXISTS public.caja (cajaid varchar(20));
 ALTER TABLE public.caja ADD COLUMN IF NOT EXISTS cajaid varchar(20);
@@ -26,14 +32,18 @@ ALTER TABLE public.cajeros ADD COLUMN IF NOT EXISTS inhabilitado boolean DEFAULT
 CREATE TABLE IF NOT EXISTS public.ajuste_delay_impresora_caja (sucursal varchar(5) PRIMARY KEY, delay_ms integer NOT NULL DEFAULT 0);
 
 -- ---------------------------------------------------------------- formas de pago y emisores
-CREATE TABLE IF NOT EXISTS public.tipopago (tipoemisor integer PRIMARY KEY, descripcion varchar(60));
-CREATE TABLE IF NOT EXISTS public.emisores (codigoemisor integer PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS public.tipopago (tipoemisor integer, descripcion varchar(60));
+ALTER TABLE public.tipopago ADD COLUMN IF NOT EXISTS tipoemisor integer;
+ALTER TABLE public.tipopago ADD COLUMN IF NOT EXISTS descripcion varchar(60);
+CREATE TABLE IF NOT EXISTS public.emisores (codigoemisor integer);
+ALTER TABLE public.emisores ADD COLUMN IF NOT EXISTS codigoemisor integer;
 ALTER TABLE public.emisores ADD COLUMN IF NOT EXISTS descripcion varchar(100);
 ALTER TABLE public.emisores ADD COLUMN IF NOT EXISTS porcentajecomision numeric(10,4) DEFAULT 0;
 ALTER TABLE public.emisores ADD COLUMN IF NOT EXISTS tipoemisor integer;
 
 -- ---------------------------------------------------------------- bancos (lo que lee la caja)
-CREATE TABLE IF NOT EXISTS public.b_banco (codigobanco integer PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS public.b_banco (codigobanco integer);
+ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS codigobanco integer;
 ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS bancodescripcion varchar(100);
 CREATE TABLE IF NOT EXISTS public.b_cuentasbancarias (numerocuenta varchar(30), codigobanco integer);
 ALTER TABLE public.b_cuentasbancarias ADD COLUMN IF NOT EXISTS numerocuenta varchar(30);
@@ -96,6 +106,7 @@ ALTER TABLE public.recibos ADD COLUMN IF NOT EXISTS cajeroid varchar(20);
 ALTER TABLE public.recibos ADD COLUMN IF NOT EXISTS nulo boolean DEFAULT false;
 ALTER TABLE public.recibos ADD COLUMN IF NOT EXISTS es_ccp boolean DEFAULT false;
 ALTER TABLE public.recibos ADD COLUMN IF NOT EXISTS forma_pago integer DEFAULT 0;
+ALTER TABLE public.recibos ADD COLUMN IF NOT EXISTS cantidad_impresiones integer DEFAULT 0;
 
 CREATE TABLE IF NOT EXISTS public.cambiosdevoluciones (numerodocumento varchar(30));
 ALTER TABLE public.cambiosdevoluciones ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
@@ -211,7 +222,8 @@ ALTER TABLE public.comisionmecanicos ADD COLUMN IF NOT EXISTS cajeroid varchar(2
 ALTER TABLE public.comisionmecanicos ADD COLUMN IF NOT EXISTS anulada boolean DEFAULT false;
 
 -- ---------------------------------------------------------------- vales de caja
-CREATE TABLE IF NOT EXISTS contabilidad.tipovale (tipo integer PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS contabilidad.tipovale (tipo integer);
+ALTER TABLE contabilidad.tipovale ADD COLUMN IF NOT EXISTS tipo integer;
 ALTER TABLE contabilidad.tipovale ADD COLUMN IF NOT EXISTS descripcion varchar(100);
 ALTER TABLE contabilidad.tipovale ADD COLUMN IF NOT EXISTS nombrecorto varchar(20);
 ALTER TABLE contabilidad.tipovale ADD COLUMN IF NOT EXISTS tasacambio numeric(10,4) DEFAULT 1;
@@ -306,7 +318,7 @@ CREATE TABLE IF NOT EXISTS lealtad.boletos (
     sucursal varchar(5), fecha timestamp DEFAULT now());
 
 CREATE TABLE IF NOT EXISTS lealtad.promociones_banpais (
-    id serial PRIMARY KEY, descripcion varchar(100), porcentaje numeric(6,2), fechainicio date, fechafin date, activa boolean DEFAULT true);
+    id serial PRIMARY KEY, descripcion varchar(100), bin varchar(10), porcentaje numeric(6,2), fechainicio date, fechafin date, activa boolean DEFAULT true);
 
 CREATE TABLE IF NOT EXISTS lealtad_premios.canjes (canjeid serial PRIMARY KEY);
 ALTER TABLE lealtad_premios.canjes ADD COLUMN IF NOT EXISTS clienteid integer;
@@ -439,11 +451,12 @@ BEGIN
     RETURN FOUND;
 END $$;
 
--- Datos de la factura de origen de una nota de credito (razon, cliente lealtad, factura, posteada con puntos)
+-- Puntos a redimir por una nota de credito: documento (la nota), cliente de lealtad, monto y si la factura
+-- de origen se posteo con puntos
 CREATE OR REPLACE FUNCTION public.ft_devuelve_numerofactura_de_nc(p_numero_notacredito varchar, p_sucursal varchar)
-RETURNS TABLE(razon varchar, clienteid varchar, numerofactura varchar, posteada_con_puntos boolean) LANGUAGE sql STABLE AS $$
-    SELECT coalesce(n.concepto,'Nota de Credito ' || n.numeronota)::varchar, coalesce(n.clienteid_lealtad,0)::varchar,
-           coalesce(n.numerofactura,'')::varchar, coalesce(n.posteada_con_puntos,false)
+RETURNS TABLE(documento varchar, clienteid varchar, monto varchar, posteada_con_puntos boolean) LANGUAGE sql STABLE AS $$
+    SELECT n.numeronota::varchar, nullif(coalesce(n.clienteid_lealtad,0),0)::varchar, trunc(n.monto)::varchar,
+           coalesce(n.posteada_con_puntos,false) OR coalesce((SELECT f.acredito_puntos FROM public.facturas f WHERE f.numerofactura = n.numerofactura LIMIT 1), false)
       FROM public.notascredito n WHERE n.numeronota = p_numero_notacredito AND n.sucursal = p_sucursal
 $$;
 
@@ -657,26 +670,13 @@ BEGIN
     RETURN FOUND;
 END $$;
 
--- Datos de un vale para rptVales (lo usa tambien la parte 2)
-CREATE OR REPLACE FUNCTION public.v2_ft_datos_reporte_vale(p_numerotransaccion integer)
-RETURNS TABLE(numerotransaccion integer, fecha date, monto numeric, descripcion varchar, autorizado varchar, entregado varchar,
-              numerocuenta varchar, tasacambio numeric, sucursal varchar, cajaid varchar, tipo_vale varchar)
-LANGUAGE sql STABLE AS $$
-    SELECT v.numerotransaccion, v.fecha, v.monto, coalesce(t.descripcion,'')::varchar, coalesce(v.autorizado,'')::varchar,
-           coalesce(v.entregado,'')::varchar, coalesce(v.numerocuenta,'')::varchar, v.tasacambio, v.sucursal::varchar,
-           coalesce(v.cajaid,'')::varchar, coalesce(tv.descripcion,'')::varchar
-      FROM contabilidad.vales v LEFT JOIN contabilidad.tipovale t ON t.tipo = v.tipo
-      LEFT JOIN contabilidad.tipos_de_vale tv ON tv.tipo = v.tipo_vale
-     WHERE v.numerotransaccion = p_numerotransaccion
-$$;
-
 -- ---------------------------------------------------------------- comisiones de mecanicos
 CREATE OR REPLACE FUNCTION public.v3_sp_pagar_comisiones_mecanico(p_codigo_mecanico varchar, p_sucursal varchar)
 RETURNS TABLE(numerofactura varchar, codigomecanico varchar, nombremecanico varchar, numerodocumento varchar, fechaemision date,
               comision numeric, nombrecliente varchar, saldofactura numeric, tipofactura integer)
 LANGUAGE sql STABLE AS $$
     SELECT c.numerofactura, c.codigomecanico,
-           coalesce((SELECT l.nombres || ' ' || coalesce(l.apellido1,'') FROM lealtad.clientes l WHERE l.codigomecanico = c.codigomecanico LIMIT 1), '')::varchar,
+           coalesce((SELECT l.nombres || ' ' || coalesce(l.apellido1,'') FROM lealtad.clientes l WHERE l.clienteid::varchar = c.codigomecanico LIMIT 1), '')::varchar,
            c.numerodocumento, coalesce(f.fechaemision, c.fecha), c.comision, coalesce(f.nombrecliente,'')::varchar,
            CASE WHEN coalesce(f.pendiente,false) THEN coalesce(f.total,0) ELSE 0 END, coalesce(f.tipofactura,1)
       FROM public.comisionmecanicos c LEFT JOIN public.facturas f ON f.numerofactura = c.numerofactura
@@ -706,7 +706,7 @@ CREATE OR REPLACE FUNCTION public.v2_rpt_comisiones_mecanicos_pagadas(p_sucursal
 RETURNS TABLE(numerodocumento varchar, numerofactura varchar, codigomecanico varchar, nombremecanico varchar, fechapago date, comision numeric)
 LANGUAGE sql STABLE AS $$
     SELECT c.numerodocumento, c.numerofactura, c.codigomecanico,
-           coalesce((SELECT l.nombres || ' ' || coalesce(l.apellido1,'') FROM lealtad.clientes l WHERE l.codigomecanico = c.codigomecanico LIMIT 1), '')::varchar,
+           coalesce((SELECT l.nombres || ' ' || coalesce(l.apellido1,'') FROM lealtad.clientes l WHERE l.clienteid::varchar = c.codigomecanico LIMIT 1), '')::varchar,
            c.fechapago, c.comision
       FROM public.comisionmecanicos c
      WHERE c.pagado AND c.sucursal = p_sucursal AND c.fechapago BETWEEN p_fechadesde AND p_fechahasta
@@ -1020,3 +1020,30 @@ BEGIN
     END IF;
     RETURN v_total;
 END $$;
+
+-- Vales de efectivo de caja chica (frmIngresoValeEfectivoCajaChica)
+CREATE TABLE IF NOT EXISTS contabilidad.vales_caja_chica (
+    numerovale serial PRIMARY KEY, sucursal varchar(5), fecha date DEFAULT current_date, monto numeric(14,2),
+    beneficiario varchar(150), concepto varchar(250), codigoempleado varchar(20));
+
+-- Comprobante (deposito o boton de pago) adjunto a una factura: ruta o URL de la imagen
+CREATE TABLE IF NOT EXISTS public.facturas_adjuntos_pago (
+    id serial PRIMARY KEY, numerofactura varchar(30), sucursal varchar(5), referencia varchar(100), imagen varchar(500),
+    revisado boolean DEFAULT false, codigoempleado_revision varchar(20), fecharevision timestamp);
+
+-- Parametros de caja por sucursal
+CREATE TABLE IF NOT EXISTS public.parametros_caja (sucursal varchar(5) PRIMARY KEY, validacion_ccp boolean DEFAULT false, dias_credito_ccp integer DEFAULT 30);
+
+-- Credito a corto plazo del cliente experto (mecanico): facturas CCP pendientes y saldo vencido
+CREATE OR REPLACE FUNCTION public.ft_valida_saldos_ccp_cliente(p_cliente_id integer, p_sucursal varchar)
+RETURNS TABLE(validacion_ccp boolean, hay_facturacion_ccp boolean, tiene_saldo_vencido boolean, monto_vencido numeric)
+LANGUAGE sql STABLE AS $$
+    WITH p AS (SELECT coalesce((SELECT x.validacion_ccp FROM public.parametros_caja x WHERE x.sucursal = p_sucursal), false) AS validacion,
+                      coalesce((SELECT x.dias_credito_ccp FROM public.parametros_caja x WHERE x.sucursal = p_sucursal), 30) AS dias),
+         f AS (SELECT f.* FROM public.facturas f WHERE f.es_ccp AND f.pendiente AND NOT coalesce(f.nula,false) AND f.cliente_experto_id = p_cliente_id)
+    SELECT p.validacion,
+           EXISTS (SELECT 1 FROM f),
+           EXISTS (SELECT 1 FROM f WHERE f.fechaemision + p.dias < current_date),
+           coalesce((SELECT sum(f.total) FROM f WHERE f.fechaemision + p.dias < current_date), 0)
+      FROM p
+$$;

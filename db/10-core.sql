@@ -96,3 +96,44 @@ CREATE OR REPLACE FUNCTION public.ft_fecha_facturacion(p_sucursal varchar)
 RETURNS date LANGUAGE sql STABLE AS $$
     SELECT coalesce((SELECT l.fechafacturacion FROM public.localidades l WHERE l.sucursal = p_sucursal), current_date);
 $$;
+
+-- Permisos SQL por usuario: 8 posiciones '1'/'0' (SELECT, INSERT, UPDATE, DELETE, TRUNCATE, REFERENCES, TRIGGER, EXECUTE).
+CREATE TABLE IF NOT EXISTS public.permisos_usuarios (
+    usuario varchar(10) PRIMARY KEY,
+    permisos varchar(8) NOT NULL DEFAULT '10000000'
+);
+
+-- Talonarios fiscales autorizados (CAI) por sucursal: prefijo del numero, rango autorizado, siguiente numero y fecha limite.
+CREATE TABLE IF NOT EXISTS public.talonarios_fiscales (
+    id serial PRIMARY KEY,
+    sucursal char(2) NOT NULL,
+    talonario varchar(60) NOT NULL,
+    cai varchar(50) NOT NULL,
+    prefijo varchar(20) NOT NULL,
+    rango_inicio bigint NOT NULL,
+    rango_fin bigint NOT NULL,
+    siguiente bigint NOT NULL,
+    fecha_limite date NOT NULL,
+    activo boolean NOT NULL DEFAULT true
+);
+
+-- Siguiente numero fiscal del talonario vigente de la sucursal (lo consume: corre en la transaccion de quien llama).
+CREATE OR REPLACE FUNCTION public.ft_generar_correlativo_fiscal(p_sucursal varchar, p_talonario varchar)
+RETURNS TABLE (correlativo varchar, cai varchar, fecha_limite date, rango_inicio varchar, rango_fin varchar)
+LANGUAGE plpgsql AS $$
+DECLARE
+    t public.talonarios_fiscales%ROWTYPE;
+BEGIN
+    SELECT * INTO t FROM public.talonarios_fiscales tf
+     WHERE tf.sucursal = p_sucursal AND tf.talonario = p_talonario AND tf.activo
+       AND tf.fecha_limite >= current_date AND tf.siguiente <= tf.rango_fin
+     ORDER BY tf.id LIMIT 1 FOR UPDATE;
+    IF NOT FOUND THEN
+        RAISE EXCEPTION 'No hay talonario fiscal % vigente para la sucursal % (vencido o rango agotado)', p_talonario, p_sucursal;
+    END IF;
+    UPDATE public.talonarios_fiscales SET siguiente = siguiente + 1 WHERE id = t.id;
+    RETURN QUERY SELECT (t.prefijo || lpad(t.siguiente::text, 8, '0'))::varchar, t.cai, t.fecha_limite,
+                        (t.prefijo || lpad(t.rango_inicio::text, 8, '0'))::varchar,
+                        (t.prefijo || lpad(t.rango_fin::text, 8, '0'))::varchar;
+END;
+$$;

@@ -32,3 +32,15 @@ INSERT INTO public.proveedores (codigoproveedor, nombre, rtn, activo, retenerisr
     ('P001', 'Distribuidora del Norte S.A.', '05019001234567', true, true, 1, current_date + 365),
     ('P002', 'Servicios Generales S. de R.L.', '08019007654321', true, false, 1, NULL)
 ON CONFLICT DO NOTHING;
+
+INSERT INTO public.permisos_usuarios (usuario, permisos) VALUES
+    ('0001', '11111111'),
+    ('0002', '10000000')
+ON CONFLICT DO NOTHING;
+
+INSERT INTO public.talonarios_fiscales (sucursal, talonario, cai, prefijo, rango_inicio, rango_fin, siguiente, fecha_limite)
+SELECT '01', t.talonario, t.cai, t.prefijo, 1, 5000, 1, current_date + 365
+  FROM (VALUES ('NOTAS_DE_CREDITO_CAJAS_CLIENTES', '4A7C21-9B3E5F-0D6A8C-1E2F3A-4B5C6D-7E', '000-001-03-'),
+               ('PolizaContable_ComprobanteRetencion', '8F2D10-3C4B5A-6E7F80-91A2B3-C4D5E6-F7', '000-001-05-'),
+               ('TALONARIO_NOTA_AUDITORIA_GASTO', '1B9E47-2A3C5D-8F6E0A-B1C2D3-E4F5A6-B7', '000-001-06-')) AS t (talonario, cai, prefijo)
+ WHERE NOT EXISTS (SELECT 1 FROM public.talonarios_fiscales x WHERE x.sucursal = '01' AND x.talonario = t.talonario);

@@ -34,7 +34,8 @@ namespace Galnelin
             long lEntero = (long)Math.Truncate(dMonto);
             int iCentavos = (int)((dMonto - lEntero) * 100);
 
-            string sEntero = Apocope(Convertir(lEntero));
+            // Millones exactos llevan "DE": UN MILLON DE LEMPIRAS.
+            string sEntero = Apocope(Convertir(lEntero)) + (lEntero >= 1000000 && lEntero % 1000000 == 0 ? " DE" : "");
             sNumeroEnLetras = (pMonto < 0 ? "MENOS " : "") + sEntero + (lEntero == 1 ? " LEMPIRA" : " LEMPIRAS")
                               + " CON " + iCentavos.ToString("00") + "/100";
         }

@@ -17,7 +17,10 @@ namespace Galnelin.Reportes
         {
             rptReporte = pReporte;
             viewer1 = new Viewer { Name = "viewer1", Dock = DockStyle.Fill };
+            ToolStrip tsHerramientas = new ToolStrip { Dock = DockStyle.Top };
+            tsHerramientas.Items.Add("Imprimir", null, (s, e) => viewer1.Print(true, true));
             Controls.Add(viewer1);
+            Controls.Add(tsHerramientas);
             Text = "Reporteador - " + pReporte.Document.Name;
             Width = 900;
             Height = 700;

@@ -410,12 +410,13 @@ END $$;
 
 -- ---------------------------------------------------------------- libro de bancos
 -- Cierre del banco a una fecha (el reporte pasa el codigo del banco): saldo inicial de todas sus cuentas
--- antes de la fecha y los totales del debe (entradas) y del haber (salidas) desde esa fecha.
+-- antes de la fecha y los totales del debe (entradas) y del haber (salidas) desde esa fecha. Las columnas 0-5
+-- siguen las del detalle del libro (numero, fecha, -, partida, conciliado, referencia).
 CREATE OR REPLACE FUNCTION public.b_cierrebancario(p_fecha date, p_codigobanco integer)
-RETURNS TABLE (numerodocumento varchar, fecha date, codigobanco integer, tipo varchar, descripcion varchar, referencia varchar,
+RETURNS TABLE (numerodocumento varchar, fecha date, codigobanco integer, numeropartida varchar, conciliado varchar, referencia varchar,
                saldoinicial numeric, totaldebe numeric, totalhaber numeric)
 LANGUAGE sql STABLE AS $$
-    SELECT ''::varchar, (p_fecha - 1), p_codigobanco, 'SI'::varchar, 'SALDO INICIAL'::varchar, b.bancodescripcion,
+    SELECT ''::varchar, (p_fecha - 1), p_codigobanco, ''::varchar, ''::varchar, b.bancodescripcion,
            coalesce(sum(CASE WHEN m.fecha < p_fecha THEN public.b_credito(m.codigotipodocumento, m.monto) - public.b_debito(m.codigotipodocumento, m.monto) END), 0),
            coalesce(sum(CASE WHEN m.fecha >= p_fecha THEN public.b_credito(m.codigotipodocumento, m.monto) END), 0),
            coalesce(sum(CASE WHEN m.fecha >= p_fecha THEN public.b_debito(m.codigotipodocumento, m.monto) END), 0)
@@ -424,22 +425,28 @@ LANGUAGE sql STABLE AS $$
     GROUP BY b.bancodescripcion;
 $$;
 
--- Detalle del libro de bancos: una primera fila "SALDO INICIAL" (que llena b_cierrebancario) y los
--- movimientos de la cuenta en el rango, con el debe (entradas) y el haber (salidas).
+-- Detalle del libro de bancos (rptLibroBancos): una primera fila "SALDO INICIAL" (que el reporte llena con
+-- b_cierrebancario) y los movimientos de la cuenta en el rango, con el debe (entradas) y el haber (salidas).
+-- saldodeudor y saldoacreedor van vacios: el reporte los llena solo en la fila del saldo inicial.
 CREATE OR REPLACE FUNCTION public.b_devuelve_libro_bancos(p_desde date, p_hasta date, p_numerocuenta varchar, p_codigobanco integer)
 RETURNS TABLE (numerodocumento varchar, fecha date, tipo varchar, descripcion varchar, lugar varchar, numeropartida varchar,
-               conciliado varchar, debe numeric, haber numeric)
+               conciliado varchar, referencia varchar, debe numeric, haber numeric, saldodeudor varchar, saldoacreedor varchar)
 LANGUAGE sql STABLE AS $$
     SELECT * FROM (
-        SELECT ''::varchar, (p_desde - 1), ''::varchar, 'SALDO INICIAL'::varchar, ''::varchar, ''::varchar, ''::varchar,
-               NULL::numeric, NULL::numeric
+        SELECT ''::varchar, (p_desde - 1), ''::varchar, 'SALDO INICIAL'::varchar, ''::varchar, ''::varchar, ''::varchar, ''::varchar,
+               NULL::numeric, NULL::numeric, NULL::varchar, NULL::varchar
         UNION ALL
         SELECT * FROM (
             SELECT m.numerodocumento, m.fecha, t.abreviatura, m.descripcion, coalesce(m.lugar, ''), coalesce(m.numeropartida::varchar, ''),
-                   CASE WHEN m.conciliado THEN 'C' ELSE '' END,
-                   public.b_credito(m.codigotipodocumento, m.monto), public.b_debito(m.codigotipodocumento, m.monto)
+                   CASE WHEN m.conciliado THEN 'C' ELSE '' END, t.descripcion,
+                   public.b_credito(m.codigotipodocumento, m.monto), public.b_debito(m.codigotipodocumento, m.monto),
+                   NULL::varchar, NULL::varchar
             FROM public.b_movimientosbancos m LEFT JOIN public.b_tipo_documento t ON t.codigotipodocumento = m.codigotipodocumento
             WHERE m.numerocuenta = p_numerocuenta AND m.codigobanco = p_codigobanco AND m.fecha BETWEEN p_desde AND p_hasta
             ORDER BY m.fecha, m.numerotransaccion) d
     ) x;
 $$;
+
+-- ---------------------------------------------------------------- permisos por ventana (PermisosVentana)
+CREATE TABLE IF NOT EXISTS public.permisos_ventanas (ventana varchar(150), codigoempleado varchar(20));
+CREATE UNIQUE INDEX IF NOT EXISTS permisos_ventanas_llave ON public.permisos_ventanas (ventana, codigoempleado);

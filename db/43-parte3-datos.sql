@@ -59,3 +59,7 @@ INSERT INTO public.b_movimientosbancos (numerotransaccion, numerocuenta, codigob
 ON CONFLICT DO NOTHING;
 SELECT setval(pg_get_serial_sequence('public.b_movimientosbancos', 'numerotransaccion'),
               greatest(100, (SELECT max(numerotransaccion) FROM public.b_movimientosbancos)));
+
+-- El usuario de pruebas puede ver el detalle de contabilizacion desde el estado de cuenta
+INSERT INTO public.permisos_ventanas (ventana, codigoempleado)
+VALUES ('Ver detalle de contabilizacion de documento de banco', '0001') ON CONFLICT DO NOTHING;

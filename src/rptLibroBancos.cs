@@ -65,7 +65,7 @@ namespace Galnelin.CuentasxCobrar
 
             // Only the first row returned by b_cierrebancario is used; the call gets the start
             // date as yyyy-MM-dd and the account code passed to the constructor.
-            PgSqlDataAdapter pgDA = new PgSqlDataAdapter(String.Format("select * from  b_cierrebancario ({0},{1})", dtpDesde.ToString("yyyy-MM-dd"), this.codigoCuenta),psConnection);
+            PgSqlDataAdapter pgDA = new PgSqlDataAdapter(String.Format("select * from  b_cierrebancario ('{0}',{1})", dtpDesde.ToString("yyyy-MM-dd"), this.codigoCuenta),psConnection);
 
             DataTable dt=new DataTable("dt");
 

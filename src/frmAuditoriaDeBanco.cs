@@ -83,7 +83,7 @@ namespace Galnelin.CuentasxCobrar
 
         private int iTipoDocumento;
         private Panel panelabajo;
-        public int NumeroPartida { get; set; }
+        public int NumeroPartida { get { return iNumeroPartida; } set { iNumeroPartida = value; } }
         /// <summary>
         /// Entry number read from the cheque row. The header update, the line rewrite, the void and
         /// the audit all use it.
@@ -179,9 +179,7 @@ namespace Galnelin.CuentasxCobrar
 
             UserActual = pUserLogin; //Datos del usuario que entro en la aplicación
 
-            // Takes the public NumeroPartida property, not the entry number that CargarCheque read
-            // into iNumeroPartida.
-            RecuperarDetalleDocumentos(this.NumeroPartida);
+            // The purchases tab is loaded by the caller through RecuperarDetalleDocumentos(NumeroPartida).
         }
 
         /// <summary>
@@ -558,7 +556,8 @@ namespace Galnelin.CuentasxCobrar
            else
            {
                CajaDialogo.Error("No se pudo cargar el reembolso...");
-               this.Close();
+               // Still inside the constructor: the form closes as soon as it is shown.
+               this.Load += delegate { this.Close(); };
            }
         }
 

@@ -1148,7 +1148,8 @@ namespace Galnelin.CuentasxCobrar
             if (e.KeyCode == Keys.Return)
             {
                 // verifica que cuenta sea de un banco al que se asigno un codigo de cuenta
-                if(CargarCuentaBancaria(txtNumeroCuenta.Text.Trim(), System.Convert.ToInt32(txtNumeroCuenta.Value)))
+                int iCodigoBanco;
+                if(int.TryParse(System.Convert.ToString(txtNumeroCuenta.Value), out iCodigoBanco) && CargarCuentaBancaria(txtNumeroCuenta.Text.Trim(), iCodigoBanco))
                 {
                     this.cmbBanco.Value = txtNumeroCuenta.Value;
                     this.cmbTipoCuenta.Focus();

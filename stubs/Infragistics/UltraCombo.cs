@@ -204,6 +204,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Selects the row of a value without raising the combo's events (grid cell editor use).</summary>
+        internal void MostrarValor(object valor)
+        {
+            var r = FilaPorValor(valor);
+            if (r == null) return;
+            interno = true;
+            try { seleccionada = r; valorLibre = null; PonerTexto(TextoDe(r)); } finally { interno = false; }
+        }
         void Elegir(UltraGridRow r, bool porCodigo)
         {
             if (r == seleccionada && r != null) return;
@@ -242,7 +250,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         List<UltraGridRow> visibles = new List<UltraGridRow>();
         internal override void AntesDeEnlazar() { seleccionada = null; }
-        internal override void DespuesDeEnlazar() { Llenar(); }
+        internal override void DespuesDeEnlazar()
+        {
+            Llenar();
+        }
         internal override void Miembros() { Llenar(); }
         internal override void RefrescarVista() { Llenar(); }
         void Llenar()
@@ -264,6 +275,8 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                 caja.EndUpdate();
                 if (seleccionada != null && (seleccionada.Eliminada || !visibles.Contains(seleccionada))) seleccionada = null;
+                // a value given before the list was bound (or before ValueMember) selects its row now
+                if (seleccionada == null && valorLibre != null) { var r = FilaPorValor(valorLibre); if (r != null) { seleccionada = r; valorLibre = null; } }
                 if (seleccionada != null) caja.SelectedIndex = visibles.IndexOf(seleccionada);
                 else if (caja.DropDownStyle != ComboBoxStyle.DropDownList) caja.Text = texto;
             }

@@ -23,10 +23,12 @@ ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS r integer DEFAULT 255;
 ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS g integer DEFAULT 255;
 ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS b integer DEFAULT 255;
 ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS archivologo varchar(100) DEFAULT '';
+CREATE UNIQUE INDEX IF NOT EXISTS b_banco_codigobanco ON public.b_banco (codigobanco);
 
 -- Carpeta de los logos de los bancos en cada sucursal (sin codigobanco: se cruza con todos los bancos)
 CREATE TABLE IF NOT EXISTS public.b_configuracionbancos (sucursal varchar(5) PRIMARY KEY);
 ALTER TABLE public.b_configuracionbancos ADD COLUMN IF NOT EXISTS directorio varchar(200) DEFAULT '';
+CREATE UNIQUE INDEX IF NOT EXISTS b_configuracionbancos_sucursal ON public.b_configuracionbancos (sucursal);
 
 CREATE TABLE IF NOT EXISTS public.b_tipo_cuenta (codigotipocuenta integer PRIMARY KEY);
 ALTER TABLE public.b_tipo_cuenta ADD COLUMN IF NOT EXISTS descripcion varchar(60);

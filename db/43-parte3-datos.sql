@@ -7,11 +7,12 @@ ON CONFLICT DO NOTHING;
 
 INSERT INTO public.localidades (sucursal, descripcion, activa) VALUES ('01', 'SUCURSAL CENTRAL', true) ON CONFLICT DO NOTHING;
 
-INSERT INTO public.b_banco (codigobanco, bancodescripcion, nombrecorto, r, g, b, archivologo) VALUES
-    (1, 'BANCO ATLANTIDA', 'Atlantida', 200, 220, 255, 'atlantida.png'),
-    (2, 'BANCO DE OCCIDENTE', 'Occidente', 255, 230, 200, 'occidente.png')
-ON CONFLICT (codigobanco) DO UPDATE SET bancodescripcion = EXCLUDED.bancodescripcion, nombrecorto = EXCLUDED.nombrecorto,
-    r = EXCLUDED.r, g = EXCLUDED.g, b = EXCLUDED.b, archivologo = EXCLUDED.archivologo;
+INSERT INTO public.b_banco (codigobanco) SELECT v.c FROM (VALUES (1), (2)) v(c)
+WHERE NOT EXISTS (SELECT 1 FROM public.b_banco b WHERE b.codigobanco = v.c);
+UPDATE public.b_banco b SET bancodescripcion = v.d, nombrecorto = v.n, r = v.r, g = v.g, b = v.b, archivologo = v.a
+FROM (VALUES (1, 'BANCO ATLANTIDA', 'Atlantida', 200, 220, 255, 'atlantida.png'),
+             (2, 'BANCO DE OCCIDENTE', 'Occidente', 255, 230, 200, 'occidente.png')) v(c, d, n, r, g, b, a)
+WHERE b.codigobanco = v.c;
 
 INSERT INTO public.b_configuracionbancos (sucursal, directorio) VALUES ('01', '/tmp/galnelin/logos/') ON CONFLICT DO NOTHING;
 

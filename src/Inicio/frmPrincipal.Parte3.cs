@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+namespace Galnelin.CuentasxCobrar
+{
+    /// <summary>Menu de la parte 3 (bancos): cuentas, chequeras, estado de cuenta, conciliacion y libro de bancos.</summary>
+    public partial class frmPrincipal
+    {
+        partial void AgregarMenuParte3(ToolStripMenuItem menu)
+        {
+            Opcion(menu, "Mantenimiento de Cuentas Bancarias", () => new frmMantenimientoCuentasBancarias(conexion, sucursal));
+            Opcion(menu, "Crear Chequeras", () => new frmCrearChequeras(conexion, sucursal));
+        }
+    }
+}

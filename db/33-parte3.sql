@@ -410,6 +410,39 @@ BEGIN
     RETURN nuevo;
 END $$;
 
+-- Postea un cheque de la chequera (frmPosteoChequesBancos): partida (debe la cuenta contable elegida, haber la
+-- cuenta contable del banco), movimiento bancario y el cheque en blanco queda emitido. Devuelve la transaccion.
+CREATE OR REPLACE FUNCTION public.b_sp_insert_cheque(p_numerocuenta varchar, p_codigobanco integer, p_numerocheque integer, p_fecha date,
+    p_beneficiario varchar, p_monto numeric, p_montoenletras varchar, p_concepto varchar, p_sucursal varchar, p_cuentadebe varchar)
+RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE
+    v_partida integer;
+    v_transaccion integer;
+    v_cuentabanco varchar;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM public.b_cheques WHERE numerocuenta = p_numerocuenta AND codigobanco = p_codigobanco
+                   AND numerodocumento = p_numerocheque AND numerotransaccion IS NULL) THEN
+        RAISE EXCEPTION 'El cheque % no esta disponible en la chequera de la cuenta %', p_numerocheque, p_numerocuenta;
+    END IF;
+    SELECT codigocuenta INTO v_cuentabanco FROM public.b_conf_bancos_contabilidad
+    WHERE numerocuenta = p_numerocuenta AND codigobanco = p_codigobanco ORDER BY tipotransaccion <> 1 LIMIT 1;
+    IF v_cuentabanco IS NULL THEN
+        SELECT codigocuenta INTO v_cuentabanco FROM contabilidad.cuentas_parametros_partida WHERE clave = 'BANCOS_DEPOSITOS';
+    END IF;
+    v_partida := contabilidad.sp_insert_partida(p_fecha, p_concepto, 'CH', p_sucursal);
+    PERFORM contabilidad.sp_insert_partidadetalle(v_partida, p_cuentadebe, p_monto, 0, p_sucursal, 0, false);
+    PERFORM contabilidad.sp_insert_partidadetalle(v_partida, v_cuentabanco, 0, p_monto, p_sucursal, 0, false);
+    INSERT INTO public.b_movimientosbancos (numerocuenta, codigobanco, codigotipodocumento, numerodocumento, fecha, monto, descripcion,
+        lugar, conciliado, procesadocontablemente, fechaprocesadocontablemente, numeropartida)
+    VALUES (p_numerocuenta, p_codigobanco, 1, p_numerocheque::varchar, p_fecha, p_monto, p_beneficiario, p_sucursal, false, true, p_fecha, v_partida)
+    RETURNING numerotransaccion INTO v_transaccion;
+    UPDATE public.b_cheques SET numerotransaccion = v_transaccion, beneficiario = p_beneficiario, monto = p_monto, fecha = p_fecha,
+           montoenletras = coalesce(p_montoenletras, ''), numeropartida = v_partida, estadocheque = 1, nulo = false,
+           procesadocontablemente = true, fechaprocesadocontablemente = p_fecha
+    WHERE numerocuenta = p_numerocuenta AND codigobanco = p_codigobanco AND numerodocumento = p_numerocheque;
+    RETURN v_transaccion;
+END $$;
+
 -- ---------------------------------------------------------------- libro de bancos
 -- Cierre del banco a una fecha (el reporte pasa el codigo del banco): saldo inicial de todas sus cuentas
 -- antes de la fecha y los totales del debe (entradas) y del haber (salidas) desde esa fecha. Las columnas 0-5

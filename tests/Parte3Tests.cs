@@ -191,5 +191,25 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Contains("El campo hasta debe ser mayor que el campo desde!", Dialogos.Texto);
             });
         }
+
+        [Fact] // 3.15: el cheque nuevo sale de la chequera con su partida y su movimiento
+        public void PosteaUnChequeDeLaChequera()
+        {
+            ConForma(cx => new frmPosteoChequesBancos(cx, Sucursal, Usuario, "11-001-0001", 1, null), (cx, f) =>
+            {
+                TextBox numero = C<TextBox>(f, "txtNumeroCheque");
+                int cheque = Convert.ToInt32(numero.Text);
+                Assert.Equal(cheque, Numero(cx, "select min(numerodocumento) from b_cheques where numerocuenta = '11-001-0001' and numerotransaccion is null"));
+                C<TextBox>(f, "txtBeneficiario").Text = "PROVEEDOR NUEVO";
+                C<NumericUpDown>(f, "txtMonto").Value = 75.50m;
+                C<TextBox>(f, "txtConcepto").Text = "PAGO DE PRUEBA";
+                C<ComboBox>(f, "cmbCuentaContable").SelectedValue = "6-010301-01";
+                H(f, "cmdGuardar_Click");
+                Assert.Contains("Cheque " + cheque + " posteado satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(1, Numero(cx, "select count(*) from b_cheques ch join b_movimientosbancos m on m.numerotransaccion = ch.numerotransaccion " +
+                    "join contabilidad.partidadetalle d on d.numeropartida = ch.numeropartida and d.haber = 75.50 and d.codigocuenta = '1-010102-01' " +
+                    "where ch.numerocuenta = '11-001-0001' and ch.numerodocumento = :p0 and m.monto = 75.50 and ch.estadocheque = 1", cheque));
+            });
+        }
     }
 }

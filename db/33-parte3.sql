@@ -23,10 +23,12 @@ ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS r integer DEFAULT 255;
 ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS g integer DEFAULT 255;
 ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS b integer DEFAULT 255;
 ALTER TABLE public.b_banco ADD COLUMN IF NOT EXISTS archivologo varchar(100) DEFAULT '';
+CREATE UNIQUE INDEX IF NOT EXISTS b_banco_codigobanco ON public.b_banco (codigobanco);
 
 -- Carpeta de los logos de los bancos en cada sucursal (sin codigobanco: se cruza con todos los bancos)
 CREATE TABLE IF NOT EXISTS public.b_configuracionbancos (sucursal varchar(5) PRIMARY KEY);
 ALTER TABLE public.b_configuracionbancos ADD COLUMN IF NOT EXISTS directorio varchar(200) DEFAULT '';
+CREATE UNIQUE INDEX IF NOT EXISTS b_configuracionbancos_sucursal ON public.b_configuracionbancos (sucursal);
 
 CREATE TABLE IF NOT EXISTS public.b_tipo_cuenta (codigotipocuenta integer PRIMARY KEY);
 ALTER TABLE public.b_tipo_cuenta ADD COLUMN IF NOT EXISTS descripcion varchar(60);
@@ -408,14 +410,48 @@ BEGIN
     RETURN nuevo;
 END $$;
 
+-- Postea un cheque de la chequera (frmPosteoChequesBancos): partida (debe la cuenta contable elegida, haber la
+-- cuenta contable del banco), movimiento bancario y el cheque en blanco queda emitido. Devuelve la transaccion.
+CREATE OR REPLACE FUNCTION public.b_sp_insert_cheque(p_numerocuenta varchar, p_codigobanco integer, p_numerocheque integer, p_fecha date,
+    p_beneficiario varchar, p_monto numeric, p_montoenletras varchar, p_concepto varchar, p_sucursal varchar, p_cuentadebe varchar)
+RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE
+    v_partida integer;
+    v_transaccion integer;
+    v_cuentabanco varchar;
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM public.b_cheques WHERE numerocuenta = p_numerocuenta AND codigobanco = p_codigobanco
+                   AND numerodocumento = p_numerocheque AND numerotransaccion IS NULL) THEN
+        RAISE EXCEPTION 'El cheque % no esta disponible en la chequera de la cuenta %', p_numerocheque, p_numerocuenta;
+    END IF;
+    SELECT codigocuenta INTO v_cuentabanco FROM public.b_conf_bancos_contabilidad
+    WHERE numerocuenta = p_numerocuenta AND codigobanco = p_codigobanco ORDER BY tipotransaccion <> 1 LIMIT 1;
+    IF v_cuentabanco IS NULL THEN
+        SELECT codigocuenta INTO v_cuentabanco FROM contabilidad.cuentas_parametros_partida WHERE clave = 'BANCOS_DEPOSITOS';
+    END IF;
+    v_partida := contabilidad.sp_insert_partida(p_fecha, p_concepto, 'CH', p_sucursal);
+    PERFORM contabilidad.sp_insert_partidadetalle(v_partida, p_cuentadebe, p_monto, 0, p_sucursal, 0, false);
+    PERFORM contabilidad.sp_insert_partidadetalle(v_partida, v_cuentabanco, 0, p_monto, p_sucursal, 0, false);
+    INSERT INTO public.b_movimientosbancos (numerocuenta, codigobanco, codigotipodocumento, numerodocumento, fecha, monto, descripcion,
+        lugar, conciliado, procesadocontablemente, fechaprocesadocontablemente, numeropartida)
+    VALUES (p_numerocuenta, p_codigobanco, 1, p_numerocheque::varchar, p_fecha, p_monto, p_beneficiario, p_sucursal, false, true, p_fecha, v_partida)
+    RETURNING numerotransaccion INTO v_transaccion;
+    UPDATE public.b_cheques SET numerotransaccion = v_transaccion, beneficiario = p_beneficiario, monto = p_monto, fecha = p_fecha,
+           montoenletras = coalesce(p_montoenletras, ''), numeropartida = v_partida, estadocheque = 1, nulo = false,
+           procesadocontablemente = true, fechaprocesadocontablemente = p_fecha
+    WHERE numerocuenta = p_numerocuenta AND codigobanco = p_codigobanco AND numerodocumento = p_numerocheque;
+    RETURN v_transaccion;
+END $$;
+
 -- ---------------------------------------------------------------- libro de bancos
 -- Cierre del banco a una fecha (el reporte pasa el codigo del banco): saldo inicial de todas sus cuentas
--- antes de la fecha y los totales del debe (entradas) y del haber (salidas) desde esa fecha.
+-- antes de la fecha y los totales del debe (entradas) y del haber (salidas) desde esa fecha. Las columnas 0-5
+-- siguen las del detalle del libro (numero, fecha, -, partida, conciliado, referencia).
 CREATE OR REPLACE FUNCTION public.b_cierrebancario(p_fecha date, p_codigobanco integer)
-RETURNS TABLE (numerodocumento varchar, fecha date, codigobanco integer, tipo varchar, descripcion varchar, referencia varchar,
+RETURNS TABLE (numerodocumento varchar, fecha date, codigobanco integer, numeropartida varchar, conciliado varchar, referencia varchar,
                saldoinicial numeric, totaldebe numeric, totalhaber numeric)
 LANGUAGE sql STABLE AS $$
-    SELECT ''::varchar, (p_fecha - 1), p_codigobanco, 'SI'::varchar, 'SALDO INICIAL'::varchar, b.bancodescripcion,
+    SELECT ''::varchar, (p_fecha - 1), p_codigobanco, ''::varchar, ''::varchar, b.bancodescripcion,
            coalesce(sum(CASE WHEN m.fecha < p_fecha THEN public.b_credito(m.codigotipodocumento, m.monto) - public.b_debito(m.codigotipodocumento, m.monto) END), 0),
            coalesce(sum(CASE WHEN m.fecha >= p_fecha THEN public.b_credito(m.codigotipodocumento, m.monto) END), 0),
            coalesce(sum(CASE WHEN m.fecha >= p_fecha THEN public.b_debito(m.codigotipodocumento, m.monto) END), 0)
@@ -424,22 +460,28 @@ LANGUAGE sql STABLE AS $$
     GROUP BY b.bancodescripcion;
 $$;
 
--- Detalle del libro de bancos: una primera fila "SALDO INICIAL" (que llena b_cierrebancario) y los
--- movimientos de la cuenta en el rango, con el debe (entradas) y el haber (salidas).
+-- Detalle del libro de bancos (rptLibroBancos): una primera fila "SALDO INICIAL" (que el reporte llena con
+-- b_cierrebancario) y los movimientos de la cuenta en el rango, con el debe (entradas) y el haber (salidas).
+-- saldodeudor y saldoacreedor van vacios: el reporte los llena solo en la fila del saldo inicial.
 CREATE OR REPLACE FUNCTION public.b_devuelve_libro_bancos(p_desde date, p_hasta date, p_numerocuenta varchar, p_codigobanco integer)
 RETURNS TABLE (numerodocumento varchar, fecha date, tipo varchar, descripcion varchar, lugar varchar, numeropartida varchar,
-               conciliado varchar, debe numeric, haber numeric)
+               conciliado varchar, referencia varchar, debe numeric, haber numeric, saldodeudor varchar, saldoacreedor varchar)
 LANGUAGE sql STABLE AS $$
     SELECT * FROM (
-        SELECT ''::varchar, (p_desde - 1), ''::varchar, 'SALDO INICIAL'::varchar, ''::varchar, ''::varchar, ''::varchar,
-               NULL::numeric, NULL::numeric
+        SELECT ''::varchar, (p_desde - 1), ''::varchar, 'SALDO INICIAL'::varchar, ''::varchar, ''::varchar, ''::varchar, ''::varchar,
+               NULL::numeric, NULL::numeric, NULL::varchar, NULL::varchar
         UNION ALL
         SELECT * FROM (
             SELECT m.numerodocumento, m.fecha, t.abreviatura, m.descripcion, coalesce(m.lugar, ''), coalesce(m.numeropartida::varchar, ''),
-                   CASE WHEN m.conciliado THEN 'C' ELSE '' END,
-                   public.b_credito(m.codigotipodocumento, m.monto), public.b_debito(m.codigotipodocumento, m.monto)
+                   CASE WHEN m.conciliado THEN 'C' ELSE '' END, t.descripcion,
+                   public.b_credito(m.codigotipodocumento, m.monto), public.b_debito(m.codigotipodocumento, m.monto),
+                   NULL::varchar, NULL::varchar
             FROM public.b_movimientosbancos m LEFT JOIN public.b_tipo_documento t ON t.codigotipodocumento = m.codigotipodocumento
             WHERE m.numerocuenta = p_numerocuenta AND m.codigobanco = p_codigobanco AND m.fecha BETWEEN p_desde AND p_hasta
             ORDER BY m.fecha, m.numerotransaccion) d
     ) x;
 $$;
+
+-- ---------------------------------------------------------------- permisos por ventana (PermisosVentana)
+CREATE TABLE IF NOT EXISTS public.permisos_ventanas (ventana varchar(150), codigoempleado varchar(20));
+CREATE UNIQUE INDEX IF NOT EXISTS permisos_ventanas_llave ON public.permisos_ventanas (ventana, codigoempleado);

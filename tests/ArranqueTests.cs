@@ -6,19 +6,32 @@ namespace Galnelin.CuentasxCobrar.Tests
 {
     public class ArranqueTests
     {
+        /// <summary>
+        /// El arranque: la conexion y el usuario de App.config abren el menu principal, y cada opcion del menu abre
+        /// su formulario (como hijo MDI o como dialogo) sin error.
+        /// </summary>
         [Fact]
-        public void ElMenuPrincipalAbreConElUsuarioDeLaConfiguracion()
+        public void CadaOpcionDelMenuPrincipalAbreSuFormulario()
         {
             Entorno.UI(() =>
             {
+                Dialogos.Limpiar();
                 var conexion = Entorno.Conexion();
                 var login = Entorno.Login(conexion);
                 using (var principal = new frmPrincipal(conexion, Entorno.Cadena, Entorno.Sucursal, login))
                 {
                     principal.Show();
-                    Assert.True(principal.IsMdiContainer);
                     Assert.Contains(Entorno.Usuario, principal.Text);
-                    Assert.Equal(8, principal.MainMenuStrip.Items.Count);
+                    var opciones = principal.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+                        .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+                    Assert.NotEmpty(opciones);
+                    foreach (var opcion in opciones)
+                    {
+                        int dialogos = Dialogos.Mensajes.Count;
+                        opcion.PerformClick();
+                        Assert.True(principal.MdiChildren.Length == 1 || Dialogos.Mensajes.Count > dialogos, opcion.Text);
+                        foreach (Form hijo in principal.MdiChildren) hijo.Dispose();
+                    }
                 }
             });
         }

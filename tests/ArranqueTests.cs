@@ -28,7 +28,8 @@ namespace Galnelin.CuentasxCobrar.Tests
                     foreach (var opcion in opciones)
                     {
                         int dialogos = Dialogos.Mensajes.Count;
-                        opcion.PerformClick();
+                        try { opcion.PerformClick(); }
+                        catch (System.Exception e) { throw new System.Exception(opcion.Text + ": " + e.Message, e); }
                         Assert.True(principal.MdiChildren.Length == 1 || Dialogos.Mensajes.Count > dialogos, opcion.Text);
                         foreach (Form hijo in principal.MdiChildren) hijo.Dispose();
                     }

@@ -68,7 +68,8 @@ namespace Galnelin.CuentasxCobrar.Tests
                 listo.Wait();
             }
             if (error != null)
-                throw error is TargetInvocationException && error.InnerException != null ? error.InnerException : error;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(
+                    error is TargetInvocationException && error.InnerException != null ? error.InnerException : error).Throw();
             return resultado;
         }
 
@@ -98,7 +99,11 @@ namespace Galnelin.CuentasxCobrar.Tests
                 if (m != null)
                 {
                     try { return m.Invoke(m.IsStatic ? null : objeto, argumentos); }
-                    catch (TargetInvocationException e) { throw e.InnerException; }
+                    catch (TargetInvocationException e)
+                    {
+                        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                        throw;
+                    }
                 }
             }
             throw new MissingMethodException(objeto.GetType().Name, metodo);

@@ -29,7 +29,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                     {
                         int dialogos = Dialogos.Mensajes.Count;
                         try { opcion.PerformClick(); }
-                        catch (System.Exception e) { throw new System.Exception(opcion.Text + ": " + e.Message, e); }
+                        catch (System.Exception e) { throw new System.Exception(opcion.Text + ": " + e, e); }
                         Assert.True(principal.MdiChildren.Length == 1 || Dialogos.Mensajes.Count > dialogos, opcion.Text);
                         foreach (Form hijo in principal.MdiChildren) hijo.Dispose();
                     }

@@ -123,7 +123,6 @@ namespace Galnelin.CuentasxCobrar
                 txtEgresos.Value = liq.Egresos;
                 txtCompras.Value = liq.Compras;
                 txtGastos.Value = liq.Gastos;
-                txtRetencionISVFicohsa.Value = liq.RetencionTCAval;
                 txtDescuentoSobreVenta.Value = liq.TotalComisiones_descuentoSobreVenta;
                 
                 EsProforma = liq.LiquidacionProforma;

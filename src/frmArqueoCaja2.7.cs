@@ -171,11 +171,11 @@ namespace Galnelin.CuentasxCobrar
             cDetalleRecibos1.Fecha = (DateTime) cmbFechaLiquidacion.Value;
             if (!this.EsContador)
             {
-                cDetalleComisiones1.LiquidacionProforma = true;
+                cDetalleRecibos1.LiquidacionProforma = true;
             }
             else
             {
-                cDetalleComisiones1.LiquidacionProforma = false;
+                cDetalleRecibos1.LiquidacionProforma = false;
             }
             cDetalleRecibos1.CargarDatos();
         }

@@ -51,6 +51,7 @@ namespace Galnelin.CuentasxCobrar
 
                 psConnection =pConnnection;
                 grdBancos.DataSource = pDataSet;
+                dsCorteCaja1 = pDataSet;
                 sSucursal = pSucursal;
                 this.fFecha = pFecha;
             }
@@ -63,6 +64,7 @@ namespace Galnelin.CuentasxCobrar
 
                 psConnection = pConnnection;
                 grdBancos.DataSource = pDataSet;
+                dsCorteCaja1 = pDataSet;
                 sSucursal = pSucursal;
                 this.fFecha = pFecha;
                 this.Lista_depositos_pre_asignados = Trans_pre_asignadas;

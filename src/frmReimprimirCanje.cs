@@ -2,6 +2,7 @@ namespace Galnelin.CuentasxCobrar
 {
     using Galnelin.Core.Lealtad.CanjePremios;
     using Galnelin.Core.Lealtad.CanjePremios.Reporte;
+    using Galnelin.Reportes;
     using global::Core;
     using Devart.Data.PostgreSql;
     using GrapeCity.ActiveReports;

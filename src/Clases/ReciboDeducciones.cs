@@ -112,7 +112,7 @@ namespace Galnelin.CuentasxCobrar.Clases
                     new frmReporteador(new rptRecibos(sNumeroRecibo, sSucursal, "", psConnection, Core.Utilidades.Caja.Original_Copia_Documento_Caja.Original)) { MdiParent = parent.MdiParent };
                 oFrmReport.Show();
 
-                oFrmReport = new frmReporteador(new rptRecibos(sNumeroRecibo, sSucursal, "", psConnection, Core.Utilidades.Caja.Original_Copia_Documento_Caja.Original)) { MdiParent = parent.MdiParent };
+                oFrmReport = new frmReporteador(new rptRecibos(sNumeroRecibo, sSucursal, "", psConnection, Core.Utilidades.Caja.Original_Copia_Documento_Caja.Copia)) { MdiParent = parent.MdiParent };
                 oFrmReport.Show();
             }
         }

@@ -92,8 +92,9 @@ namespace Infragistics.Win.UltraWinDock
         public DockableControlPane() { }
         public DockableControlPane(Guid id, Guid parentId, Control control, Guid floatingParentId, int floatingIndex) { Control = control; }
         public DockableControlPane(string key, string text, Control control) { Key = key; Text = text; Control = control; }
+        public DockableControlPane(Guid id, Guid parentId, int controlIndex, Guid floatingParentId, int floatingIndex) { }
         public Control Control { get; set; }
-        public int FlyoutSize { get; set; }
+        public Size FlyoutSize { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
         /// <summary>Shows the pane's control (an auto-hidden pane slides out).</summary>
         public void Flyout() { if (Control != null) { Control.Visible = true; Control.BringToFront(); } }

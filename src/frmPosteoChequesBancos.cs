@@ -90,6 +90,7 @@ namespace Galnelin.CuentasxCobrar
             Controls.AddRange(new Control[] { cmbCuenta, txtNumeroCheque, cmbFecha, txtBeneficiario, txtMonto, txtMontoEnLetras, txtConcepto,
                 cmbCuentaContable, cmdGuardar, cmdCancelar });
             cmbCuenta.SelectedIndexChanged += new EventHandler(cmbCuenta_SelectedIndexChanged);
+            txtMonto.ValueChanged += new EventHandler(txtMonto_ValueChanged);
             cmdGuardar.Click += new EventHandler(cmdGuardar_Click);
             cmdCancelar.Click += new EventHandler(cmdCancelar_Click);
         }
@@ -139,6 +140,11 @@ namespace Galnelin.CuentasxCobrar
             cmd.Parameters.Add("codigobanco", PgSqlType.Int).Value = CuentaElegida["codigobanco"];
             object numero = cmd.ExecuteScalar();
             if (numero != null && numero != DBNull.Value) txtNumeroCheque.Text = numero.ToString();
+        }
+
+        private void txtMonto_ValueChanged(object sender, EventArgs e)
+        {
+            txtMontoEnLetras.Text = new Galnelin.ConversorLetras(txtMonto.Value).NumeroEnLetras;
         }
 
         private void cmdGuardar_Click(object sender, EventArgs e)

@@ -211,5 +211,40 @@ namespace Galnelin.CuentasxCobrar.Tests
                     "where ch.numerocuenta = '11-001-0001' and ch.numerodocumento = :p0 and m.monto = 75.50 and ch.estadocheque = 1", cheque));
             });
         }
+
+        /// <summary>Texto del reporte que muestra el frmReporteador abierto por la prueba.</summary>
+        static string TextoReporte()
+        {
+            Form visor = Application.OpenForms.Cast<Form>().Last(x => x is Galnelin.Reportes.frmReporteador);
+            return C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").Document.Text;
+        }
+
+        [Fact] // 3.25
+        public void LibroDeBancosConSaldoInicialYMovimientos()
+        {
+            ConForma(cx => new frmRptLibroBancos(cx), (cx, f) =>
+            {
+                ElegirFila(C<UltraCombo>(f, "cmbNumeroCuenta"), "numerocuenta", "11-001-0001");
+                C<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmdDesde").Value = new DateTime(2026, 11, 1);
+                C<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbHasta").Value = new DateTime(2026, 11, 30);
+                H(f, "cmdImprimir_Click");
+                string texto = TextoReporte();
+                Assert.Contains("11-001-0001", texto);
+                Assert.Contains("SALDO INICIAL", texto);
+                Assert.Contains((10000m).ToString("n2"), texto);       // saldo inicial de b_cierrebancario
+                Assert.Contains("PROVEEDOR DE PRUEBA", texto);
+                Assert.Contains((1625m).ToString("n2"), texto);        // saldo corrido: 2000 - 500 + 150 - 25
+            });
+        }
+
+        [Fact] // 3.25: sin cuenta
+        public void LibroDeBancosSinCuentaAvisa()
+        {
+            ConForma(cx => new frmRptLibroBancos(cx), (cx, f) =>
+            {
+                H(f, "cmdImprimir_Click");
+                Assert.Contains("Ingrese una cuenta Bancaria!", Dialogos.Texto);
+            });
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace Galnelin.CuentasxCobrar
         {
             Opcion(menu, "Mantenimiento de Cuentas Bancarias", () => new frmMantenimientoCuentasBancarias(conexion, sucursal));
             Opcion(menu, "Crear Chequeras", () => new frmCrearChequeras(conexion, sucursal));
+            Opcion(menu, "Libro de Bancos", () => new frmRptLibroBancos(conexion));
         }
     }
 }

@@ -29,8 +29,9 @@ WHERE NOT EXISTS (SELECT 1 FROM planilla.empleados x WHERE x.codigoempleado = e.
 INSERT INTO planilla.tiposconceptos (concepto) VALUES ('AGUINALDO'), ('BONO VACACIONAL') ON CONFLICT DO NOTHING;
 
 INSERT INTO planilla.conceptos (concepto, sucursal, anio, mes)
-SELECT 'AGUINALDO', '01', extract(year FROM current_date)::integer, 12
-WHERE NOT EXISTS (SELECT 1 FROM planilla.conceptos WHERE concepto = 'AGUINALDO' AND sucursal = '01');
+SELECT c, '01', extract(year FROM current_date)::integer, 12
+FROM (VALUES ('AGUINALDO'), ('BONO VACACIONAL')) AS v(c)
+WHERE NOT EXISTS (SELECT 1 FROM planilla.conceptos WHERE concepto = v.c AND sucursal = '01');
 
 INSERT INTO planilla.detalleplanilla (codigoempleado, sucursal, fechapagado, salarioneto)
 SELECT e.c, '01', DATE '2026-11-30', e.m
@@ -39,8 +40,10 @@ WHERE NOT EXISTS (SELECT 1 FROM planilla.detalleplanilla WHERE fechapagado = DAT
 
 INSERT INTO planilla.salariosadicionales (conceptoid, codigoempleado, sucursal, monto)
 SELECT c.conceptoid, e.c, '01', e.m
-FROM planilla.conceptos c, (VALUES ('E100', 4000.00), ('E101', 3250.00)) AS e(c, m)
-WHERE c.concepto = 'AGUINALDO' AND c.sucursal = '01'
+FROM planilla.conceptos c,
+     (VALUES ('AGUINALDO', 'E100', 4000.00), ('AGUINALDO', 'E101', 3250.00),
+             ('BONO VACACIONAL', 'E100', 1500.00), ('BONO VACACIONAL', 'E101', 1200.00)) AS e(concepto, c, m)
+WHERE c.concepto = e.concepto AND c.sucursal = '01'
   AND NOT EXISTS (SELECT 1 FROM planilla.salariosadicionales);
 
 -- Cuenta contable de las cuentas bancarias por tipo de transaccion (2 deposito y 3 N/C al debe, 4 N/D al haber).

@@ -41,6 +41,7 @@ namespace Infragistics.Win.UltraWinGrid
         object dataSource;
         string dataMember = "";
         RowsCollection filas;
+        internal RowsCollection RowsRaiz { get { return filas; } }
         int enInit;
 
         public UltraGridLayout DisplayLayout { get; private set; }
@@ -60,7 +61,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool UseAppStyling { get; set; }
         public bool UseFlatMode2 { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
-        public bool SyncWithCurrencyManager { get; set; }
+        public bool SyncWithCurrencyManager { get; set; } = true;
         public string StyleLibraryName { get; set; }
         public string StyleSetName { get; set; }
 
@@ -82,7 +83,17 @@ namespace Infragistics.Win.UltraWinGrid
         internal virtual bool Activo(GridEventIds id) { return true; }
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
         protected virtual void OnInitializeRow(InitializeRowEventArgs e) { InitializeRow?.Invoke(this, e); }
-        internal void DispararInitializeRow(UltraGridRow r, bool re) { if (Activo(GridEventIds.InitializeRow)) OnInitializeRow(new InitializeRowEventArgs(r, re)); }
+        readonly HashSet<object> enCurso = new HashSet<object>();
+        /// <summary>An event about a row or cell is not raised again for the same row or cell while its handler runs.</summary>
+        internal bool Entrar(object sujeto) { return enCurso.Add(sujeto); }
+        internal void Salir(object sujeto) { enCurso.Remove(sujeto); }
+        internal void DispararInitializeRow(UltraGridRow r, bool re)
+        {
+            if (!Activo(GridEventIds.InitializeRow)) return;
+            var k = Tuple.Create("InitializeRow", (object)r);
+            if (!Entrar(k)) return;
+            try { OnInitializeRow(new InitializeRowEventArgs(r, re)); } finally { Salir(k); }
+        }
         internal bool DispararCancelableRow(GridEventIds id, UltraGridRow r)
         {
             var e = new CancelableRowEventArgs(r); Evento(id, e); return !e.Cancel;
@@ -180,6 +191,7 @@ namespace Infragistics.Win.UltraWinGrid
             RefrescarVista();
         }
         internal virtual void AntesDeEnlazar() { }
+        internal virtual void CeldaReemplazada(UltraGridCell vieja, UltraGridCell nueva) { }
         internal virtual void DespuesDeEnlazar() { }
 
         UltraGridBand CrearBanda(string key, PropertyDescriptorCollection props, UltraGridBand padre, PropertyDescriptor relacion,
@@ -187,10 +199,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             int indice = DisplayLayout.Bands.Count;
             UltraGridBand band = null;
-            if (indice < anteriores.Count && (anteriores[indice].Key == key || anteriores[indice].Columns.Count == 0 || string.IsNullOrEmpty(anteriores[indice].Key))) band = anteriores[indice];
-            else if (indice < anteriores.Count && indice < DisplayLayout.BandsSerializer.Count && anteriores[indice] == DisplayLayout.BandsSerializer[indice]) band = anteriores[indice];
-            if (band == null)
-                foreach (var a in anteriores) if (a.Key == key && !DisplayLayout.Bands.lista.Contains(a)) { band = a; break; }
+            if (indice < anteriores.Count) band = anteriores[indice];
             if (band == null && indice < DisplayLayout.BandsSerializer.Count) band = DisplayLayout.BandsSerializer[indice];
             if (band == null) band = new UltraGridBand(key, padre == null ? -1 : padre.Index);
             band.Key = key;
@@ -199,11 +208,15 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout.Bands.Agregar(band);
             foreach (UltraGridColumn c in band.Columns) c.Descriptor = null;
             var hijas = new List<PropertyDescriptor>();
+            var nombres = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (PropertyDescriptor pd in props) nombres.Add(pd.Name);
+            // columns an earlier binding brought that the new list lacks go away (designer and unbound columns stay)
+            band.Columns.lista.RemoveAll(c => c.DeEnlace && !nombres.Contains(c.Key));
             foreach (PropertyDescriptor pd in props)
             {
                 if (typeof(IList).IsAssignableFrom(pd.PropertyType) || typeof(IBindingList) == pd.PropertyType) { hijas.Add(pd); continue; }
                 var col = Claves.Buscar(band.Columns.lista, pd.Name, x => x.Key);
-                if (col == null) { col = new UltraGridColumn(pd.Name); band.Columns.Agregar(col); }
+                if (col == null) { col = new UltraGridColumn(pd.Name) { DeEnlace = true }; band.Columns.Agregar(col); }
                 col.Descriptor = pd;
             }
             if (profundidad < 4)
@@ -252,6 +265,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridRow FilaActivaInterna;
         internal virtual UltraGridRow ActiveRowBase { get { return FilaActivaInterna; } set { FilaActivaInterna = value; } }
         internal virtual void FilaQuitada() { FilaActivaInterna = null; }
+        internal virtual void RaizReconstruida(RowsCollection rows) { }
         internal virtual int IndiceVisible(UltraGridRow r) { return r.Index; }
         internal virtual void Seleccionar(UltraGridRow r, bool sel)
         {
@@ -274,11 +288,14 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var nueva = AgregarFila(cell.Row.Band);
                 if (nueva == null) return false;
+                var vieja = cell;
                 cell = nueva.Cells[cell.Column];
+                CeldaReemplazada(vieja, cell);
             }
             object conv = cell.Column.Convertir(value);
             var be = new BeforeCellUpdateEventArgs(cell, conv);
-            Evento(GridEventIds.BeforeCellUpdate, be);
+            var kb = Tuple.Create("BeforeCellUpdate", (object)cell);
+            if (Entrar(kb)) try { Evento(GridEventIds.BeforeCellUpdate, be); } finally { Salir(kb); }
             if (be.Cancel) return false;
             var row = cell.Row;
             var anterior = cell.Value;
@@ -286,7 +303,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (row.Originales == null) row.Originales = new Dictionary<UltraGridColumn, object>();
             if (!row.Originales.ContainsKey(cell.Column)) row.Originales[cell.Column] = anterior;
             Pendientes.Add(row);
-            Evento(GridEventIds.AfterCellUpdate, new CellEventArgs(cell));
+            // a combo used as the column's editor shows the row of the value just chosen
+            var combo = cell.Column.EditorComponent as UltraCombo;
+            if (combo != null) combo.MostrarValor(cell.Value);
+            var ka = Tuple.Create("AfterCellUpdate", (object)cell);
+            if (Entrar(ka)) try { Evento(GridEventIds.AfterCellUpdate, new CellEventArgs(cell)); } finally { Salir(ka); }
             DispararInitializeRow(row, true);
             RefrescarVista();
             return true;

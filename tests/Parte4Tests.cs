@@ -42,6 +42,78 @@ namespace Galnelin.CuentasxCobrar.Tests
 
         static int Numero(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
 
+        // ---------- Depositos ----------
+
+        static frmPosteoDepositos NuevoDeposito(PgSqlConnection cx) => new frmPosteoDepositos(cx, Sucursal);
+
+        static int PostearDeposito(frmPosteoDepositos f, decimal monto, int repetir)
+        {
+            C<UltraCombo>(f, "txtNumeroCuenta").Text = Cuenta;
+            H(f, "txtNumeroCuenta_Leave");
+            C<UltraCombo>(f, "txtLugar").Value = Sucursal;
+            C<UltraNumericEditor>(f, "txtmonto").Value = monto;
+            C<UltraNumericEditor>(f, "txtRepetirOperacion").Value = repetir;
+            H(f, "cmdGuardar_Click");
+            return 0;
+        }
+
+        [Fact] // 4.11
+        public void DepositoSePosteaRepetido()
+        {
+            ConForma(NuevoDeposito, (cx, f) =>
+            {
+                PostearDeposito(f, 321.09m, 2);
+                Assert.Contains("2 Deposito(s) posteado(s) satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(2, Numero(cx, "select count(*) from public.b_depositos where monto = 321.09 and numerocuenta = :p0 and codigobanco = 1", Cuenta));
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+            });
+        }
+
+        [Fact] // 4.11: monto cero
+        public void DepositoConMontoCeroNoSePostea()
+        {
+            ConForma(NuevoDeposito, (cx, f) =>
+            {
+                PostearDeposito(f, 0m, 1);
+                Assert.Contains("Monto no puede ser menor o igual a cero!", Dialogos.Texto);
+            });
+        }
+
+        [Fact] // 4.12 y 4.13
+        public void DepositoSeCargaYSeModifica()
+        {
+            ConForma(NuevoDeposito, (cx, f) =>
+            {
+                PostearDeposito(f, 432.10m, 1);
+                int id = Numero(cx, "select max(numerotransaccion) from public.b_depositos where monto = 432.10");
+                C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = id;
+                H(f, "txtNumeroTransaccion_Leave");
+                Assert.Equal(432.10m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMonto2").Value));
+                Assert.Equal("GALNELIN S.A.", Convert.ToString(C<UltraTextEditor>(f, "txtAnombreDe2").Value));
+                C<UltraNumericEditor>(f, "txtMonto2").Value = 450m;
+                C<UltraComboEditor>(f, "cmbEstadodelDeposito").Value = (short)2;
+                H(f, "cmdModificar_Click");
+                Assert.Contains("Deposito Modificado Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(450m, Convert.ToDecimal(Escalar(cx, "select monto from public.b_depositos where numerotransaccion = :p0", id)));
+                Assert.Equal(2, Numero(cx, "select estado from public.b_depositos where numerotransaccion = :p0", id));
+            });
+        }
+
+        [Fact] // 4.12: procesado contablemente
+        public void DepositoProcesadoNoSeCarga()
+        {
+            ConForma(NuevoDeposito, (cx, f) =>
+            {
+                PostearDeposito(f, 543.21m, 1);
+                int id = Numero(cx, "select max(numerotransaccion) from public.b_depositos where monto = 543.21");
+                Escalar(cx, "update public.b_depositos set procesadocontablemente = true where numerotransaccion = :p0", id);
+                C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = id;
+                Exception e = Assert.ThrowsAny<Exception>(() => H(f, "txtNumeroTransaccion_Leave"));
+                Assert.Equal("Esta transaccion ya fue procesada contablemente!", e.Message);
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdModificar").Enabled);
+            });
+        }
+
         // ---------- Deducciones ----------
 
         static frmPosteoDeduccion NuevaDeduccion(PgSqlConnection cx) => new frmPosteoDeduccion(cx, Sucursal);
@@ -127,14 +199,12 @@ namespace Galnelin.CuentasxCobrar.Tests
                     C<UltraNumericEditor>(control, "txtPeriodo").Value = 54.5;
 
                     C<UltraOptionSet>(control, "OpcionDeducirPor").Value = (short)2;
-                    C<UltraGrid>(control, "grDetalle").ActiveRow = null;
-                    H(control, "cmdPostear_Click");
-                    Assert.Contains("No se puede continuar ya que no ha seleccionado una fila de la cuadricula!!!", Dialogos.Texto);
-
-                    C<UltraOptionSet>(control, "OpcionDeducirPor").Value = (short)1;
+                    UltraGrid conceptos = C<UltraGrid>(control, "grDetalle");
+                    Assert.Equal(2, conceptos.Rows.Count);
+                    conceptos.Rows[1].Cells["seleccionada"].Value = true;
                     H(control, "cmdPostear_Click");
                     Assert.Equal(DialogResult.OK, host.DialogResult);
-                    Assert.Equal(1, Numero(cx, "select count(*) from planilla.deducciones where codigoempleado = 'E101' and montototal = 654 and montoperiodo = 54.5 and deducirpor = 1"));
+                    Assert.Equal("BONO VACACIONAL", Escalar(cx, "select concepto from planilla.deducciones where codigoempleado = 'E101' and montototal = 654 and montoperiodo = 54.5 and deducirpor = 2"));
                 }
             });
         }

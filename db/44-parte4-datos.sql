@@ -53,3 +53,10 @@ FROM (VALUES ('1100223344', 1), ('2200334455', 2)) AS c(numerocuenta, codigobanc
      (VALUES (2, 1), (3, 1), (4, 2)) AS t(tipo, lado)
 WHERE NOT EXISTS (SELECT 1 FROM public.b_conf_bancos_contabilidad x
                   WHERE x.numerocuenta = c.numerocuenta AND x.codigobanco = c.codigobanco AND x.tipotransaccion = t.tipo);
+
+-- Clases/Empleado lee horarios y fechas del empleado sin admitir nulos: los empleados de prueba los tienen todos.
+UPDATE planilla.empleados SET horaentrada = coalesce(horaentrada, '08:00'), horasalida = coalesce(horasalida, '17:00'),
+    inicioalmuerzo = coalesce(inicioalmuerzo, '12:00'), finalmuerzo = coalesce(finalmuerzo, '13:00'),
+    horaentradasabado = coalesce(horaentradasabado, '08:00'), horasalidasabado = coalesce(horasalidasabado, '12:00'),
+    horainiciobreaksabado = coalesce(horainiciobreaksabado, '10:00'), horafinbreaksabado = coalesce(horafinbreaksabado, '10:15'),
+    fechaingreso = coalesce(fechaingreso, DATE '2020-01-01'), fechanacimiento = coalesce(fechanacimiento, DATE '1990-01-01');

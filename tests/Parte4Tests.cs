@@ -209,6 +209,21 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // empleado de las deducciones (Clases/Empleado, que tambien usan recibos y reembolsos)
+        public void EmpleadoSeCargaPorCodigo()
+        {
+            UI(() =>
+            {
+                Clases.Empleado empleado = new Clases.Empleado(Conexion());
+                empleado.CargarDatosEmpleado("E100", Sucursal);
+                Assert.True(empleado.Recuperado);
+                Assert.False(empleado.Inhabilitado);
+                Assert.Equal("ANA", empleado.Primernombre);
+                empleado.CargarDatosEmpleado("NOEXISTE", Sucursal);
+                Assert.False(empleado.Recuperado);
+            });
+        }
+
         // ---------- Planilla a debitar ----------
 
         static frmDetallePlanillaDebitar NuevaPlanilla(PgSqlConnection cx) => new frmDetallePlanillaDebitar(cx, 14500m, new DateTime(2026, 11, 30), Sucursal);

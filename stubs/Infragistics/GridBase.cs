@@ -46,7 +46,21 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridLayout DisplayLayout { get; private set; }
         [DefaultValue(null), AttributeProvider(typeof(IListSource))]
-        public object DataSource { get { return dataSource; } set { dataSource = value; if (enInit == 0) Enlazar(); } }
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                var anterior = dataSource as DataSet;
+                if (anterior != null) anterior.Tables.CollectionChanged -= TablasCambio;
+                dataSource = value;
+                // a DataSet bound before its tables exist binds again when they are added
+                var conjunto = value as DataSet;
+                if (conjunto != null) conjunto.Tables.CollectionChanged += TablasCambio;
+                if (enInit == 0) Enlazar();
+            }
+        }
+        void TablasCambio(object sender, CollectionChangeEventArgs e) { if (enInit == 0) Enlazar(); }
         [DefaultValue("")]
         public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; if (enInit == 0 && dataSource != null) Enlazar(); } }
         public void SetDataBinding(object dataSource, string dataMember) { this.dataSource = dataSource; this.dataMember = dataMember ?? ""; Enlazar(); }

@@ -46,9 +46,9 @@ namespace Galnelin.Core
             else if (Operacion == Tools.OperacionSql.Agregar)
                 sql = @"insert into public.contactosclientes (cuentacredito, codigocontacto, nombre, apellido, telefono, extension,
                             celular, email, tipocontacto, numeroidentidad)
-                        select :cuenta, coalesce(max(codigocontacto), 0) + 1, :nombre, :apellido, :telefono, :extension, :celular,
-                               :email, :tipo, :identidad
-                          from public.contactosclientes where cuentacredito = :cuenta";
+                        values (:cuenta, (select coalesce(max(codigocontacto), 0) + 1 from public.contactosclientes
+                                          where cuentacredito = cast(:cuenta as varchar)),
+                                :nombre, :apellido, :telefono, :extension, :celular, :email, :tipo, :identidad)";
             else if (Operacion == Tools.OperacionSql.Editar)
                 sql = @"update public.contactosclientes set nombre = :nombre, apellido = :apellido, telefono = :telefono,
                             extension = :extension, celular = :celular, email = :email, tipocontacto = :tipo,

@@ -45,7 +45,7 @@ namespace Galnelin
             get { return sNumeroEnLetras; }
         }
 
-        private static string Convertir(long pNumero)
+        internal static string Convertir(long pNumero)
         {
             if (pNumero >= 1000000)
             {
@@ -74,7 +74,7 @@ namespace Galnelin
         }
 
         // "UNO" delante de un sustantivo (MIL, MILLONES, LEMPIRAS) se escribe "UN": VEINTIUN MIL, TREINTA Y UN LEMPIRAS.
-        private static string Apocope(string pLetras)
+        internal static string Apocope(string pLetras)
         {
             return pLetras.EndsWith("UNO") ? pLetras.Substring(0, pLetras.Length - 1) : pLetras;
         }

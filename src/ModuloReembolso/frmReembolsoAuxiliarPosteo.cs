@@ -14,6 +14,7 @@ using Galnelin.CuentasxCobrar.SegurosMedicos;
 using Infragistics.Win.UltraWinGrid;
 using Galnelin.CuentasxCobrar.RetencionISR;
 using Galnelin.Core.CuentasxCobrar.Base;
+using Galnelin.Reportes;
 namespace Galnelin.CuentasxCobrar.ModuloReembolso
 {
     public partial class frmReembolsoAuxiliarPosteo : Form

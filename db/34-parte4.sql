@@ -33,6 +33,7 @@ CREATE TABLE IF NOT EXISTS public.b_conf_bancos_contabilidad (numerocuenta varch
     codigocuenta varchar(30) NOT NULL, tipotransaccion integer NOT NULL, debe_haber integer NOT NULL DEFAULT 1);
 
 -- Movimientos bancarios: un numero de transaccion por documento (1 cheque, 2 deposito, 3 N/C, 4 N/D).
+-- Depositos y notas de credito nuevos quedan proforma (estado 1); 2 = real.
 CREATE TABLE IF NOT EXISTS public.b_movimientosbancos (numerotransaccion serial PRIMARY KEY);
 ALTER TABLE public.b_movimientosbancos ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
 ALTER TABLE public.b_movimientosbancos ADD COLUMN IF NOT EXISTS numerocuenta varchar(30);
@@ -101,8 +102,8 @@ CREATE OR REPLACE FUNCTION public.b_sp_insert_depositos(p_numerodocumento varcha
 DECLARE v_id integer;
 BEGIN
     v_id := public.b_sp_insert_movimiento(p_numerodocumento, p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, coalesce(p_codigotipodocumento, 2));
-    INSERT INTO public.b_depositos (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto)
-    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto);
+    INSERT INTO public.b_depositos (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, estado)
+    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, 1);
     RETURN v_id;
 END $$ LANGUAGE plpgsql;
 
@@ -124,8 +125,8 @@ CREATE OR REPLACE FUNCTION public.b_sp_insert_notacredito(p_numerodocumento varc
 DECLARE v_id integer;
 BEGIN
     v_id := public.b_sp_insert_movimiento(p_numerodocumento, p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, coalesce(p_codigotipodocumento, 3));
-    INSERT INTO public.b_notacredito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, razon, numeropartida)
-    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, p_codigorazon, p_numeropartida);
+    INSERT INTO public.b_notacredito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, razon, numeropartida, estado)
+    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, p_codigorazon, p_numeropartida, 1);
     RETURN v_id;
 END $$ LANGUAGE plpgsql;
 
@@ -302,8 +303,9 @@ CREATE OR REPLACE FUNCTION public.ft_datos_comprobante_nota_debito(p_numerotrans
                    pagado_a varchar, concepto_pago varchar, razon varchar, ref_numero varchar, numeropartida integer,
                    codigocuenta varchar, descripcion varchar, debe numeric, haber numeric) AS $$
 BEGIN
-    RETURN QUERY SELECT nd.numerotransaccion, nd.fecha, trim(nd.numerocuenta)::varchar, bco.bancodescripcion, nd.monto, nd.pagado_a, nd.concepto_pago,
-           nd.razon, nd.ref_numero, nd.numeropartida, pd.codigocuenta, c.nombre, pd.debe, pd.haber
+    RETURN QUERY SELECT nd.numerotransaccion::integer, nd.fecha::timestamp, trim(nd.numerocuenta)::varchar, bco.bancodescripcion::varchar,
+           nd.monto::numeric, nd.pagado_a::varchar, nd.concepto_pago::varchar, nd.razon::varchar, nd.ref_numero::varchar,
+           nd.numeropartida::integer, pd.codigocuenta::varchar, c.nombre::varchar, pd.debe::numeric, pd.haber::numeric
     FROM public.b_notadebito nd
     LEFT JOIN public.b_banco bco ON bco.codigobanco = nd.codigobanco
     LEFT JOIN contabilidad.partidadetalle pd ON pd.numeropartida = nd.numeropartida

@@ -18,3 +18,5 @@ INSERT INTO public.b_movimientosbancos (numerocuenta, codigobanco, codigotipodoc
 VALUES ('11-001-0001', 1, 1, '95001', current_date, 750, 'Empresa de Energia', 95001);
 UPDATE public.b_cheques c SET numerotransaccion = m.numerotransaccion FROM public.b_movimientosbancos m
  WHERE c.numerodocumento = 95001 AND c.codigobanco = 1 AND m.numerodocumento = '95001' AND m.codigobanco = 1;
+-- El usuario de base de datos de App.config (frmPosteoReembolso valida los permisos del usuario de la conexion).
+INSERT INTO public.permisos_usuarios (usuario, permisos) VALUES ('postgres', '11100000') ON CONFLICT DO NOTHING;

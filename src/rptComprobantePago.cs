@@ -108,8 +108,17 @@ namespace Galnelin.CuentasxCobrar
             }
             else
             {
-                sql += "join contabilidad.reembolso_cheque r on r.numerodocumento = ch.numerodocumento::varchar and r.codigobanco = ch.codigobanco " +
-                       "and r.numerocuentabancaria = ch.numerocuenta where r.id_reembolso_modulo = :reembolso ";
+                // Un reembolso se imprime con sus propios datos; el cheque que lo pago, si ya existe, pone banco y numero.
+                sql = "select coalesce(ch.numerodocumento::varchar, r.numerodocumento, '') as numerodocumento, " +
+                    "btrim(coalesce(ch.numerocuenta, r.numerocuentabancaria, '')) as numerocuenta, b.bancodescripcion, r.fecha, r.beneficiario, " +
+                    "(select m.signo from contabilidad.monedas m where m.codigomoneda = :codigomoneda::varchar) as signo, r.monto, ch.montoenletras, " +
+                    "r.concepto, r.numeropartida, pd.codigocuenta, cu.nombre, pd.debe, pd.haber " +
+                    "from contabilidad.reembolso_cheque r left join public.b_cheques ch on ch.numerodocumento::varchar = r.numerodocumento " +
+                    "and ch.codigobanco = r.codigobanco and ch.numerocuenta = r.numerocuentabancaria " +
+                    "left join public.b_banco b on b.codigobanco = r.codigobanco " +
+                    "left join contabilidad.partidadetalle pd on pd.numeropartida = r.numeropartida " +
+                    "left join contabilidad.cuentas cu on cu.codigocuenta = pd.codigocuenta " +
+                    "where coalesce(r.id_reembolso_modulo, r.reembolsoid) = :reembolso ";
                 cmd.Parameters.Add("reembolso", PgSqlType.Int).Value = iReembolsoIdModulo;
             }
             cmd.CommandText = sql + "order by ch.numerodocumento, pd.debe desc, pd.codigocuenta";

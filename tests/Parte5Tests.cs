@@ -1,0 +1,174 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Galnelin.CuentasxCobrar.ModuloReembolso;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.CuentasxCobrar.Tests
+{
+    /// <summary>Parte 5: reembolsos, compras de un reembolso, auxiliar de compras, pagos autorizados y egresos.</summary>
+    public class Parte5Tests
+    {
+        static readonly EventArgs Nada = EventArgs.Empty;
+
+        static T Abrir<T>(T forma) where T : Form
+        {
+            Dialogos.Limpiar();
+            forma.Show();
+            return forma;
+        }
+
+        static object Valor(string sql, params object[] valores)
+        {
+            return Entorno.Escalar(Entorno.Conexion(), sql, valores);
+        }
+
+        /// <summary>Llena el dialogo de una compra (proveedor P002, subtotal gravado) y lo acepta.</summary>
+        static void CompraDe(decimal subtotal, string documento)
+        {
+            Dialogos.Al<frmReembolsoAuxiliarPosteoConCXP>(d =>
+            {
+                d.txtCodigoProveedor.Text = "P002";
+                d.txtNumeroDocumentoMask.Text = documento;
+                d.cmbTipoDocumento.Text = "FACTURA";
+                d.txtSubTotal_15.Value = subtotal;
+                Entorno.Invocar(d, "cmdAceptar_Click", d, Nada);
+            });
+        }
+
+        static frmPosteoReembolso ReembolsoConUnaCompra(string beneficiario)
+        {
+            var f = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal));
+            Entorno.Campo<UltraCombo>(f, "cmbSucursal").Value = Entorno.Sucursal;
+            Entorno.Campo<UltraCombo>(f, "cmbCajero").Value = "CAJ01";
+            Entorno.Campo<Control>(f, "txtbeneficiario").Text = beneficiario;
+            Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtMonto").Value = 115m;
+            Entorno.Invocar(f, "txtMonto_Validating", f, new CancelEventArgs());
+            CompraDe(100m, "000-001-01-00000501");
+            Entorno.Campo<cDetalleGastosCompras>(f, "cDetalleGastosCompras1").cmdAgregarNuevo_Click(f, Nada);
+            return f;
+        }
+
+        [Fact]
+        public void PosteoDeReembolso_ArmaLaPartidaYGuardaConSuCompra()
+        {
+            Entorno.UI(() =>
+            {
+                var f = ReembolsoConUnaCompra("Juan Caja Chica");
+                var partida = Entorno.Campo<cPartida_Detalle>(f, "cPartida_Detalle1");
+                Assert.True(partida.TotalesDetallePartidaCuadran(), Dialogos.Texto);
+                Assert.StartsWith("Reembolso de", Entorno.Campo<Control>(f, "txtConcepto").Text);
+
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Contains("Se creó el Reembolso No.", Dialogos.Texto);
+                object id = Valor("select reembolsoid from contabilidad.reembolso_cheque where beneficiario = 'Juan Caja Chica'");
+                Assert.NotNull(id);
+                Assert.Equal(100m, Valor("select montocompra from contabilidad.reembolso_detalle_cheque where reembolsoid = :p0", id));
+                Assert.Equal(Valor("select sum(debe) from contabilidad.partidadetalle d join contabilidad.reembolso_cheque r on r.numeropartida = d.numeropartida where r.reembolsoid = :p0", id),
+                             Valor("select sum(haber) from contabilidad.partidadetalle d join contabilidad.reembolso_cheque r on r.numeropartida = d.numeropartida where r.reembolsoid = :p0", id));
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(r => r.Close());
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void PosteoDeReembolso_SinMontoNoSeGuarda()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal));
+                Entorno.Campo<Control>(f, "txtbeneficiario").Text = "Ana";
+                Assert.False((bool)Entorno.Invocar(f, "ValidarDatos"));
+                Assert.Contains("mayor a cero", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ReembolsoGuardado_SeCargaSeAuditaYSeAnula()
+        {
+            Entorno.UI(() =>
+            {
+                var f = ReembolsoConUnaCompra("Pedro Fondo");
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                f.Close();
+                int modulo = Convert.ToInt32(Valor("select coalesce(id_reembolso_modulo, reembolsoid) from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
+                int cheque = Convert.ToInt32(Valor("select reembolsoid from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
+
+                var e = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal, cheque, frmPosteoReembolso.ComportamientoPosteoReembolso.Edicion));
+                Assert.Equal(115m, Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(e, "txtMonto").Value);
+                Assert.Equal(1, Entorno.Campo<cDetalleGastosCompras>(e, "cDetalleGastosCompras1").grdDetalle.Rows.Count);
+
+                Entorno.Invocar(e, "cmdAuditar_Click", e, Nada);
+                Assert.Equal(true, Valor("select auditado from contabilidad.reembolso_cheque where reembolsoid = :p0", cheque));
+                Entorno.Invocar(e, "cmdDesauditar_Click", e, Nada);
+                Assert.Equal(false, Valor("select auditado from contabilidad.reembolso_cheque where reembolsoid = :p0", cheque));
+
+                Entorno.Invocar(e, "cmdImprimirComprobanteReembolso_Click", e, Nada);
+                var visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Last();
+                Assert.Contains("Pedro Fondo", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
+                visor.Close();
+
+                Entorno.Invocar(e, "cmdAnularReembolso_Click", e, Nada);
+                Assert.Equal(true, Valor("select nulo from contabilidad.reembolso_cheque where reembolsoid = :p0", cheque));
+                Assert.Equal(true, Valor("select p.nula from contabilidad.partida p join contabilidad.reembolso_cheque r on r.numeropartida = p.numeropartida where r.reembolsoid = :p0", cheque));
+                Assert.True(modulo > 0);
+                e.Close();
+            });
+        }
+
+        [Fact]
+        public void AuxiliarDeCompras_RepartaLasCuentasDelChequeYGuarda()
+        {
+            Entorno.UI(() =>
+            {
+                Dialogos.Limpiar();
+                var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion()));
+                var f = Abrir((frmIngresoAuxiliarCompras)Entorno.Invocar(principal, "AuxiliarComprasUltimoCheque"));
+                var proveedores = Entorno.Campo<UltraGrid>(f, "grdProveedores");
+                var datos = Entorno.Campo<DataSets.dsProveedores>(f, "dsProveedores1");
+                datos.Proveedores.Rows.Add("P001", "Distribuidora del Norte S.A.");
+                Entorno.Invocar(f, "grdProveedores_AfterRowUpdate", proveedores, new RowEventArgs(proveedores.Rows[0]));
+                Assert.Equal(2, datos.detallegrid.Rows.Count);
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Equal(2L, Valor("select count(*) from public.b_auxiliar_compras where codigoproveedor = 'P001' and numerodocumento = '95001'"));
+                f.Close();
+                principal.Dispose();
+            });
+        }
+
+        [Fact]
+        public void PagosAutorizados_ArbolPorProveedorBancoYDocumento()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmConsultaPagosAutorizados(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario, Entorno.Login(Entorno.Conexion())));
+                Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
+                var datos = Entorno.Campo<DataSets.dsPagosAutorizados>(f, "dsPagosAutorizados");
+                Assert.Equal(1850m, datos.bancos.Rows[0]["totalcheque"]);
+                Assert.Equal(2, datos.bancos.Rows[0].GetChildRows("bancosdetallepago").Length);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ConsultaDeEgresos_CuentasDeGastoConSusCheques()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmConsultaEgresos(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario));
+                Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
+                var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
+                var cuenta = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["codigocuenta"].Value.ToString() == "6-010301-01");
+                Assert.Equal(750m, cuenta.Cells["debe"].Value);
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(cuenta));
+                var datos = Entorno.Campo<DataSets.dsConsultaEgresos>(f, "dsConsultaEgresos");
+                Assert.Contains(datos.detalle.Rows.Cast<DataRow>(), r => r["beneficiario"].ToString() == "Empresa de Energia");
+                f.Close();
+            });
+        }
+    }
+}

@@ -37,10 +37,18 @@ namespace Galnelin.CuentasxCobrar.Tests
             hilo.Start();
         }
 
-        /// <summary>Conexion abierta como la abre el arranque del programa.</summary>
+        static PgSqlConnection compartida;
+
+        /// <summary>
+        /// La conexion de las pruebas, abierta como la abre el arranque del programa; una sola para toda la corrida
+        /// (como la del programa), sin transaccion pendiente de una prueba anterior.
+        /// </summary>
         public static PgSqlConnection Conexion()
         {
-            return Galnelin.Core.ConnectionPool.InstanceOf(Cadena).Open();
+            if (compartida == null || compartida.State != System.Data.ConnectionState.Open)
+                compartida = Galnelin.Core.ConnectionPool.InstanceOf(Cadena).Open();
+            try { compartida.Rollback(); } catch (Exception) { }
+            return compartida;
         }
 
         /// <summary>El usuario de App.config, como lo busca el arranque.</summary>

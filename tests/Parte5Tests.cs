@@ -163,10 +163,11 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
                 var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
                 var cuenta = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["codigocuenta"].Value.ToString() == "6-010301-01");
-                Assert.Equal(750m, cuenta.Cells["debe"].Value);
                 Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(cuenta));
                 var datos = Entorno.Campo<DataSets.dsConsultaEgresos>(f, "dsConsultaEgresos");
-                Assert.Contains(datos.detalle.Rows.Cast<DataRow>(), r => r["beneficiario"].ToString() == "Empresa de Energia");
+                var cheques = datos.detalle.Rows.Cast<DataRow>().Where(r => r["codigocuenta"].ToString() == "6-010301-01").ToList();
+                Assert.Contains(cheques, r => r["beneficiario"].ToString() == "Empresa de Energia" && (decimal)r["debe"] == 750m);
+                Assert.Equal(cuenta.Cells["debe"].Value, cheques.Sum(r => (decimal)r["debe"]));
                 f.Close();
             });
         }

@@ -327,9 +327,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Contains(datos.detallecuenta.Rows.Cast<DataRow>(), r => r["numerodocumento"].ToString() == "R-2001");
 
                 grid.ActiveRow = fila;
+                var abiertos = Application.OpenForms.OfType<frmReporteador>().ToList();
                 foreach (string boton in new[] { "cmdImprimirEstadoCuenta_Click", "ultraButton1_Click", "cmdImprimirReporteDetallado_Click" })
                     Entorno.Invocar(f, boton, f, Nada);
-                var reportes = Application.OpenForms.OfType<frmReporteador>().ToList();
+                var reportes = Application.OpenForms.OfType<frmReporteador>().Except(abiertos).ToList();
                 Assert.Equal(3, reportes.Count);
                 Assert.All(reportes, r => Assert.Contains("0100001", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(r, "viewer1").DocumentText));
                 reportes.ForEach(r => r.Close());

@@ -171,5 +171,36 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+            [Fact]
+        public void ReembolsoConDeduccionDeEmpleado_GuardaLaDeduccion()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal));
+                Entorno.Campo<UltraCombo>(f, "cmbSucursal").Value = Entorno.Sucursal;
+                Entorno.Campo<UltraCombo>(f, "cmbCajero").Value = "CAJ01";
+                Entorno.Campo<Control>(f, "txtbeneficiario").Text = "Fondo con deduccion";
+                Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtMonto").Value = 300m;
+                Entorno.Invocar(f, "txtMonto_Validating", f, new CancelEventArgs());
+                Dialogos.Al<frmDeduccionesAuxiliarPosteoReembolso>(d =>
+                {
+                    d.cmbSucursal.Value = Entorno.Sucursal;
+                    d.cmbCodigoEmpleado.Value = "E100";
+                    d.OpTipoDeduccion.Value = 1;
+                    d.OpcionDeducirPor.Value = 1;
+                    d.txtMontoTotal.Value = 300m;
+                    d.txtPeriodo.Value = 100m;
+                    Entorno.Invocar(d, "cmdPostearDeduccion_Click", d, Nada);
+                });
+                var deducciones = Entorno.Campo<cDetalleDeducciones>(f, "cDetalleDeducciones1");
+                deducciones.cmdAgregarNuevo_Click(f, Nada);
+                Assert.Equal(300m, Entorno.Invocar(deducciones, "ObtenerTotalDeducciones"));
+                Assert.True(Entorno.Campo<cPartida_Detalle>(f, "cPartida_Detalle1").TotalesDetallePartidaCuadran(), Dialogos.Texto);
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Equal(300m, Valor("select d.montototal from planilla.deducciones d join contabilidad.reembolso_cheque r on r.reembolsoid = d.reembolsoid where r.beneficiario = 'Fondo con deduccion' and d.codigoempleado = 'E100'"));
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(r => r.Close());
+                f.Close();
+            });
+        }
     }
 }

@@ -20,7 +20,9 @@ namespace Galnelin.CuentasxCobrar.Tests
     /// </summary>
     public static class Entorno
     {
-        public static readonly string Cadena = ConfigurationManager.ConnectionStrings["galnelin"].ConnectionString;
+        /// <summary>La cadena de tests/App.config, con la base que tests/run creo (GALNELIN_BD).</summary>
+        public static readonly string Cadena = ConfigurationManager.ConnectionStrings["galnelin"].ConnectionString
+            .Replace("galnelin_test", Environment.GetEnvironmentVariable("GALNELIN_BD") ?? "galnelin_test");
         public static readonly string Sucursal = ConfigurationManager.AppSettings["sucursal"];
         public static readonly string Usuario = ConfigurationManager.AppSettings["codigo_empleado"];
 
@@ -35,10 +37,18 @@ namespace Galnelin.CuentasxCobrar.Tests
             hilo.Start();
         }
 
-        /// <summary>Conexion abierta como la abre el arranque del programa.</summary>
+        static PgSqlConnection compartida;
+
+        /// <summary>
+        /// La conexion de las pruebas, abierta como la abre el arranque del programa; una sola para toda la corrida
+        /// (como la del programa), sin transaccion pendiente de una prueba anterior.
+        /// </summary>
         public static PgSqlConnection Conexion()
         {
-            return Galnelin.Core.ConnectionPool.InstanceOf(Cadena).Open();
+            if (compartida == null || compartida.State != System.Data.ConnectionState.Open)
+                compartida = Galnelin.Core.ConnectionPool.InstanceOf(Cadena).Open();
+            try { compartida.Rollback(); } catch (Exception) { }
+            return compartida;
         }
 
         /// <summary>El usuario de App.config, como lo busca el arranque.</summary>
@@ -66,7 +76,8 @@ namespace Galnelin.CuentasxCobrar.Tests
                 listo.Wait();
             }
             if (error != null)
-                throw error is TargetInvocationException && error.InnerException != null ? error.InnerException : error;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(
+                    error is TargetInvocationException && error.InnerException != null ? error.InnerException : error).Throw();
             return resultado;
         }
 
@@ -96,7 +107,11 @@ namespace Galnelin.CuentasxCobrar.Tests
                 if (m != null)
                 {
                     try { return m.Invoke(m.IsStatic ? null : objeto, argumentos); }
-                    catch (TargetInvocationException e) { throw e.InnerException; }
+                    catch (TargetInvocationException e)
+                    {
+                        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                        throw;
+                    }
                 }
             }
             throw new MissingMethodException(objeto.GetType().Name, metodo);

@@ -43,7 +43,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
-                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) { if (ParentRow == null && ReferenceEquals(grid.Rows, this)) grid.Enlazar(); return; }
+                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) { if (ParentRow == null) grid.Enlazar(); return; }
             sucio = true;
             grid.RefrescarVista();
         }
@@ -82,6 +82,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             foreach (var r in nuevos) grid.DispararInitializeRow(r, false);
             if (quitadasActiva()) grid.FilaQuitada();
+            if (ParentRow == null) grid.RaizReconstruida(this);
         }
         bool quitadasActiva()
         {

@@ -10,9 +10,9 @@ CREATE TABLE IF NOT EXISTS public.clientescredito (
     codigocliente varchar(20) NOT NULL DEFAULT '',
     nombre varchar(150) NOT NULL DEFAULT ''
 );
-ALTER TABLE public.clientescredito ADD COLUMN IF NOT EXISTS rtn varchar(20);
-ALTER TABLE public.clientescredito ADD COLUMN IF NOT EXISTS codigociudad integer;
-ALTER TABLE public.clientescredito ADD COLUMN IF NOT EXISTS inhabilitado boolean NOT NULL DEFAULT false;
+ALTER TABLE public.clientescredito ADD COLUMN IF NOT EXISTS rtn varchar(20) NOT NULL DEFAULT '';
+ALTER TABLE public.clientescredito ADD COLUMN IF NOT EXISTS codigociudad integer NOT NULL DEFAULT 0;
+ALTER TABLE public.clientescredito ADD COLUMN IF NOT EXISTS activo boolean NOT NULL DEFAULT true;
 
 -- Cajeros (emisores de recibos) y cajas
 CREATE TABLE IF NOT EXISTS public.cajeros (
@@ -102,6 +102,16 @@ ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS monto numeric(14,2) DEF
 ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS concepto varchar(250);
 ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS nula boolean DEFAULT false;
 ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS cantidad_impresiones integer DEFAULT 0;
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS nombrecliente varchar(150);
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS numerofactura varchar(30);
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS dei_conceptoid integer DEFAULT 1;
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS rtn varchar(20);
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS tipo integer DEFAULT 0;
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS correlativo varchar(30);
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS cai varchar(60);
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS fecha_limite_emision date;
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS rango_inicial varchar(30);
+ALTER TABLE public.notascredito ADD COLUMN IF NOT EXISTS rango_final varchar(30);
 
 CREATE TABLE IF NOT EXISTS public.notascredito_detalle (
     numeronotacredito varchar(30) NOT NULL,
@@ -163,22 +173,25 @@ CREATE TABLE IF NOT EXISTS public.puntos_facturas_credito (
     PRIMARY KEY (numerofactura, tipodocumento)
 );
 
--- Deducciones de empleados y sus pagos
-CREATE TABLE IF NOT EXISTS planilla.deducciones_tipos (
-    tipodeduccion integer PRIMARY KEY,
-    descripcion varchar(100) NOT NULL
-);
-CREATE TABLE IF NOT EXISTS planilla.deducciones (
-    iddeduccion serial PRIMARY KEY,
-    tipodeduccion integer,
-    montototal numeric(14,2) NOT NULL DEFAULT 0,
-    codigoempleado varchar(20) NOT NULL,
-    fechaotorgado date NOT NULL DEFAULT current_date,
-    montoxperiodo numeric(14,2) NOT NULL DEFAULT 0,
-    cancelado boolean NOT NULL DEFAULT false,
-    primerpago date,
-    sucursal varchar(5)
-);
+-- Deducciones de empleados (partes 2 y 4: saldo, recibos_deducciones) y sus pagos
+CREATE TABLE IF NOT EXISTS planilla.deducciones (iddeduccion serial PRIMARY KEY);
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS tipodeduccion integer;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS montototal numeric(14,2) DEFAULT 0;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS codigoempleado varchar(20);
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS fechaotorgado date;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS sucursal varchar(5);
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS saldo numeric(14,2) DEFAULT 0;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS cancelado boolean DEFAULT false;
+CREATE TABLE IF NOT EXISTS planilla.deducciones_tipos (tipodeduccion integer PRIMARY KEY, descripcion varchar(100) NOT NULL);
+CREATE TABLE IF NOT EXISTS planilla.recibos_deducciones (numerorecibo varchar(30), sucursal varchar(5));
+ALTER TABLE planilla.recibos_deducciones ADD COLUMN IF NOT EXISTS fechaemision date;
+ALTER TABLE planilla.recibos_deducciones ADD COLUMN IF NOT EXISTS monto numeric(14,2) DEFAULT 0;
+ALTER TABLE planilla.recibos_deducciones ADD COLUMN IF NOT EXISTS codigoemisor varchar(20);
+ALTER TABLE planilla.recibos_deducciones ADD COLUMN IF NOT EXISTS tiporecibo integer;
+ALTER TABLE planilla.recibos_deducciones ADD COLUMN IF NOT EXISTS concepto varchar(250);
+ALTER TABLE planilla.recibos_deducciones ADD COLUMN IF NOT EXISTS recibimosde varchar(150);
+CREATE TABLE IF NOT EXISTS planilla.recibos_deducciones_detalle (numerorecibo varchar(30), sucursal varchar(5), iddeduccion integer, montoabonado numeric(14,2));
+CREATE TABLE IF NOT EXISTS public.correlativos_recibos (sucursal varchar(5) PRIMARY KEY, ultimo integer DEFAULT 0);
 CREATE TABLE IF NOT EXISTS planilla.transaccionesdepago (
     idtransaccion serial PRIMARY KEY,
     iddeduccion integer NOT NULL,
@@ -186,13 +199,6 @@ CREATE TABLE IF NOT EXISTS planilla.transaccionesdepago (
     fecha date NOT NULL,
     numerorecibo varchar(30)
 );
-CREATE TABLE IF NOT EXISTS planilla.detalle_recibo (
-    numerorecibo varchar(30) NOT NULL,
-    iddeduccion integer NOT NULL,
-    montoabonado numeric(14,2) NOT NULL,
-    sucursal varchar(5) NOT NULL
-);
-
 -- Bancos y cuentas bancarias (los define la parte 3; aqui solo lo que usan estas funciones)
 CREATE TABLE IF NOT EXISTS public.b_banco (
     codigobanco integer PRIMARY KEY,
@@ -241,14 +247,14 @@ $$ LANGUAGE sql;
 CREATE OR REPLACE FUNCTION public.ft_get_clientescredito_by_codigociudad(p_codigociudad integer)
 RETURNS TABLE (cuentacredito varchar, nombre varchar) AS $$
     SELECT c.cuentacredito::varchar, c.nombre::varchar FROM public.clientescredito c
-     WHERE c.codigociudad = p_codigociudad AND NOT c.inhabilitado ORDER BY c.cuentacredito;
+     WHERE c.codigociudad = p_codigociudad AND c.activo ORDER BY c.cuentacredito;
 $$ LANGUAGE sql;
 
 -- Todas las cuentas de credito habilitadas con su nombre
 CREATE OR REPLACE FUNCTION public.ft_get_clientecredito_nombre()
 RETURNS TABLE (cuentacredito varchar, nombre varchar) AS $$
     SELECT c.cuentacredito::varchar, c.nombre::varchar FROM public.clientescredito c
-     WHERE NOT c.inhabilitado ORDER BY c.cuentacredito;
+     WHERE c.activo ORDER BY c.cuentacredito;
 $$ LANGUAGE sql;
 
 -- Siguiente correlativo de un tipo de documento de la sucursal
@@ -263,11 +269,20 @@ BEGIN
 END;
 $$ LANGUAGE plpgsql;
 
+-- Siguiente numero de recibo de la sucursal: R, sucursal y correlativo (frmAnularDocumentosCXC reconoce un recibo por la R)
 CREATE OR REPLACE FUNCTION public.sp_obtener_numerorecibo(p_sucursal varchar) RETURNS varchar AS $$
-    SELECT public.sp_siguiente_correlativo_cxc(p_sucursal, 'R');
-$$ LANGUAGE sql;
+DECLARE
+    v integer;
+BEGIN
+    INSERT INTO public.correlativos_recibos (sucursal, ultimo) VALUES (trim(p_sucursal), 1)
+    ON CONFLICT (sucursal) DO UPDATE SET ultimo = public.correlativos_recibos.ultimo + 1
+    RETURNING ultimo INTO v;
+    RETURN 'R' || trim(p_sucursal) || '-' || lpad(v::text, 8, '0');
+END;
+$$ LANGUAGE plpgsql;
 
-CREATE OR REPLACE FUNCTION public.sp_obtener_numeronotacredito(p_sucursal varchar) RETURNS varchar AS $$
+-- Siguientes numeros de notas de credito y debito a clientes de credito (NC/ND, sucursal y correlativo)
+CREATE OR REPLACE FUNCTION public.sp_obtener_numeronotacredito_cxc(p_sucursal varchar) RETURNS varchar AS $$
     SELECT public.sp_siguiente_correlativo_cxc(p_sucursal, 'NC');
 $$ LANGUAGE sql;
 
@@ -322,17 +337,6 @@ BEGIN
 END;
 $$ LANGUAGE plpgsql;
 
--- Datos de un recibo de cliente para anularlo
-CREATE OR REPLACE FUNCTION public.ft_get_clientecredito_recibos(p_numerorecibo varchar, p_sucursal varchar)
-RETURNS TABLE (numerorecibo varchar, sucursal varchar, cuentacredito varchar, fechaemision timestamp, monto numeric,
-               procesadocontablemente boolean, pendiente boolean, fechaliberado timestamp, nombre varchar, nulo boolean) AS $$
-    SELECT r.numerorecibo::varchar, r.sucursal::varchar, coalesce(r.cuentacredito, '')::varchar, r.fechaemision::timestamp, r.monto::numeric,
-           coalesce(r.procesadocontablemente, false), coalesce(r.pendiente, true), coalesce(r.fechaliberado, r.fechaemision),
-           coalesce(c.nombre, r.nombrecliente, r.recibimosde, '')::varchar, coalesce(r.nulo, false)
-      FROM public.recibos r LEFT JOIN public.clientescredito c ON trim(c.cuentacredito) = trim(r.cuentacredito)
-     WHERE r.numerorecibo = p_numerorecibo AND r.sucursal = p_sucursal;
-$$ LANGUAGE sql;
-
 -- Anula un recibo (1), nota de credito (2) o nota de debito (3): lo marca nulo y quita sus movimientos,
 -- de modo que los documentos que abonaba vuelven a tener su saldo.
 CREATE OR REPLACE FUNCTION public.sp_anular_documento_cxc(p_numerodocumento varchar, p_sucursal varchar, p_tipodocumento varchar)
@@ -363,26 +367,13 @@ BEGIN
 END;
 $$ LANGUAGE plpgsql;
 
--- Encabezado de recibos de planilla y otros conceptos (7 y 8 argumentos)
+-- Recibo de otros conceptos (3) o de cheque devuelto (4): encabezado con la persona que paga, junto a los de
+-- deducciones (la version de 7 argumentos es de la parte 2)
 CREATE OR REPLACE FUNCTION planilla.sp_insert_encabezado_recibo(p_numerorecibo varchar, p_sucursal varchar, p_fechaemision date,
     p_monto numeric, p_codigoemisor varchar, p_tiporecibo integer, p_concepto varchar, p_recibimosde varchar) RETURNS boolean AS $$
 BEGIN
-    INSERT INTO public.recibos (numerorecibo, sucursal, fechaemision, monto, codigoemisor, tiporecibo, concepto, recibimosde, nombrecliente)
-    VALUES (p_numerorecibo, p_sucursal, p_fechaemision, p_monto, p_codigoemisor, p_tiporecibo, p_concepto, p_recibimosde, p_recibimosde);
-    RETURN true;
-END;
-$$ LANGUAGE plpgsql;
-
-CREATE OR REPLACE FUNCTION planilla.sp_insert_encabezado_recibo(p_numerorecibo varchar, p_sucursal varchar, p_fechaemision date,
-    p_monto numeric, p_codigoemisor varchar, p_tiporecibo integer, p_concepto varchar) RETURNS boolean AS $$
-    SELECT planilla.sp_insert_encabezado_recibo(p_numerorecibo, p_sucursal, p_fechaemision, p_monto, p_codigoemisor, p_tiporecibo, p_concepto, NULL::varchar);
-$$ LANGUAGE sql;
-
-CREATE OR REPLACE FUNCTION planilla.sp_insert_detalle_recibo(p_numerorecibo varchar, p_iddeduccion integer, p_montoabonado numeric,
-    p_sucursal varchar) RETURNS boolean AS $$
-BEGIN
-    INSERT INTO planilla.detalle_recibo (numerorecibo, iddeduccion, montoabonado, sucursal)
-    VALUES (p_numerorecibo, p_iddeduccion, p_montoabonado, p_sucursal);
+    INSERT INTO planilla.recibos_deducciones (numerorecibo, sucursal, fechaemision, monto, codigoemisor, tiporecibo, concepto, recibimosde)
+    VALUES (p_numerorecibo, p_sucursal, p_fechaemision, p_monto, p_codigoemisor, p_tiporecibo, p_concepto, p_recibimosde);
     RETURN true;
 END;
 $$ LANGUAGE plpgsql;
@@ -391,19 +382,17 @@ $$ LANGUAGE plpgsql;
 CREATE OR REPLACE FUNCTION planilla.sp_deduccionxempleado(p_codigoempleado varchar, p_sucursal varchar)
 RETURNS TABLE (iddeduccion integer, fechaotorgado date, tipodeduccion varchar, saldo numeric) AS $$
     SELECT d.iddeduccion, d.fechaotorgado::date, coalesce(t.descripcion, d.tipodeduccion::text)::varchar,
-           d.montototal - coalesce((SELECT sum(p.monto) FROM planilla.transaccionesdepago p WHERE p.iddeduccion = d.iddeduccion), 0)
+           coalesce(d.saldo, 0)::numeric
       FROM planilla.deducciones d LEFT JOIN planilla.deducciones_tipos t ON t.tipodeduccion = d.tipodeduccion
      WHERE trim(d.codigoempleado) = trim(p_codigoempleado) AND NOT coalesce(d.cancelado, false);
 $$ LANGUAGE sql;
 
--- Pago de una deduccion; la deduccion queda cancelada cuando su saldo llega a cero
+-- Transaccion de pago de una deduccion (el detalle del recibo ya rebajo su saldo); sin saldo queda cancelada
 CREATE OR REPLACE FUNCTION planilla.insertar_transacciondepago(p_iddeduccion integer, p_monto numeric, p_fecha date, p_numerorecibo varchar)
 RETURNS boolean AS $$
 BEGIN
     INSERT INTO planilla.transaccionesdepago (iddeduccion, monto, fecha, numerorecibo) VALUES (p_iddeduccion, p_monto, p_fecha, p_numerorecibo);
-    UPDATE planilla.deducciones d SET cancelado = true
-     WHERE d.iddeduccion = p_iddeduccion
-       AND d.montototal <= (SELECT sum(p.monto) FROM planilla.transaccionesdepago p WHERE p.iddeduccion = p_iddeduccion);
+    UPDATE planilla.deducciones SET cancelado = true WHERE iddeduccion = p_iddeduccion AND coalesce(saldo, 0) <= 0;
     RETURN true;
 END;
 $$ LANGUAGE plpgsql;
@@ -680,3 +669,7 @@ BEGIN
      ORDER BY x.banco, x.numerocuenta;
 END;
 $$ LANGUAGE plpgsql;
+
+-- Tipos de partida (frmMantenimientoPartidas, que el libro de ingresos abre para auditar una partida)
+CREATE TABLE IF NOT EXISTS contabilidad.tipopartida (tipo_partida varchar(10) PRIMARY KEY);
+ALTER TABLE contabilidad.tipopartida ADD COLUMN IF NOT EXISTS descripcion varchar(100);

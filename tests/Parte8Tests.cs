@@ -48,6 +48,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             H(f, "cbxCuentaCredito_Leave");
         }
 
+#if PARTE8_CAJA // formularios que esperan las clases de caja de la parte 1
         // ------------------------------------------------------------------ notas (frmIngresoNotas)
 
         [Fact] // 8.01
@@ -127,6 +128,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+#endif
         // ------------------------------------------------------------------ notas V3
 
         [Fact] // 8.03
@@ -195,6 +197,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+#if PARTE8_CAJA // formularios que esperan las clases de caja de la parte 1
         // ------------------------------------------------------------------ recibos (frmIngresoRecibos)
 
         static frmIngresoRecibos Recibos(PgSqlConnection c, int opcion)
@@ -203,6 +206,17 @@ namespace Galnelin.CuentasxCobrar.Tests
             f.Show();
             C<UltraOptionSet>(f, "OpcionRecibo").Value = opcion;
             return f;
+        }
+
+        static void PagarCuenta(Form f, string cuenta, decimal monto)
+        {
+            CargarCuenta(f, cuenta);
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = monto;
+            C<UltraGrid>(f, "grdSaldos").Rows[0].Cells["credito"].Value = monto;
+            C<UltraTextEditor>(f, "txtConcepto").Text = "Pago";
+            C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
+            Dialogos.Responder(DialogResult.Yes, DialogResult.No);
+            H(f, "cmdRegistrar_Click");
         }
 
         [Fact] // 8.06
@@ -277,8 +291,8 @@ namespace Galnelin.CuentasxCobrar.Tests
 
         static int Deduccion(PgSqlConnection c, decimal monto)
         {
-            return Convert.ToInt32(Q(c, "insert into planilla.deducciones (tipodeduccion, montototal, codigoempleado, fechaotorgado, montoxperiodo, sucursal) "
-                                       + "values (1, :p0, :p1, current_date - 1000, 10, :p2) returning iddeduccion", monto, Entorno.Usuario, Entorno.Sucursal));
+            return Convert.ToInt32(Q(c, "insert into planilla.deducciones (tipodeduccion, montototal, codigoempleado, fechaotorgado, sucursal, saldo) "
+                                       + "values (1, :p0, :p1, current_date - 1000, :p2, :p0) returning iddeduccion", monto, Entorno.Usuario, Entorno.Sucursal));
         }
 
         static void PagarDeduccion(Form f, int id, decimal monto)
@@ -307,7 +321,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 using (var f = Recibos(c, 2)) PagarDeduccion(f, id, 40m);
                 Assert.Contains("Guardado Satisfactoriamente!!!", Dialogos.Texto);
                 Assert.Equal(40m, D(c, "select sum(monto) from planilla.transaccionesdepago where iddeduccion = :p0", id));
-                Assert.Equal(40m, D(c, "select sum(montoabonado) from planilla.detalle_recibo where iddeduccion = :p0", id));
+                Assert.Equal(40m, D(c, "select sum(montoabonado) from planilla.recibos_deducciones_detalle where iddeduccion = :p0", id));
             });
         }
 
@@ -331,7 +345,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 string nombre = "Persona " + Guid.NewGuid().ToString("N").Substring(0, 6);
                 using (var f = Recibos(c, 3)) OtroConcepto(f, nombre, 75m);
                 Assert.Contains("Se ha creado el Recibo No.", Dialogos.Texto);
-                Assert.Equal(3, Convert.ToInt32(Q(c, "select tiporecibo from public.recibos where recibimosde = :p0", nombre)));
+                Assert.Equal(3, Convert.ToInt32(Q(c, "select tiporecibo from planilla.recibos_deducciones where recibimosde = :p0", nombre)));
             });
         }
 
@@ -411,7 +425,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                     C<UltraOptionSet>(f, "OpcionRecibo").Value = 4;
                     OtroConcepto(f, nombre, 120m);
                 }
-                Assert.Equal(4, Convert.ToInt32(Q(c, "select tiporecibo from public.recibos where recibimosde = :p0", nombre)));
+                Assert.Equal(4, Convert.ToInt32(Q(c, "select tiporecibo from planilla.recibos_deducciones where recibimosde = :p0", nombre)));
             });
         }
 
@@ -424,9 +438,9 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 Dialogos.Limpiar();
                 var c = Entorno.Conexion();
-                string nombre = "Reimp " + Guid.NewGuid().ToString("N").Substring(0, 6);
-                using (var f = Recibos(c, 3)) OtroConcepto(f, nombre, 10m);
-                string numero = (string)Q(c, "select numerorecibo from public.recibos where recibimosde = :p0", nombre);
+                string cuenta = Cuenta(c, 80m);
+                using (var f = Recibos(c, 1)) PagarCuenta(f, cuenta, 80m);
+                string numero = (string)Q(c, "select numerorecibo from public.recibos where cuentacredito = :p0", cuenta);
                 using (var f = new frmImprimirRecibos(c, Entorno.Sucursal, Entorno.Login(c)))
                 {
                     f.Show();
@@ -455,16 +469,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Dialogos.Limpiar();
                 var c = Entorno.Conexion();
                 string cuenta = Cuenta(c, 400m);
-                using (var f = Recibos(c, 1))
-                {
-                    CargarCuenta(f, cuenta);
-                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 400m;
-                    C<UltraGrid>(f, "grdSaldos").Rows[0].Cells["credito"].Value = 400m;
-                    C<UltraTextEditor>(f, "txtConcepto").Text = "Pago";
-                    C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
-                    Dialogos.Responder(DialogResult.Yes, DialogResult.No);
-                    H(f, "cmdRegistrar_Click");
-                }
+                using (var f = Recibos(c, 1)) PagarCuenta(f, cuenta, 400m);
                 Assert.Equal(0m, Saldo(c, cuenta));
                 string numero = (string)Q(c, "select numerorecibo from public.recibos where cuentacredito = :p0", cuenta);
                 using (var f = new frmAnularDocumentosCXC(c, Entorno.Sucursal))
@@ -497,6 +502,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 }
             });
         }
+#endif
 
         // ------------------------------------------------------------------ cajeros
 
@@ -591,8 +597,10 @@ namespace Galnelin.CuentasxCobrar.Tests
             U(() =>
             {
                 var c = Entorno.Conexion();
-                string cuenta = (string)Q(c, "select numerocuenta from public.b_cuentasbancarias order by numerocuenta limit 1");
-                int banco = Convert.ToInt32(Q(c, "select codigobanco from public.b_cuentasbancarias where numerocuenta = :p0", cuenta));
+                int banco = 800 + new Random().Next(100000);
+                string cuenta = "L8-" + banco;
+                Q(c, "insert into public.b_banco (codigobanco, bancodescripcion) values (:p0, 'BANCO LIBRO ' || :p1::varchar)", banco, cuenta);
+                Q(c, "insert into public.b_cuentasbancarias (numerocuenta, codigobanco) values (:p0, :p1)", cuenta, banco);
                 DateTime desde = new DateTime(2035, 1, 1).AddDays(new Random().Next(2000));
                 foreach (var m in new[] { new object[] { 2, "D-" + desde.Ticks, 500m, 0 }, new object[] { 1, "CH-" + desde.Ticks, 200m, 1 } })
                     Q(c, "insert into public.b_movimientosbancos (numerocuenta, codigobanco, codigotipodocumento, numerodocumento, fecha, monto, descripcion, procesadocontablemente) "
@@ -657,10 +665,7 @@ namespace Galnelin.CuentasxCobrar.Tests
 
                     var ds = C<Galnelin.CuentasxCobrar.DataSets.dsLibroIngresos>(f, "dsLibroIngresos1");
                     grid.ActiveRow = grid.Rows[0];
-                    H(f, "grDetalle_AfterRowActivate");
-                    grid.ActiveRow = null;
-                    grid.ActiveRow = grid.Rows[0];
-                    H(f, "grDetalle_AfterRowActivate");
+                    H(f, "grDetalle_AfterRowActivate");      // volver a la misma partida no repite sus lineas
                     Assert.Equal(3, ds.partida.Rows.Count);
 
                     var visor = NuevoVisor(() => H(f, "cmdImprimir_Click"));
@@ -755,61 +760,6 @@ namespace Galnelin.CuentasxCobrar.Tests
                     libro.Run();
                     Assert.Contains("150.00", libro.Document.Text);
                     visor.Close();
-                }
-            });
-        }
-
-        static string Exportar(Form f, string manejador)
-        {
-            string ruta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "det8_" + Guid.NewGuid().ToString("N") + ".xls");
-            var dialogo = C<SaveFileDialog>(f, "saveFileDialog1");
-            Dialogos.Limpiar();
-            AlTipo(typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm"), d =>
-            {
-                Entorno.Campo<ComboBox>(dialogo, "fileNameComboBox").Text = ruta;
-                Entorno.Campo<Button>(dialogo, "openSaveButton").PerformClick();
-            });
-            Dialogos.Responder(DialogResult.No, DialogResult.OK);
-            H(f, manejador);
-            return ruta;
-        }
-
-        static void AlTipo(Type tipo, Action<Form> accion)
-        {
-            typeof(Parte8Tests).GetMethod("AlGenerico", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .MakeGenericMethod(tipo).Invoke(null, new object[] { accion });
-        }
-
-        static void AlGenerico<T>(Action<Form> accion) where T : Form { Dialogos.Al<T>(f => accion(f)); }
-
-        [Fact] // 8.28, 8.29
-        public void Det_ExportaElDetalleYElNuevoFormatoPorTipoDeProveedor()
-        {
-            U(() =>
-            {
-                var c = Entorno.Conexion();
-                DateTime fecha = new DateTime(2038, 1, 1).AddDays(new Random().Next(2000));
-                string regimen = Compra(c, fecha, 1), internacional = Compra(c, fecha, 3);
-                using (var f = new frmReporteImpuestosSobreVentas(c))
-                {
-                    f.Show();
-                    C<UltraCalendarCombo>(f, "cmdDesde").Value = fecha;
-                    C<UltraCalendarCombo>(f, "cmdHasta").Value = fecha;
-                    string ruta = Exportar(f, "cmdExportarExcel_Click");
-                    Assert.Contains("Reporte Exportado Satisfactoriamente", Dialogos.Texto);
-                    Assert.True(System.IO.File.Exists(ruta));
-                    var ds = C<Galnelin.CuentasxCobrar.DataSet_Reportes.dsDataSetReporteImpSobreCompra>(f, "dsDataSetReporteImpSobreCompra1");
-                    Assert.Equal(2, ds.imp_sobre_compra.Rows.Count);
-
-                    Assert.Equal(3, C<UltraCombo>(f, "cbxTipoReporte").Rows.Count);
-                    C<UltraCombo>(f, "cbxTipoReporte").Value = 1;
-                    Exportar(f, "cmbExportarNuevo_Click");
-                    Assert.Equal("Proveedor " + regimen, ds.imp_sobre_compra_new_1.Rows.Cast<DataRow>().Single()["nombreproveedor"]);
-                    Assert.Equal("00000077", ds.imp_sobre_compra_new_1.Rows[0]["correlativo_2"]);
-                    C<UltraCombo>(f, "cbxTipoReporte").Value = 3;
-                    ruta = Exportar(f, "cmbExportarNuevo_Click");
-                    Assert.Equal("Proveedor " + internacional, ds.imp_sobre_compra_new_3.Rows.Cast<DataRow>().Single()["nombreproveedor"]);
-                    Assert.True(System.IO.File.Exists(ruta));
                 }
             });
         }

@@ -37,11 +37,12 @@ namespace Galnelin.Reportes
             InitializeComponent();
             lblCopia.Text = pCopia == Original_Copia_Documento_Caja.Original ? "ORIGINAL" : "COPIA";
 
-            PgSqlCommand cmd = new PgSqlCommand("select r.numerorecibo, r.fechaemision, coalesce(c.nombre, r.nombrecliente, r.recibimosde, ''), coalesce(r.cuentacredito, ''), coalesce(r.monto, 0), "
-                + "coalesce(r.concepto, ''), coalesce(e.nombrecajero, r.codigoemisor, '') from public.recibos r "
-                + "left join public.clientescredito c on trim(c.cuentacredito) = trim(r.cuentacredito) "
+            PgSqlCommand cmd = new PgSqlCommand("select r.numerorecibo, r.fechaemision, coalesce(c.nombre, r.nombre, ''), coalesce(r.cuentacredito, ''), coalesce(r.monto, 0), "
+                + "coalesce(r.concepto, ''), coalesce(e.nombrecajero, r.codigoemisor, '') from (select numerorecibo, sucursal, fechaemision, coalesce(nombrecliente, recibimosde) as nombre, "
+                + "cuentacredito, monto, concepto, codigoemisor from public.recibos union all select numerorecibo, sucursal, fechaemision, recibimosde, null, monto, concepto, codigoemisor "
+                + "from planilla.recibos_deducciones) r left join public.clientescredito c on trim(c.cuentacredito) = trim(r.cuentacredito) "
                 + "left join public.cajeros e on trim(e.codigocajero) = trim(r.codigoemisor) "
-                + "where r.numerorecibo = :numerorecibo and r.sucursal = :sucursal", pConnection);
+                + "where r.numerorecibo = :numerorecibo and r.sucursal = :sucursal limit 1", pConnection);
             cmd.Parameters.Add("numerorecibo", PgSqlType.VarChar).Value = pNumeroRecibo;
             cmd.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursal;
             PgSqlDataReader dr = cmd.ExecuteReader();
@@ -60,7 +61,7 @@ namespace Galnelin.Reportes
 
             PgSqlCommand cmdDetalle = new PgSqlCommand("select d.numerodocumento as documento, coalesce(d.tipodocumentoref, '') as tipo, d.monto as abono "
                 + "from public.recibosdetalle d where d.numerorecibo = :numerorecibo and d.sucursal = :sucursal "
-                + "union all select p.iddeduccion::varchar, coalesce(t.descripcion, 'Deduccion'), p.montoabonado from planilla.detalle_recibo p "
+                + "union all select p.iddeduccion::varchar, coalesce(t.descripcion, 'Deduccion'), p.montoabonado from planilla.recibos_deducciones_detalle p "
                 + "left join planilla.deducciones d on d.iddeduccion = p.iddeduccion left join planilla.deducciones_tipos t on t.tipodeduccion = d.tipodeduccion "
                 + "where p.numerorecibo = :numerorecibo and p.sucursal = :sucursal", pConnection);
             cmdDetalle.Parameters.Add("numerorecibo", PgSqlType.VarChar).Value = pNumeroRecibo;

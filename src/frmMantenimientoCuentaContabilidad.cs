@@ -623,6 +623,8 @@ namespace Galnelin.CuentasxCobrar
             this.grDetalle.BeforeRowUpdate += new Infragistics.Win.UltraWinGrid.CancelableRowEventHandler(this.grDetalle_BeforeRowUpdate);
             this.grDetalle.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grDetalle_BeforeRowsDeleted);
             this.grDetalle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grDetalle_KeyDown);
+            this.grDetalle.BeforeCellUpdate += new Infragistics.Win.UltraWinGrid.BeforeCellUpdateEventHandler(this.grDetalle_BeforeCellUpdate);
+            this.grDetalle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grDetalle_MouseUp);
             this.grDetalle.BeforeRowExpanded += new Infragistics.Win.UltraWinGrid.CancelableRowEventHandler(this.grDetalle_BeforeRowExpanded);
             this.grDetalle.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grDetalle_InitializeLayout);
             // 
@@ -969,7 +971,7 @@ namespace Galnelin.CuentasxCobrar
 
 		private void cmdRefreshData_Click(object sender, System.EventArgs e)
 		{
-			
+			CargarTabla();
 		}
 
 		private void txtBusqueda_ValueChanged(object sender, System.EventArgs e)
@@ -1200,7 +1202,7 @@ namespace Galnelin.CuentasxCobrar
 			{
 				comInsert.ExecuteNonQuery();
 				MessageBox.Show("Guardado satisfactorio!");
-				grDetalle.EventManager.SetEnabled(GridEventIds.AfterRowInsert,false);
+				grDetalle.EventManager.SetEnabled(GridEventIds.AfterRowUpdate,false);
 			
 
 
@@ -1240,7 +1242,7 @@ namespace Galnelin.CuentasxCobrar
 			{
 				comActualizar.ExecuteNonQuery();
 				MessageBox.Show("Modificado satisfactorio!");
-				grDetalle.EventManager.SetEnabled(GridEventIds.AfterRowInsert,false);
+				grDetalle.EventManager.SetEnabled(GridEventIds.AfterRowUpdate,false);
 
 
                 //Poner Modificado
@@ -1264,6 +1266,10 @@ namespace Galnelin.CuentasxCobrar
 			if (MessageBox.Show("Desea Borrar esta(s) cuenta(s) contable(s)?","GALNELIN",MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
 				this.borrarfilas();
+			}
+			else
+			{
+				e.Cancel = true;
 			}
 		}
 

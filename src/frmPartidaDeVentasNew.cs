@@ -530,6 +530,7 @@ namespace Galnelin.CuentasxCobrar
                         PgSqlCommand command = new PgSqlCommand(query, psConnection);
                         command.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = NumeroDocumento;
                         command.Parameters.Add("sucursal", PgSqlType.VarChar).Value = cmbSucursal.Value;
+                        command.Parameters.Add("numerotransaccion", PgSqlType.Int).Value = NumeroDocumento;
                         // On failure the message is shown and the check stays cleared.
                         try
                         {
@@ -802,7 +803,7 @@ namespace Galnelin.CuentasxCobrar
             this.grDocumentoContabilizar.DisplayLayout.RowScrollRegions.Add(rowScrollRegion11);
             this.grDocumentoContabilizar.DisplayLayout.RowScrollRegions.Add(rowScrollRegion12);
             this.grDocumentoContabilizar.DisplayLayout.RowScrollRegions.Add(rowScrollRegion13);
-            this.grDocumentoContabilizar.Location = new System.Drawing.Point(0, 18);
+            this.grDocumentoContabilizar.Location = new System.Drawing.Point(676, 8);
             this.grDocumentoContabilizar.Name = "grDocumentoContabilizar";
             this.grDocumentoContabilizar.Size = new System.Drawing.Size(187, 444);
             this.grDocumentoContabilizar.TabIndex = 1;
@@ -1095,7 +1096,8 @@ namespace Galnelin.CuentasxCobrar
             // frmPartidaDeVentasNew
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(674, 454);
+            this.ClientSize = new System.Drawing.Size(867, 454);
+            this.Controls.Add(this.grDocumentoContabilizar);
             this.Controls.Add(this.txtRangoDocumentosAfectados);
             this.Controls.Add(this.cDetallePartida);
             this.Controls.Add(this.cmdContabilizar);

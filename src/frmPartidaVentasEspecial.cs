@@ -70,8 +70,8 @@ namespace Galnelin.CuentasxCobrar
             psConnection = pConnection;
             // cmbSucursal is disabled in the designer, so the branch used here is the one passed
             // in.
-            cmbSucursal.Value = sSucursal;
             CargarSucursales();
+            cmbSucursal.Value = sSucursal;
             // Band 1 is the document detail band. This keeps a single sum of monto under each
             // document type.
             grDocumentoContabilizar.DisplayLayout.Bands[1].Summaries.Clear();
@@ -545,6 +545,9 @@ namespace Galnelin.CuentasxCobrar
             // Clears the previous entry lines first, so that a regenerated entry does not mix with
             // the last one.
             cPartidaDetalle.Limpiar();
+            cPartidaDetalle.Fecha = Convert.ToDateTime(cmbFecha.Value);
+            cPartidaDetalle.ComisionDesde = Convert.ToDateTime(cmbFecha.Value);
+            cPartidaDetalle.ComisionHasta = Convert.ToDateTime(cmbFecha.Value);
             cPartidaDetalle.CargarPartidaVentas();
             cCargarDocumentosContabilizar();
             cPartidaDetalle.Focus();

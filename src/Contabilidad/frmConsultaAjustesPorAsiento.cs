@@ -913,6 +913,8 @@ namespace Galnelin.CuentasxCobrar.Contabilidad
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.panel1);
             this.Name = "frmConsultaAjustesPorAsiento";
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmConsultaEgresosMaster_KeyDown);
             this.Text = "Consulta de Ajustes por Asiento Contable";
             this.panel3.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.Colorpartidanula)).EndInit();

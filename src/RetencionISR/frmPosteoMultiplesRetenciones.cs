@@ -29,9 +29,9 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
             foreach (decimal registro in pListaCuentaRetencion1Porciento)
             {
                 // Values follow the designer column order: monto_retencion gets the passed amount,
-                // monto_base_retencion starts null, and retencionid stays DBNull until saved. Any
+                // monto_base_retencion is the 1% base (amount x 100), and retencionid stays DBNull until saved. Any
                 // list item that is not a boxed decimal throws InvalidCastException here.
-                dsRetenciones1.retenciones.Rows.Add(new object[] {registro, null, "", "", "",""  , DBNull.Value});
+                dsRetenciones1.retenciones.Rows.Add(new object[] {registro, registro * 100, "", "", "",""  , DBNull.Value});
             }
 
             // This stores the caller's list reference, not a copy.
@@ -194,7 +194,7 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
                 commandisr.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursal;
                 commandisr.Parameters.Add("monto", PgSqlType.Numeric).Value = fila.Cells["monto_retencion"].Value;
                 commandisr.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = fila.Cells["numerodocumento"].Value;
-                commandisr.Parameters.Add("observaciones", PgSqlType.VarChar).Value = fila.Cells["numerodocumento"].Value;
+                commandisr.Parameters.Add("observaciones", PgSqlType.VarChar).Value = pCheque;
                 commandisr.Parameters.Add("fecha", PgSqlType.Date).Value = fechacheque;
                 commandisr.Parameters.Add("tipodocumento", PgSqlType.VarChar).Value = fila.Cells["tipodocumento"].Value;
                 commandisr.Parameters.Add("montobaseretencion", PgSqlType.VarChar).Value = fila.Cells["monto_base_retencion"].Value;

@@ -1,0 +1,266 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Galnelin.CuentasxCobrar.Contabilidad;
+using Galnelin.CuentasxCobrar.RetencionISR;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinSchedule;
+using Xunit;
+
+namespace Galnelin.CuentasxCobrar.Tests
+{
+    /// <summary>Parte 6: retenciones de ISR, partidas contables, partida de ventas y catalogo de cuentas.</summary>
+    public class Parte6Tests
+    {
+        static readonly EventArgs Nada = EventArgs.Empty;
+
+        static T Abrir<T>(T forma) where T : Form
+        {
+            Dialogos.Limpiar();
+            forma.Show();
+            return forma;
+        }
+
+        static object Valor(string sql, params object[] valores)
+        {
+            return Entorno.Escalar(Entorno.Conexion(), sql, valores);
+        }
+
+        static T C<T>(object forma, string nombre)
+        {
+            return Entorno.Campo<T>(forma, nombre);
+        }
+
+        static string TextoDelVisor()
+        {
+            var visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Last();
+            string texto = C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText;
+            visor.Close();
+            return texto;
+        }
+
+        /// <summary>Llena un comprobante nuevo de P001 con base 2,000 al 1% y lo guarda; devuelve su numero.</summary>
+        static int GuardarComprobante(frmMantenimientoComprobantesISR f, string documento)
+        {
+            Entorno.Invocar(f, "cmdNuevo_Click", f, Nada);
+            C<UltraTextEditor>(f, "txtCodigoProveedor").Value = "P001";
+            Entorno.Invocar(f, "txtCodigoProveedor_Validating", f, new CancelEventArgs());
+            C<UltraCalendarCombo>(f, "cmbFechaEmision").Value = DateTime.Today;
+            C<UltraTextEditor>(f, "txtNumeroDocumento").Value = documento;
+            C<UltraCalendarCombo>(f, "dtFechaEmisionFactura").Value = DateTime.Today;
+            C<UltraCombo>(f, "cbxPorcentaje").Value = 1.00m;
+            C<UltraNumericEditor>(f, "txtMontoBaseRetencion").Value = 2000m;
+            Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+            return Convert.ToInt32(Valor("select max(comprobanteid) from public.comprobante_isr where numerodocumento = :p0", documento));
+        }
+
+        [Fact]
+        public void ComprobanteISR_SeGuardaConCorrelativoEImprime()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoComprobantesISR(Entorno.Conexion(), Entorno.Sucursal));
+                int id = GuardarComprobante(f, "FAC-ISR-1");
+                Assert.Contains("Se ha creado el comprobante de Retencion #" + id, Dialogos.Texto);
+                Assert.Equal(20m, Valor("select monto from public.comprobante_isr where comprobanteid = :p0", id));
+                Assert.StartsWith("000-001-05-", (string)Valor("select dei_numero_documento from public.comprobante_isr where comprobanteid = :p0", id));
+                string texto = TextoDelVisor();
+                Assert.Contains("Distribuidora del Norte", texto);
+                Assert.Contains("VEINTE LEMPIRAS con 0/100", texto.ToUpper().Replace("LEMPIRAS CON", "LEMPIRAS con"));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ComprobanteISR_SeBuscaPorNumeroSeModificaYSeAnula()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoComprobantesISR(Entorno.Conexion(), Entorno.Sucursal));
+                int id = GuardarComprobante(f, "FAC-ISR-2");
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(r => r.Close());
+
+                C<UltraNumericEditor>(f, "txtComprobanteID").Value = id;
+                Entorno.Invocar(f, "txtComprobanteID_Validating", f, new CancelEventArgs());
+                Assert.Equal("Distribuidora del Norte S.A.", C<UltraTextEditor>(f, "txtNombreProveedor").Value);
+                Assert.Equal(2000m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMontoBaseRetencion").Value));
+
+                C<UltraTextEditor>(f, "txtNumeroDocumento").Value = "FAC-ISR-2B";
+                Entorno.Invocar(f, "cmdModificar_Click_1", f, Nada);
+                Assert.Equal("FAC-ISR-2B", Valor("select numerodocumento from public.comprobante_isr where comprobanteid = :p0", id));
+                Assert.Contains("FAC-ISR-2B", TextoDelVisor());
+
+                C<UltraNumericEditor>(f, "txtComprobanteID").Value = id;
+                Entorno.Invocar(f, "txtComprobanteID_Validating", f, new CancelEventArgs());
+                Entorno.Invocar(f, "cmdAnular_Click", f, Nada);
+                Assert.Equal(true, Valor("select nulo from public.comprobante_isr where comprobanteid = :p0", id));
+
+                C<UltraNumericEditor>(f, "txtComprobanteID").Value = id;
+                Entorno.Invocar(f, "txtComprobanteID_Validating", f, new CancelEventArgs());
+                Assert.True(C<Infragistics.Win.Misc.UltraLabel>(f, "lblComprobanteAnulado").Visible);
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdAnular").Enabled);
+                Entorno.Invocar(f, "cmdImprimirComprobante_Click", f, Nada);
+                Assert.Contains("ANULADO", TextoDelVisor());
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ComprobanteISR_ProveedorPorRTNYMontoCalculado()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoComprobantesISR(Entorno.Conexion(), Entorno.Sucursal));
+                C<UltraTextEditor>(f, "txtCodigoProveedor").Value = "08019007654321";
+                Entorno.Invocar(f, "txtCodigoProveedor_Validating", f, new CancelEventArgs());
+                Assert.Equal("P002", C<UltraTextEditor>(f, "txtCodigoProveedor").Value);
+                C<UltraCombo>(f, "cbxPorcentaje").Value = 12.50m;
+                C<UltraNumericEditor>(f, "txtMontoBaseRetencion").Value = 1000m;
+                Assert.Equal(125m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMonto").Value));
+                Assert.Contains("12.5%", Convert.ToString(C<UltraTextEditor>(f, "txtConceptoObservaciones").Value));
+
+                var cancelar = new CancelEventArgs();
+                C<UltraTextEditor>(f, "txtCodigoProveedor").Value = "NOEXISTE";
+                Entorno.Invocar(f, "txtCodigoProveedor_Validating", f, cancelar);
+                Assert.True(cancelar.Cancel);
+                Assert.Contains("Ingrese un codigo valido de proveedor", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ComprobanteISR_SinMontoNoSeGuarda()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoComprobantesISR(Entorno.Conexion(), Entorno.Sucursal));
+                Entorno.Invocar(f, "cmdNuevo_Click", f, Nada);
+                C<UltraTextEditor>(f, "txtCodigoProveedor").Value = "P001";
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Contains("Ingrese el monto a retener.", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void RetencionesMultiples_SeCompletanYSeGuardan()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmPosteoMultiplesRetenciones(Entorno.Conexion(), new ArrayList { 15m, 7.5m }));
+                var filas = f.grdDetalle.Rows;
+                Assert.Equal(1500m, filas[0].Cells["monto_base_retencion"].Value);
+                Entorno.Invocar(f, "cmdAceptar_Click", f, Nada);
+                Assert.Contains("Para continuar primero se debe rellenar", Dialogos.Texto);
+
+                filas[0].Cells["codigoproveedor"].Value = "P001";
+                Assert.Equal("Distribuidora del Norte S.A.", filas[0].Cells["nombre"].Value);
+                filas[1].Cells["codigoproveedor"].Value = "NOEXISTE";
+                Assert.NotEqual("NOEXISTE", Convert.ToString(filas[1].Cells["codigoproveedor"].Value));
+                filas[1].Cells["codigoproveedor"].Value = "08019007654321";
+                Assert.Equal("P002", filas[1].Cells["codigoproveedor"].Value);
+                filas[1].Cells["nombre"].Value = "Servicios Generales S. de R.L.";
+                filas[0].Cells["numerodocumento"].Value = "MULT-1";
+                filas[1].Cells["numerodocumento"].Value = "MULT-2";
+                filas[0].Cells["tipodocumento"].Value = "FACTURA";
+                filas[1].Cells["tipodocumento"].Value = "RECIBO";
+                Entorno.Invocar(f, "cmdAceptar_Click", f, Nada);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+
+                Assert.True((bool)Entorno.Invocar(f, "SalvarRetenciones", "777", DateTime.Today, Entorno.Sucursal));
+                int id = Convert.ToInt32(filas[1].Cells["retencionid"].Value);
+                Assert.Equal(7.5m, Valor("select monto from public.comprobante_isr where comprobanteid = :p0", id));
+                Assert.Equal(750m, Valor("select montobaseretencion from public.comprobante_isr where comprobanteid = :p0", id));
+                Assert.Equal("777", Valor("select observaciones from public.comprobante_isr where comprobanteid = :p0", id));
+                f.Close();
+            });
+        }
+
+        /// <summary>Proveedor retenedor (fecha de retencion vencida, como pide la regla) con dos facturas pendientes.</summary>
+        static void ProveedorRetenedor()
+        {
+            Valor("insert into public.proveedores (codigoproveedor, nombre, rtn, activo, retenerisr, moneda, fechavencimientoretencion) "
+                + "values ('P601', 'Ferreteria Retenedora', '08011999000601', true, true, 1, current_date - 30) on conflict do nothing");
+            Valor("delete from public.movimientoscxp where codigoproveedor = 'P601'");
+            Valor("insert into public.movimientoscxp (codigoproveedor, sucursal, numerodocumento, fechaemision, cargo, tipodocumento) values "
+                + "('P601', '01', 'F-601-A', current_date - 10, 600, 'FACT'), ('P601', '01', 'F-601-B', current_date - 5, 900, 'FACT')");
+        }
+
+        [Fact]
+        public void PagoAProveedor_CalculaRetencionRepartePagoYGuarda()
+        {
+            Entorno.UI(() =>
+            {
+                ProveedorRetenedor();
+                var f = Abrir(new frmRecoleccionDatosPagoProveedorRetencionISR(Entorno.Conexion(), Entorno.Sucursal, "P601"));
+                Assert.True((bool)f.opAplicarRetencion.Value);
+                C<UltraNumericEditor>(f, "txtMontoTotalCompra").Value = 1150m;
+                Assert.Equal(1000m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtTotalGravado").Value));
+                Assert.Equal(10m, Convert.ToDecimal(f.txtMontoRetenidoISR.Value));
+                Assert.Equal(1140m, Convert.ToDecimal(f.txtMontoTotalCheque.Value));
+
+                Assert.Equal(2, f.grDetalle.Rows.Count);
+                var fila = f.grDetalle.Rows[1];
+                f.grDetalle.ActiveRow = fila;
+                fila.Cells["abono"].Value = 1000m;
+                Assert.Contains("El monto del abono no puede ser mayor que el saldo", Dialogos.Texto);
+                fila.Cells["abono"].Value = 400m;
+                Assert.Equal(500m, Convert.ToDecimal(fila.Cells["nuevosaldo"].Value));
+                Assert.Equal("Abono a Facturas: F-601-B.", Convert.ToString(f.txtObservaciones.Value));
+                Assert.True(f.SalvarDatos("CK-601", Entorno.Sucursal));
+                Assert.Equal(400m, Valor("select credito from public.movimientoscxp where numerodocumento = 'CK-601' and numerodocumentoref = 'F-601-B' and tipodocumento = 'REC'"));
+                Assert.Equal(10m, Valor("select monto from public.comprobante_isr where comprobanteid = :p0", f.ComprobanteID));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void PagoAProveedor_MontoCeroSeRechaza()
+        {
+            Entorno.UI(() =>
+            {
+                ProveedorRetenedor();
+                var f = Abrir(new frmRecoleccionDatosPagoProveedorRetencionISR(Entorno.Conexion(), Entorno.Sucursal, "P601"));
+                var cancelar = new CancelEventArgs();
+                Entorno.Invocar(f, "txtMontoTotalCompra_Validating", f, cancelar);
+                Assert.True(cancelar.Cancel);
+                Assert.Contains("Debe digitar la cantidad a postear", Dialogos.Texto);
+                Assert.False(f.SalvarDatos("", Entorno.Sucursal));
+                Assert.Contains("Debe ingresar un numero de documento!", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ReporteDET_SeImprimeYSeExporta()
+        {
+            Entorno.UI(() =>
+            {
+                var isr = Abrir(new frmMantenimientoComprobantesISR(Entorno.Conexion(), Entorno.Sucursal));
+                GuardarComprobante(isr, "FAC-DET-1");
+                isr.Close();
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(r => r.Close());
+
+                var f = Abrir(new frmReporteExportacionDETComprobantesISR(Entorno.Conexion()));
+                C<UltraCalendarCombo>(f, "cmbDesde").Value = DateTime.Today.AddDays(-1);
+                C<UltraCalendarCombo>(f, "cmbHasta").Value = DateTime.Today;
+                C<UltraCalendarCombo>(f, "cmbPeriodo").Value = DateTime.Today;
+                C<UltraCombo>(f, "cbxTipoP").Value = "2-010103-03";
+                Entorno.Invocar(f, "cmdImprimir_Click", f, Nada);
+                string texto = TextoDelVisor();
+                Assert.Contains("FAC-DET-1", texto);
+                Assert.Contains("05019001234567", texto);
+
+                // El dialogo de guardar se contesta con Cancelar: la grilla ya quedo llena desde v2_rpt_detalle_retenciones_isr.
+                Entorno.Invocar(f, "cmdExportar_Click", f, Nada);
+                var grilla = C<UltraGrid>(f, "ultraGrid1");
+                Assert.Equal(1, grilla.Rows.Cast<UltraGridRow>().Count(r => Convert.ToString(r.Cells["numerodocumento"].Value) == "FAC-DET-1"));
+                f.Close();
+            });
+        }
+    }
+}

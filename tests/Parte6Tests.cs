@@ -262,5 +262,153 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+
+        /// <summary>Partida de ajuste nueva (modo libre del mantenimiento): caja al debe, bancos al haber; devuelve su numero.</summary>
+        static int CrearPartida(string concepto, decimal monto)
+        {
+            var f = Abrir(new frmMantenimientoPartidas(Entorno.Conexion(), Entorno.Usuario, Entorno.Sucursal));
+            Entorno.Invocar(f, "txtNumeroPartida_Leave", f, Nada);
+            C<UltraCombo>(f, "cmbTipoPartida").Value = "AJU";
+            C<UltraCombo>(f, "cmbSucursal").Value = Entorno.Sucursal;
+            C<UltraCalendarCombo>(f, "cmbFecha").Value = DateTime.Today;
+            C<UltraTextEditor>(f, "txtConcepto").Text = concepto;
+            var detalle = C<cPartida_Detalle>(f, "cDetallePartida");
+            detalle.AgregarDetallePartida_MiniPartida("1-010101-01", monto, 0m, null, null, "CAJA GENERAL", null);
+            detalle.AgregarDetallePartida_MiniPartida("1-010102-01", 0m, monto, null, null, "BANCOS", null);
+            Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+            Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+            f.Close();
+            int numero = Convert.ToInt32(Valor("select max(numeropartida) from contabilidad.partida where concepto = :p0", concepto));
+            Assert.Contains("Se ha credo la Partida No." + numero, Dialogos.Texto);
+            return numero;
+        }
+
+        [Fact]
+        public void Partida_SeCreaSeCargaSeModificaYSeImprime()
+        {
+            Entorno.UI(() =>
+            {
+                int numero = CrearPartida("AJUSTE DE PRUEBA 601", 250m);
+                Assert.Equal(250m, Valor("select sum(debe) from contabilidad.partidadetalle where numeropartida = :p0", numero));
+
+                var f = Abrir(new frmMantenimientoPartidas(Entorno.Conexion(), Entorno.Usuario, Entorno.Sucursal, numero, false));
+                Assert.Equal("AJUSTE DE PRUEBA 601", C<UltraTextEditor>(f, "txtConcepto").Text);
+                Assert.Equal(2, C<cPartida_Detalle>(f, "cDetallePartida").grDetalle.Rows.Count);
+                C<UltraTextEditor>(f, "txtConcepto").Text = "AJUSTE MODIFICADO 601";
+                Entorno.Invocar(f, "cmdModificar_Click", f, Nada);
+                Assert.Contains("Partida Modificada Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal("AJUSTE MODIFICADO 601", Valor("select concepto from contabilidad.partida where numeropartida = :p0", numero));
+                Assert.Equal(2L, Valor("select count(*) from contabilidad.partidadetalle where numeropartida = :p0", numero));
+                f.Close();
+
+                var reporte = new RptPartidaVenta(Entorno.Conexion(), numero, 1, "");
+                reporte.Run();
+                Assert.Contains("AJUSTE MODIFICADO 601", reporte.Document.Text);
+                Assert.Contains("CAJA GENERAL", reporte.Document.Text);
+            });
+        }
+
+        [Fact]
+        public void Partida_SeAuditaQuedaSoloLecturaYOtraSeElimina()
+        {
+            Entorno.UI(() =>
+            {
+                int numero = CrearPartida("AJUSTE AUDITABLE 602", 80m);
+                var f = Abrir(new frmMantenimientoPartidas(Entorno.Conexion(), Entorno.Usuario, Entorno.Sucursal, numero, false));
+                Entorno.Invocar(f, "cmdAuditar_Click", f, Nada);
+                Assert.Contains("Partida Auditada!", Dialogos.Texto);
+                Assert.Equal(true, Valor("select partidaauditada from contabilidad.partida where numeropartida = :p0", numero));
+                f.Close();
+
+                var a = Abrir(new frmMantenimientoPartidas(Entorno.Conexion(), Entorno.Usuario, Entorno.Sucursal, numero, true));
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(a, "cmdModificar").Enabled);
+                Assert.False(C<cPartida_Detalle>(a, "cDetallePartida").Enabled);
+                Entorno.Invocar(a, "cmdAuditar_Click", a, Nada);
+                Assert.Contains("Partida DesAuditada!", Dialogos.Texto);
+                a.Close();
+
+                int otra = CrearPartida("AJUSTE A BORRAR 603", 10m);
+                var b = Abrir(new frmMantenimientoPartidas(Entorno.Conexion(), Entorno.Usuario, Entorno.Sucursal, otra, false));
+                Entorno.Invocar(b, "cmdEliminar_Click", b, Nada);
+                Assert.Null(Valor("select numeropartida from contabilidad.partida where numeropartida = :p0", otra));
+                b.Close();
+            });
+        }
+
+        [Fact]
+        public void Partida_SinEncabezadoNoSeGuarda()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoPartidas(Entorno.Conexion(), Entorno.Usuario, Entorno.Sucursal));
+                Entorno.Invocar(f, "cmdNuevo_Click", f, Nada);
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Contains("Faltan datos del encabezado de la partida", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ConsultaAjustes_PorCuentaConDetalleYEdicion()
+        {
+            Entorno.UI(() =>
+            {
+                int numero = CrearPartida("AJUSTE CONSULTA 604", 45m);
+                var f = Abrir(new frmConsultaAjustes(Entorno.Conexion(), Entorno.Usuario));
+                C<UltraCalendarCombo>(f, "cmbFechaDesde").Value = DateTime.Today;
+                C<UltraCalendarCombo>(f, "cmbFechaHasta").Value = DateTime.Today;
+                Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
+                var grilla = C<UltraGrid>(f, "grDetalle");
+                var caja = grilla.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["codigocuenta"].Value) == "1-010101-01");
+                Assert.True(Convert.ToDecimal(caja.Cells["debe"].Value) >= 45m);
+
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grilla, new CancelableRowEventArgs(caja));
+                var asiento = caja.ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["numeropartida"].Value) == numero);
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grilla, new CancelableRowEventArgs(asiento));
+                Assert.Equal(2, asiento.ChildBands[0].Rows.Count);
+
+                int abierta = 0;
+                Dialogos.Al<frmMantenimientoPartidas>(d => { abierta = Convert.ToInt32(C<UltraTextEditor>(d, "txtNumeroPartida").Text); d.DialogResult = DialogResult.Cancel; });
+                grilla.ActiveRow = asiento;
+                Entorno.Invocar(f, "grDetalle_KeyDown", grilla, new KeyEventArgs(Keys.F2));
+                Assert.Equal(numero, abierta);
+
+                C<UltraTextEditor>(f, "txtFiltro").Text = "BANCOS";
+                Assert.DoesNotContain(grilla.Rows.GetFilteredInNonGroupByRows(), r => Convert.ToString(r.Cells["codigocuenta"].Value) == "1-010101-01");
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ConsultaAjustesPorAsiento_ColoreaExpandeYEdita()
+        {
+            Entorno.UI(() =>
+            {
+                int numero = CrearPartida("AJUSTE POR ASIENTO 605", 60m);
+                var f = Abrir(new frmConsultaAjustesPorAsiento(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario));
+                C<UltraCalendarCombo>(f, "cmbFechaDesde").Value = DateTime.Today;
+                C<UltraCalendarCombo>(f, "cmbFechaHasta").Value = DateTime.Today;
+                Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
+                var grilla = C<UltraGrid>(f, "grDetalle");
+                var fila = grilla.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["numeropartida"].Value) == numero);
+                Assert.Equal(60m, Convert.ToDecimal(fila.Cells["debe"].Value));
+                Assert.Equal(C<UltraColorPicker>(f, "colorNoAuditada").Color, fila.Cells["fechapartida"].Appearance.BackColor);
+
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grilla, new CancelableRowEventArgs(fila));
+                Assert.Equal(2, fila.ChildBands[0].Rows.Count);
+
+                Dialogos.Al<frmMantenimientoPartidas>(d =>
+                {
+                    Valor("update contabilidad.partida set partidaauditada = true where numeropartida = :p0", Convert.ToInt32(C<UltraTextEditor>(d, "txtNumeroPartida").Text));
+                    d.DialogResult = DialogResult.OK;
+                });
+                grilla.ActiveRow = fila;
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grilla, Nada);
+                fila = grilla.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["numeropartida"].Value) == numero);
+                Assert.Equal(true, fila.Cells["auditada"].Value);
+                Assert.Equal(C<UltraColorPicker>(f, "colorAUdita").Color, fila.Cells["fechapartida"].Appearance.BackColor);
+                f.Close();
+            });
+        }
     }
 }

@@ -55,8 +55,10 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     public class TextBox : ARControl
     {
         object valor;
+        string texto;
+        /// <summary>The value (bound or set by code); the design-time Text is not a value.</summary>
         public object Value { get => valor; set => valor = value; }
-        public string Text { get => Formatear(valor, OutputFormat); set => valor = value; }
+        public string Text { get => valor != null ? Formatear(valor, OutputFormat) : texto ?? ""; set { texto = value; valor = null; } }
         public string OutputFormat { get; set; }
         public SummaryType SummaryType { get; set; }
         public SummaryRunning SummaryRunning { get; set; }

@@ -390,7 +390,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
         private void CargarSaldosCXP()
         {
             dtAbonos.Clear();
-            if (txtCodigoProveedor.Text.Trim() == "")
+            if (txtCodigoProveedor.Text.Trim() == "" || !utTabPrincipal.Tabs[1].Visible)
                 return;
             PgSqlCommand cmd = new PgSqlCommand("select numerodocumento, tipodocumento, saldo from public.sp_devuelve_saldos_cxp(:codigoproveedor)", psConnection);
             cmd.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = txtCodigoProveedor.Text.Trim();

@@ -42,6 +42,269 @@ namespace Galnelin.CuentasxCobrar.Tests
 
         static int Numero(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
 
+        // ---------- Notas de debito y credito ----------
+
+        static frmPosteoNotasDebitoCredito NuevaNota(PgSqlConnection cx) => new frmPosteoNotasDebitoCredito(cx, Sucursal, Usuario);
+
+        /// <summary>Elige la cuenta, el tipo de nota, el lugar y el monto en la pestana de ingreso.</summary>
+        static void PrepararNota(frmPosteoNotasDebitoCredito f, int tipo, decimal monto)
+        {
+            UltraCombo cuenta = C<UltraCombo>(f, "txtNumeroCuenta");
+            cuenta.Value = Cuenta;
+            H(f, "txtNumeroCuenta_Leave");
+            C<UltraComboEditor>(f, "cmbTipoNota").Value = (short)tipo;
+            C<UltraCombo>(f, "txtLugar").Value = Sucursal;
+            C<UltraCombo>(f, "cmbRazones").Value = "02";
+            C<UltraNumericEditor>(f, "txtmonto").Value = monto;
+        }
+
+        /// <summary>Teclea una linea en el asiento (como la cuadricula la deja en su tabla) y recalcula los totales.</summary>
+        static void TeclearLinea(cPartida_Detalle partida, string cuenta, decimal debe, decimal haber)
+        {
+            DataTable t = (DataTable)partida.grDetalle.DataSource;
+            DataRow r = t.NewRow();
+            r["codigocuenta"] = cuenta; r["descripcion"] = "GASTO"; r["debe"] = debe; r["haber"] = haber;
+            r["Sucursal"] = Sucursal; r["Depto"] = 0; r["Excenta"] = false;
+            t.Rows.Add(r);
+            partida.CalcularTotalesCuadranEnPartida();
+        }
+
+        /// <summary>Guarda una N/D comun de un monto con su asiento (banco al haber, gasto al debe) y devuelve su numero.</summary>
+        static int GuardarNotaDebito(PgSqlConnection cx, frmPosteoNotasDebitoCredito f, decimal monto)
+        {
+            PrepararNota(f, 4, monto);
+            C<UltraTextEditor>(f, "txtbeneficiariopagado").Text = "PROVEEDOR DE PRUEBA";
+            C<UltraTextEditor>(f, "txtConceptopago").Text = "COMISION BANCARIA";
+            H(f, "txtmonto_Leave");
+            TeclearLinea(C<cPartida_Detalle>(f, "cPartida_Detalle1"), "6-010301-01", monto, 0);
+            Dialogos.Al<Galnelin.Reportes.frmReporteador>(r => r.DialogResult = DialogResult.Cancel);
+            H(f, "cmdGuardar_Click");
+            return Numero(cx, "select max(numerotransaccion) from public.b_notadebito where monto = :p0", monto);
+        }
+
+        [Fact] // 4.01
+        public void NotaEligeCuentaYMuestraDuenioMonedaTasaYBanco()
+        {
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                C<UltraCombo>(f, "txtNumeroCuenta").Value = Cuenta;
+                H(f, "txtNumeroCuenta_Leave");
+                Assert.Equal("GALNELIN S.A.", Convert.ToString(C<UltraTextEditor>(f, "txtaNombreDe").Value));
+                Assert.Equal(1, Convert.ToInt32(C<UltraCombo>(f, "cmbMonedas").Value));
+                Assert.Equal(1m, Convert.ToDecimal(C<UltraTextEditor>(f, "txtCambioPXE").Value));
+                Assert.Equal(1, Convert.ToInt32(C<UltraCombo>(f, "cmbBanco").Value));
+                Assert.Equal("BANCO ATLANTIDA", C<Infragistics.Win.Misc.UltraLabel>(f, "lblNombreBanco").Text);
+            });
+        }
+
+        [Fact] // 4.02
+        public void NotaTipoDebitoMuestraAsientoYPlanillaFijaElTipo()
+        {
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                UltraComboEditor tipo = C<UltraComboEditor>(f, "cmbTipoNota");
+                tipo.Value = (short)4;
+                Assert.True(C<Panel>(f, "panelpartidadetalle").Visible);
+                Assert.True(C<RadioButton>(f, "opcionNDPlanilla").Visible);
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+                C<RadioButton>(f, "opcionNDPlanilla").Checked = true;
+                Assert.False(tipo.Enabled);
+                Assert.Equal(4, Convert.ToInt32(tipo.Value));
+                C<RadioButton>(f, "opcionNDComun").Checked = true;
+                tipo.Value = (short)3;
+                Assert.False(C<Panel>(f, "panelpartidadetalle").Visible);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+            });
+        }
+
+        [Fact] // 4.03
+        public void NotaDebitoArmaAsientoYLasLineasTecleadasSobrevivenAlMonto()
+        {
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                PrepararNota(f, 4, 500m);
+                H(f, "txtmonto_Leave");
+                Invocar(f, "txtmonto_Validating", f, new System.ComponentModel.CancelEventArgs());
+                cPartida_Detalle partida = C<cPartida_Detalle>(f, "cPartida_Detalle1");
+                Assert.Equal(1, partida.grDetalle.Rows.Count);
+                Assert.Equal("1-010102-01", partida.grDetalle.Rows[0].Cells["codigocuenta"].Value.ToString().Trim());
+                Assert.Equal(500m, Convert.ToDecimal(partida.grDetalle.Rows[0].Cells["haber"].Value));
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+
+                TeclearLinea(partida, "6-010301-01", 500m, 0);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+                H(f, "txtmonto_Leave");
+                Invocar(f, "txtmonto_Validating", f, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(2, partida.grDetalle.Rows.Count);
+            });
+        }
+
+        [Fact] // 4.04
+        public void NotaCreditoSeGuarda()
+        {
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                PrepararNota(f, 3, 123.45m);
+                H(f, "cmdGuardar_Click");
+                Assert.Contains("Transaccion Realizada Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(1, Numero(cx, "select count(*) from public.b_notacredito where monto = 123.45 and numerocuenta = :p0 and razon = 'COMISIONES BANCARIAS'", Cuenta));
+            });
+        }
+
+        [Fact] // 4.04: validaciones antes de guardar
+        public void NotaSinTipoOSinMontoNoSeGuarda()
+        {
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                H(f, "cmdGuardar_Click");
+                Assert.Contains("Debe ingresar un numero de cuenta!", Dialogos.Texto);
+                C<UltraCombo>(f, "txtNumeroCuenta").Value = Cuenta;
+                H(f, "txtNumeroCuenta_Leave");
+                H(f, "cmdGuardar_Click");
+                Assert.Contains("Debe escoger el tipo de nota!", Dialogos.Texto);
+                C<UltraComboEditor>(f, "cmbTipoNota").Value = (short)3;
+                H(f, "cmdGuardar_Click");
+                Assert.Contains("Monto no puede ser negativo!", Dialogos.Texto);
+            });
+        }
+
+        [Fact] // 4.05
+        public void NotaDebitoSeGuardaConSuAsientoReembolsoYReportes()
+        {
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                int nd = GuardarNotaDebito(cx, f, 777.70m);
+                Assert.True(nd > 0, Dialogos.Texto);
+                int partida = Numero(cx, "select numeropartida from public.b_notadebito where numerotransaccion = :p0", nd);
+                Assert.Contains("Se ha credo la Partida No." + partida, Dialogos.Texto);
+                Assert.Equal(2, Numero(cx, "select count(*) from contabilidad.partidadetalle where numeropartida = :p0", partida));
+                Assert.Equal(777.70m, Convert.ToDecimal(Escalar(cx, "select sum(debe) from contabilidad.partidadetalle where numeropartida = :p0", partida)));
+                Assert.Equal("PROVEEDOR DE PRUEBA", Escalar(cx, "select pagado_a from public.b_notadebito where numerotransaccion = :p0", nd));
+                Assert.Equal(1, Numero(cx, "select count(*) from contabilidad.reembolso_cheque where numerodocumento = :p0", "ND-" + nd));
+                Assert.Contains("frmReporteador", Dialogos.Texto);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.GetType().Name == "frmReporteador");
+            });
+        }
+
+        [Fact] // 4.05 de planilla (la planilla marcada en frmDetallePlanillaDebitar)
+        public void NotaDebitoDePlanillaContabilizaLosSalariosMarcados()
+        {
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                int concepto = Numero(cx, "select conceptoid from planilla.conceptos where concepto = 'BONO VACACIONAL' and sucursal = :p0", Sucursal);
+                PrepararNota(f, 4, 2700m);
+                C<RadioButton>(f, "opcionNDPlanilla").Checked = true;
+                Escalar(cx, "update planilla.salariosadicionales set listaparaprocesar = true where conceptoid = :p0", concepto);
+                Dialogos.Al<frmDetallePlanillaDebitar>(d =>
+                {
+                    d.OpcionSalario.Value = (short)2;
+                    d.cmbSucursal.Value = Sucursal;
+                    d.cmbConcepto.Value = concepto;
+                    d.DialogResult = DialogResult.OK;
+                });
+                H(f, "txtmonto_Leave");
+                cPartida_Detalle partida = C<cPartida_Detalle>(f, "cPartida_Detalle1");
+                Assert.Equal(2, partida.grDetalle.Rows.Count);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+                Dialogos.Al<Galnelin.Reportes.frmReporteador>(r => r.DialogResult = DialogResult.Cancel);
+                H(f, "cmdGuardar_Click");
+                int np = Numero(cx, "select numeropartida from public.b_notadebito where monto = 2700 order by numerotransaccion desc limit 1");
+                Assert.Equal(2, Numero(cx, "select count(*) from planilla.salariosadicionales where conceptoid = :p0 and procesadocontablemente and numeropartida = :p1", concepto, np));
+            });
+        }
+
+        [Fact] // 4.06 y 4.08
+        public void NotaDebitoSeCargaYSeModificaSinDuplicarElReembolso()
+        {
+            int nd = 0;
+            ConForma(NuevaNota, (cx, f) => nd = GuardarNotaDebito(cx, f, 888.80m));
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nd;
+                H(f, "txtNumeroTransaccion_Leave");
+                Assert.Equal(888.80m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMonto2").Value));
+                Assert.Equal(Cuenta, C<UltraTextEditor>(f, "txtNumeroCuenta2").Text.Trim());
+                Assert.Equal("COMISION BANCARIA", C<UltraTextEditor>(f, "txtconceptopagado2").Text);
+                Assert.Equal("ND-" + nd, C<UltraTextEditor>(f, "txtCorrelativoND").Text);
+                cPartida_Detalle partida = C<cPartida_Detalle>(f, "cPartida_Detalle2");
+                Assert.Equal(2, partida.grDetalle.Rows.Count);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdModificar").Enabled);
+
+                C<UltraTextEditor>(f, "txtconceptopagado2").Text = "CARGO CORREGIDO";
+                Dialogos.Al<Galnelin.Reportes.frmReporteador>(r => r.DialogResult = DialogResult.Cancel);
+                H(f, "cmdModificar_Click");
+                Assert.Equal("CARGO CORREGIDO", Escalar(cx, "select concepto_pago from public.b_notadebito where numerotransaccion = :p0", nd));
+                int np = Numero(cx, "select numeropartida from public.b_notadebito where numerotransaccion = :p0", nd);
+                Assert.Equal(2, Numero(cx, "select count(*) from contabilidad.partidadetalle where numeropartida = :p0", np));
+                Assert.Equal(1, Numero(cx, "select count(*) from contabilidad.reembolso_cheque where numerodocumento = :p0", "ND-" + nd));
+            });
+        }
+
+        [Fact] // 4.06 y 4.07
+        public void NotaCreditoSeCargaYSeModificaSuMonto()
+        {
+            int nc = 0;
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                PrepararNota(f, 3, 234.56m);
+                H(f, "cmdGuardar_Click");
+                nc = Numero(cx, "select max(numerotransaccion) from public.b_notacredito where monto = 234.56");
+            });
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nc;
+                H(f, "txtNumeroTransaccion_Leave");
+                Assert.Equal("MODIFICACION DE NOTA DE CREDITO", f.Text);
+                Assert.Equal(234.56m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMonto2").Value));
+                C<UltraNumericEditor>(f, "txtMonto2").Value = 240m;
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdModificar").Enabled);
+                H(f, "cmdModificar_Click");
+                Assert.Contains("Nota de Credito Modificada Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(240m, Convert.ToDecimal(Escalar(cx, "select monto from public.b_notacredito where numerotransaccion = :p0", nc)));
+            });
+        }
+
+        [Fact] // 4.09
+        public void NotaDebitoSeAuditaYDesaudita()
+        {
+            int nd = 0;
+            ConForma(NuevaNota, (cx, f) => nd = GuardarNotaDebito(cx, f, 999.90m));
+            foreach (string esperado in new[] { "ND y Asiento Contable Auditado Satisfactoriamente!", "ND y Asiento Contable DesAuditado Satisfactoriamente!" })
+                ConForma(NuevaNota, (cx, f) =>
+                {
+                    C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nd;
+                    H(f, "txtNumeroTransaccion_Leave");
+                    H(f, "cmbAuditaND_Click");
+                    Assert.Contains(esperado, Dialogos.Texto);
+                });
+            Assert.False(UI(() => Convert.ToBoolean(Escalar(Conexion(), "select auditada from public.b_notadebito where numerotransaccion = :p0", nd))));
+        }
+
+        [Fact] // 4.10
+        public void NotaDebitoReimprimeAsientoYComprobante()
+        {
+            int nd = 0;
+            ConForma(NuevaNota, (cx, f) => nd = GuardarNotaDebito(cx, f, 1111.10m));
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nd;
+                H(f, "txtNumeroTransaccion_Leave");
+                Dialogos.Limpiar();
+                Dialogos.Al<Galnelin.Reportes.frmReporteador>(r => r.DialogResult = DialogResult.Cancel);
+                H(f, "ultraButton1_Click");
+                Assert.Equal("frmReporteador", Dialogos.Texto);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.GetType().Name == "frmReporteador" && x.Visible);
+
+                rptComprobanteNotaDebito rpt = new rptComprobanteNotaDebito(cx, nd);
+                rpt.Run();
+                string texto = rpt.Document.Text;
+                Assert.Contains("COMPROBANTE DE NOTA DE DEBITO", texto);
+                Assert.Contains("PROVEEDOR DE PRUEBA", texto);
+                Assert.Contains("1,111.10", texto);
+                Assert.Contains("6-010301-01", texto);
+            });
+        }
+
         // ---------- Depositos ----------
 
         static frmPosteoDepositos NuevoDeposito(PgSqlConnection cx) => new frmPosteoDepositos(cx, Sucursal);

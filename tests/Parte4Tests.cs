@@ -362,6 +362,23 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // 4.12: F2 busca la transaccion
+        public void DepositoSeBuscaConF2()
+        {
+            ConForma(NuevoDeposito, (cx, f) =>
+            {
+                PostearDeposito(f, 612.34m, 1);
+                int id = Numero(cx, "select max(numerotransaccion) from public.b_depositos where monto = 612.34");
+                Dialogos.Al<frmBuscarTransacciones>(d =>
+                {
+                    C<TextBox>(d, "txtBuscar").Text = Cuenta;
+                    H(d, "cmdAceptar_Click");
+                });
+                Invocar(f, "txtNumeroTransaccion_KeyDown", f, new KeyEventArgs(Keys.F2));
+                Assert.Equal(id, Convert.ToInt32(C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value));
+            });
+        }
+
         [Fact] // 4.12: procesado contablemente
         public void DepositoProcesadoNoSeCarga()
         {

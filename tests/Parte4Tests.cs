@@ -97,6 +97,22 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // 4.01 y 4.11: abiertas desde los movimientos de una cuenta, las formas ya traen la cuenta elegida
+        public void NotaYDepositoAbiertosConLaCuentaElegida()
+        {
+            ConForma(cx => new frmPosteoNotasDebitoCredito(cx, Sucursal, Usuario, Cuenta, 1), (cx, f) =>
+            {
+                Assert.Equal("GALNELIN S.A.", Convert.ToString(C<UltraTextEditor>(f, "txtaNombreDe").Value));
+                Assert.Equal(1, Convert.ToInt32(C<UltraCombo>(f, "cmbBanco").Value));
+            });
+            ConForma(cx => new frmPosteoDepositos(cx, Sucursal, Cuenta, 1), (cx, f) =>
+            {
+                Assert.Equal(Cuenta, C<UltraCombo>(f, "txtNumeroCuenta").Text);
+                Assert.Equal("GALNELIN S.A.", Convert.ToString(C<UltraTextEditor>(f, "txtaNombreDe").Value));
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+            });
+        }
+
         [Fact] // 4.02
         public void NotaTipoDebitoMuestraAsientoYPlanillaFijaElTipo()
         {

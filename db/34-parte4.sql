@@ -276,15 +276,8 @@ CREATE OR REPLACE FUNCTION planilla.insertar_deducciones(p_tipodeduccion integer
     RETURNING iddeduccion;
 $$ LANGUAGE sql;
 
--- Cuentas por pagar a proveedores: cargos 'FAC' y abonos 'ABO' por documento.
+-- Abonos a cuentas por pagar ligados a un reembolso (los borra la modificacion de una N/D).
 CREATE TABLE IF NOT EXISTS public.movimientocxp (id serial PRIMARY KEY);
-ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS codigoproveedor varchar(20);
-ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
-ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS tipomovimiento varchar(3) DEFAULT 'FAC';
-ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS monto numeric(14,2) DEFAULT 0;
-ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS fecha timestamp DEFAULT now();
-ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS sucursal varchar(4);
-ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS usuario varchar(20);
 ALTER TABLE public.movimientocxp ADD COLUMN IF NOT EXISTS reembolsoid integer;
 
 -- Reembolso ligado a un cheque o nota de debito ("ND-" + numero): devuelve su id.

@@ -7,7 +7,7 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 {
     /// <summary>
     /// Abonos a facturas de un proveedor pagadas con una nota de debito: se escribe el codigo del proveedor, se listan
-    /// sus documentos con saldo (public.movimientocxp: cargos 'FAC' menos abonos 'ABO') y se anota el abono de cada uno.
+    /// sus documentos con saldo (public.sp_devuelve_saldos_cxp) y se anota el abono de cada uno.
     /// Aceptar deja el total en MontoTotalNotaDebito y las filas abonadas en FacturasTrabajadas;
     /// GuardarAbonosParaNotasDebito los registra en la transaccion abierta de quien llama.
     /// </summary>
@@ -73,13 +73,9 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
         void CargarFacturas()
         {
             FacturasTrabajadas.Clear();
-            PgSqlCommand cmd = new PgSqlCommand(@"select numerodocumento, min(fecha)::date as fecha,
-                       sum(case when tipomovimiento = 'FAC' then monto else -monto end) as saldo, 0::numeric as abono
-                  from public.movimientocxp
-                 where codigoproveedor = :codigoproveedor
-                 group by numerodocumento
-                having sum(case when tipomovimiento = 'FAC' then monto else -monto end) > 0
-                 order by 2, 1", psConnection);
+            PgSqlCommand cmd = new PgSqlCommand(@"select s.numerodocumento, m.fechaemision as fecha, s.saldo, 0::numeric as abono
+                  from public.sp_devuelve_saldos_cxp(:codigoproveedor) s
+                  left join public.movimientoscxp m on m.codigoproveedor = :codigoproveedor and m.numerodocumento = s.numerodocumento and m.cargo > 0", psConnection);
             cmd.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = txtCodigoProveedor.Text.Trim();
             new PgSqlDataAdapter(cmd).Fill(FacturasTrabajadas);
             CalcularTotal();
@@ -110,7 +106,7 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
             DialogResult = DialogResult.OK;
         }
 
-        /// <summary>Registra un abono 'ABO' por documento abonado; devuelve cuantos se guardaron.</summary>
+        /// <summary>Registra un credito (tipo 'ND') por documento abonado; devuelve cuantos se guardaron.</summary>
         public int GuardarAbonosParaNotasDebito()
         {
             int guardados = 0;
@@ -119,13 +115,13 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
                 decimal abono = r["abono"] == DBNull.Value ? 0 : Convert.ToDecimal(r["abono"]);
                 if (abono <= 0)
                     continue;
-                PgSqlCommand cmd = new PgSqlCommand(@"insert into public.movimientocxp (codigoproveedor, numerodocumento, tipomovimiento, monto, fecha, sucursal, usuario)
-                       values (:codigoproveedor, :numerodocumento, 'ABO', :monto, now(), :sucursal, :usuario)", psConnection);
+                PgSqlCommand cmd = new PgSqlCommand(@"select public.sp_insert_movimientoscxp(:codigoproveedor, :sucursal, :numerodocumento, :documentoref,
+                       current_date, null, current_date, 0, :monto, 'ND', 'FAC', null, null, null)", psConnection);
                 cmd.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = txtCodigoProveedor.Text.Trim();
-                cmd.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = r["numerodocumento"];
-                cmd.Parameters.Add("monto", PgSqlType.Numeric).Value = abono;
                 cmd.Parameters.Add("sucursal", PgSqlType.VarChar).Value = oSucursal != null ? (object)oSucursal.NumSucursal : DBNull.Value;
-                cmd.Parameters.Add("usuario", PgSqlType.VarChar).Value = sUsuario;
+                cmd.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = "ABONO ND " + r["numerodocumento"];
+                cmd.Parameters.Add("documentoref", PgSqlType.VarChar).Value = r["numerodocumento"];
+                cmd.Parameters.Add("monto", PgSqlType.Numeric).Value = abono;
                 cmd.ExecuteNonQuery();
                 guardados++;
             }

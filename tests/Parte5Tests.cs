@@ -202,5 +202,40 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+            [Fact]
+        public void CompraDeUnReembolso_CalculaElIsvYSinConstanciaCreaElComprobanteDeRetencion()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmReembolsoAuxiliarPosteo(Entorno.Conexion(), Entorno.Sucursal));
+                f.txtCodigoProveedor.Value = "P001";
+                Entorno.Invocar(f, "txtCodigoProveedor_Validating", f.txtCodigoProveedor, new CancelEventArgs());
+                Assert.Equal("Distribuidora del Norte S.A.", f.txtNombreProveedor.Text);
+                f.cmbTipoDocumento.Value = "FACTURA";
+                f.txtNumeroDocumento.Value = "000-001-01-00000777";
+                f.txtSubTotal.Value = 1000m;
+                Assert.Equal(150m, Convert.ToDecimal(f.txtISV.Value));
+                Assert.Equal(1150m, Convert.ToDecimal(f.txtTotal.Value));
+                Entorno.Invocar(f, "cmdAceptar_Click", f, Nada);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+
+                var g = Abrir(new frmReembolsoAuxiliarPosteo(Entorno.Conexion(), Entorno.Sucursal));
+                g.txtCodigoProveedor.Value = "P002";
+                Entorno.Invocar(g, "txtCodigoProveedor_Validating", g.txtCodigoProveedor, new CancelEventArgs());
+                g.cmbTipoDocumento.Value = "FACTURA";
+                g.txtNumeroDocumento.Value = "000-001-01-00000778";
+                g.txtSubTotal.Value = 1000m;
+                Dialogos.Al<Galnelin.CuentasxCobrar.RetencionISR.frmSeleccionarTasaImpuestoISR>(d => d.DialogResult = DialogResult.Yes);
+                Entorno.Invocar(g, "cmdAceptar_Click", g, Nada);
+                Assert.Contains("se le debe retener el 1%", Dialogos.Texto);
+                Assert.NotEqual(DialogResult.OK, g.DialogResult);
+                Assert.Equal(10m, Valor("select monto from public.comprobante_isr where codigoproveedor = 'P002' and numerodocumento = '000-001-01-00000778'"));
+                var visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Last();
+                Assert.Contains("Servicios Generales", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
+                visor.Close();
+                f.Close();
+                g.Close();
+            });
+        }
     }
 }

@@ -141,7 +141,7 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
-        public void PagosAutorizados_ArbolPorProveedorBancoYDocumento()
+        public void PagosAutorizados_ArbolPorProveedorYChequeDeUnBanco()
         {
             Entorno.UI(() =>
             {
@@ -150,6 +150,13 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var datos = Entorno.Campo<DataSets.dsPagosAutorizados>(f, "dsPagosAutorizados");
                 Assert.Equal(1850m, datos.bancos.Rows[0]["totalcheque"]);
                 Assert.Equal(2, datos.bancos.Rows[0].GetChildRows("bancosdetallepago").Length);
+
+                var grid = Entorno.Campo<UltraGrid>(f, "grdDetalle");
+                grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows[0];
+                decimal monto = 0;
+                Dialogos.Al<frmPosteoChequesBancos>(c => { monto = Entorno.Campo<NumericUpDown>(c, "txtMonto").Value; c.DialogResult = DialogResult.Cancel; });
+                Entorno.Invocar(f, "cmdHacerCheque_Click", f, Nada);
+                Assert.Equal(1850m, monto);
                 f.Close();
             });
         }
@@ -168,6 +175,11 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var cheques = datos.detalle.Rows.Cast<DataRow>().Where(r => r["codigocuenta"].ToString() == "6-010301-01").ToList();
                 Assert.Contains(cheques, r => r["beneficiario"].ToString() == "Empresa de Energia" && (decimal)r["debe"] == 750m);
                 Assert.Equal(cuenta.Cells["debe"].Value, cheques.Sum(r => (decimal)r["debe"]));
+
+                grid.ActiveRow = cuenta.ChildBands[0].Rows.Cast<UltraGridRow>().First(r => r.Cells["beneficiario"].Value.ToString() == "Empresa de Energia");
+                Dialogos.Al<frmMantenimientoPartidas>(m => m.DialogResult = DialogResult.Cancel);
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grid, Nada);
+                Assert.Contains("frmMantenimientoPartidas", Dialogos.Texto);
                 f.Close();
             });
         }

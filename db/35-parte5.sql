@@ -22,13 +22,12 @@ RETURNS integer LANGUAGE sql AS $$
     RETURNING detalleid;
 $$;
 
--- Anula un reembolso (por su numero del modulo) y su partida.
+-- Anula un reembolso (por su llave, reembolsoid) y su partida.
 CREATE OR REPLACE FUNCTION contabilidad.sp_anula_reembolso(p_reembolsoid integer)
 RETURNS void LANGUAGE sql AS $$
     UPDATE contabilidad.partida SET nula = true
-     WHERE numeropartida IN (SELECT numeropartida FROM contabilidad.reembolso_cheque
-                              WHERE coalesce(id_reembolso_modulo, reembolsoid) = p_reembolsoid);
-    UPDATE contabilidad.reembolso_cheque SET nulo = true WHERE coalesce(id_reembolso_modulo, reembolsoid) = p_reembolsoid;
+     WHERE numeropartida IN (SELECT numeropartida FROM contabilidad.reembolso_cheque WHERE reembolsoid = p_reembolsoid);
+    UPDATE contabilidad.reembolso_cheque SET nulo = true WHERE reembolsoid = p_reembolsoid;
 $$;
 
 -- Cuentas por pagar a proveedores: cargos (facturas) y creditos (abonos) por documento.

@@ -118,7 +118,7 @@ namespace Galnelin.CuentasxCobrar
                     "left join public.b_banco b on b.codigobanco = r.codigobanco " +
                     "left join contabilidad.partidadetalle pd on pd.numeropartida = r.numeropartida " +
                     "left join contabilidad.cuentas cu on cu.codigocuenta = pd.codigocuenta " +
-                    "where coalesce(r.id_reembolso_modulo, r.reembolsoid) = :reembolso ";
+                    "where r.id_reembolso_modulo = :reembolso ";
                 cmd.Parameters.Add("reembolso", PgSqlType.Int).Value = iReembolsoIdModulo;
             }
             cmd.CommandText = sql + "order by ch.numerodocumento, pd.debe desc, pd.codigocuenta";

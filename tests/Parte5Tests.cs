@@ -95,7 +95,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var f = ReembolsoConUnaCompra("Pedro Fondo");
                 Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
                 f.Close();
-                int modulo = Convert.ToInt32(Valor("select coalesce(id_reembolso_modulo, reembolsoid) from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
+                int modulo = Convert.ToInt32(Valor("select id_reembolso_modulo from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
                 int cheque = Convert.ToInt32(Valor("select reembolsoid from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
 
                 var e = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal, cheque, frmPosteoReembolso.ComportamientoPosteoReembolso.Edicion));

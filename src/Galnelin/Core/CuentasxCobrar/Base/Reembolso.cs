@@ -76,7 +76,7 @@ namespace Galnelin.Core.CuentasxCobrar.Base
         /// <summary>Por el numero del modulo de reembolsos.</summary>
         public bool RecuperarRegistroSegunSistemaReembolso(int pReembolsoModuloID)
         {
-            return Recuperar("where coalesce(id_reembolso_modulo, reembolsoid) = :id order by reembolsoid limit 1", pReembolsoModuloID);
+            return Recuperar("where id_reembolso_modulo = :id", pReembolsoModuloID);
         }
 
         /// <summary>Solo para saber si existe y obtener su llave primaria y su estado.</summary>

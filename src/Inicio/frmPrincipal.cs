@@ -21,6 +21,7 @@ namespace Galnelin.CuentasxCobrar
             usuario = pUser.CodigoEmpleado;
             Text = "Cuentas por Cobrar - Sucursal " + sucursal + " - " + usuario;
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1024, 768);
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = new MenuStrip();
             Controls.Add(MainMenuStrip);

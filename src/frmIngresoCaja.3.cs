@@ -128,7 +128,7 @@ namespace Galnelin.CuentasxCobrar
 					}
 					else if (Tipo == 3)
 					{
-						Recibo rec = new Recibo(psConnection);
+						Core.Recibo rec = new Core.Recibo(psConnection);
 					}
 					else if (Tipo == 4)
 					{
@@ -181,7 +181,6 @@ namespace Galnelin.CuentasxCobrar
 					catch
 					{
 						Tipo = 0;
-						// This return skips resetting AtendiendoCLiente.
 						return;
 					}
 
@@ -435,8 +434,10 @@ namespace Galnelin.CuentasxCobrar
 			{
 				MessageBox.Show(e1.Message + e1.Source + e1.StackTrace);
 			}
-
-			AtendiendoCLiente = false;
+			finally
+			{
+				AtendiendoCLiente = false;
+			}
 
 		}
 

@@ -604,7 +604,7 @@ namespace Galnelin.CuentasxCobrar
         {
             // The card is read only the first time this tab is opened; the counter blocks later
             // prompts.
-            if (uTab.ActiveTab.Text == "Canje de Premios" && LeerTarjetaPrimeraVez == 0)
+            if (uTab.ActiveTab.Text == "Promociones de Mercadeo" && LeerTarjetaPrimeraVez == 0)
             {
                 LeerTarjetaLealtadCanje();                
                 LeerTarjetaPrimeraVez = LeerTarjetaPrimeraVez + 1; ;

@@ -49,7 +49,15 @@ namespace Galnelin.CuentasxCobrar
             CambioDevolucion = 4,
             NotaCredito = 5,
             NotaDebito = 6,
-            Cheque = 7
+            Cheque = 7,
+            FacturaMayoreo = 8,
+            Refactura = 9,
+            FacturaProveedor = 10,
+            Factura = FacturaContado,
+            FACTURA = FacturaContado,
+            NOTADEBITO = NotaDebito,
+            DEBITO = FacturaContado,
+            CREDITO = FacturaCredito
         }
 
         /// <summary>
@@ -61,7 +69,9 @@ namespace Galnelin.CuentasxCobrar
             EfectivoCorteCaja,
             Faltante,
             PrestamoEmpleado,
-            GastosCompras
+            GastosCompras,
+            Requerido,
+            Taller
         }
 
         /// <summary>
@@ -343,7 +353,7 @@ namespace Galnelin.CuentasxCobrar
 
                     if (this.ControladorPintadoBotonesDocumentosPendientes.Tag != null)
                     {
-                        ((ArrayList)this.ControladorPintadoBotonesDocumentosPendientes.Tag)[1] = 0;//dejar de parpadear
+                        ((ArrayList)this.ControladorPintadoBotonesDocumentosPendientes.Tag)[3] = 0;//dejar de parpadear
                     }
                     // The button loses its highlight even when the list was empty.
                     this.cmdTaller.BackColor = this.BackColor;
@@ -388,7 +398,7 @@ namespace Galnelin.CuentasxCobrar
 
                 if (this.ControladorPintadoBotonesDocumentosPendientes.Tag != null)
                 {
-                    ((ArrayList)this.ControladorPintadoBotonesDocumentosPendientes.Tag)[1] = 0;//dejar de parpadear
+                    ((ArrayList)this.ControladorPintadoBotonesDocumentosPendientes.Tag)[4] = 0;//dejar de parpadear
                 }
                 this.cmdNotasCredito.BackColor = this.BackColor;
             }

@@ -316,7 +316,7 @@ namespace Galnelin.CuentasxCobrar
                             grFormaPago.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, false);
                             grFormaPago.EventManager.SetEnabled(GridEventIds.BeforeCellUpdate, false);
                             grFormaPago.ActiveRow.Cells["marcada"].Value = false;
-                            grFormaPago.ActiveRow.Cells["codigo_emisor_extraf"].Value = 0;
+                            grFormaPago.ActiveRow.Cells["codigo_emisor_extraf"].Value = DBNull.Value;
                             grFormaPago.ActiveRow.Cells["comision_extraf"].Value = 0;
                             grFormaPago.ActiveRow.Cells["deposito_extraf"].Value = 0;
                             grFormaPago.ActiveRow.Cells["deposito_extraf_contabilidad"].Value = 0;
@@ -599,8 +599,7 @@ namespace Galnelin.CuentasxCobrar
                 }
   
                 // A credit note is always marked and recorded, whatever the amount, including
-                // zero. The lookup for an existing record runs over dtNotasCredito, but the
-                // removal and the add both act on dtEfectivo.
+                // zero. An earlier record of this row in dtEfectivo is replaced.
                 if(miEmisor=="7")
                 {
 
@@ -611,7 +610,7 @@ namespace Galnelin.CuentasxCobrar
 
 
                     DataRow miFila = null;
-                    foreach (DataRow dr in dtNotasCredito.Rows)
+                    foreach (DataRow dr in dtEfectivo.Rows)
                     {
 
                         if (dr["Emisor"].ToString() == miEmisor)

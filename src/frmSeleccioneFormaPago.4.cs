@@ -342,9 +342,8 @@ namespace Galnelin.CuentasxCobrar
                                 if (FacturaDoc.FacturaPreAnulada)
                                 {
                                     CajaDialogo.Warning($"La factura No. '{numfactura}' fue marcada para anular por el Jefe Comercial. No puede ser cobrada.");
-                                    // Returns while the transaction is open, with no commit or
-                                    // rollback here, so earlier points credited in this loop are
-                                    // left pending.
+                                    // Undoes the points already credited in this loop before leaving.
+                                    tran.Rollback();
                                     return;
                                 }
                                 if (FacturaDoc.Tipo_Factura == Factura.Tipo_Factura_.Normal)

@@ -56,8 +56,8 @@ namespace Galnelin.CuentasxCobrar
                     // sees the printed number.
                     pTipoDocumento.NumeroDocumento = objFactura.NumeroFactura;
                     this.txtNumeroFactura.Text = txtNumeroFactura.Text.Replace(numerofactura, objFactura.NumeroFactura);
-                    // The loyalty-points voucher prints only when Dtn.EsCliente is false.
-                    if (!Dtn.EsCliente)
+                    // The loyalty-points voucher prints only when the invoice credits points to its customer.
+                    if (ProAcreditarPuntosCliente)
                     {
 
                         ImprimirVoucherCodigoBarraPuntos(objFactura);
@@ -174,8 +174,6 @@ namespace Galnelin.CuentasxCobrar
                 Thread.Sleep(300);
             }
         }
-
-        private bool NotaCreditoAsociada { get; set; }
 
         public bool ProAcreditarPuntosCliente { get; private set; }
 

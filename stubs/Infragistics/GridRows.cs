@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum RefreshRow { FireInitializeRow, RefreshDisplay, ReloadData }
 
-    public class RowsCollection : IEnumerable
+    public class RowsCollection : IEnumerable<UltraGridRow>
     {
         internal readonly UltraGridBase grid;
         internal IList Lista;
@@ -98,7 +98,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int IndexOf(UltraGridRow row) { Asegurar(); return filas.IndexOf(row); }
         public bool Contains(UltraGridRow row) { Asegurar(); return filas.Contains(row); }
         public UltraGridRow[] All { get { Asegurar(); return filas.ToArray(); } }
-        public IEnumerator GetEnumerator() { Asegurar(); return filas.ToArray().GetEnumerator(); }
+        public IEnumerator<UltraGridRow> GetEnumerator() { Asegurar(); return ((IEnumerable<UltraGridRow>)filas.ToArray()).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         public int FilteredInRowCount { get { int n = 0; foreach (UltraGridRow r in this) if (!r.IsFilteredOut) n++; return n; } }
         public int FilteredInNonGroupByRowCount { get { return FilteredInRowCount; } }
         public int VisibleRowCount { get { int n = 0; foreach (UltraGridRow r in this) if (!r.IsFilteredOut && !r.Hidden) n++; return n; } }

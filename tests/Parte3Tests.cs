@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinSchedule;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 using static Galnelin.CuentasxCobrar.Tests.Entorno;
 
@@ -231,7 +233,9 @@ namespace Galnelin.CuentasxCobrar.Tests
                 string texto = TextoReporte();
                 Assert.Contains("11-001-0001", texto);
                 Assert.Contains("SALDO INICIAL", texto);
-                Assert.Contains((10000m).ToString("n2"), texto);       // saldo inicial de b_cierrebancario
+                decimal inicial = Convert.ToDecimal(Escalar(cx, "select sum(case when codigotipodocumento in (2, 3) then monto else -monto end) " +
+                    "from b_movimientosbancos where codigobanco = 1 and fecha < '2026-11-01'"));
+                Assert.Contains(inicial.ToString("n2"), texto);        // saldo inicial del banco (b_cierrebancario)
                 Assert.Contains("PROVEEDOR DE PRUEBA", texto);
                 Assert.Contains((1625m).ToString("n2"), texto);        // saldo corrido: 2000 - 500 + 150 - 25
             });
@@ -244,6 +248,392 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 H(f, "cmdImprimir_Click");
                 Assert.Contains("Ingrese una cuenta Bancaria!", Dialogos.Texto);
+            });
+        }
+    }
+
+    /// <summary>Parte 3: estado de cuenta, conciliacion y auditoria de cheques (trabajos 3.07-3.24).</summary>
+    public class Parte3MovimientosTests
+    {
+        static T C<T>(object f, string nombre) => Campo<T>(f, nombre);
+        static void H(object f, string manejador) => Invocar(f, manejador, f, EventArgs.Empty);
+        static int Numero(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
+
+        static void ConForma<T>(Func<PgSqlConnection, T> crear, Action<PgSqlConnection, T> prueba) where T : Form
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                T f = crear(cx);
+                try
+                {
+                    f.Show();
+                    prueba(cx, f);
+                }
+                finally
+                {
+                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(x => x != f && !(x is frmPrincipal)).ToList())
+                        abierta.Dispose();
+                    f.Dispose();
+                }
+            });
+        }
+
+        static frmConsultaMovimientosCuentaBancarias Estado(PgSqlConnection cx) =>
+            new frmConsultaMovimientosCuentaBancarias(cx, Sucursal, Usuario, Login(cx));
+        static frmConciliarBancos Conciliar(PgSqlConnection cx) => new frmConciliarBancos(cx, Sucursal, Usuario, Login(cx));
+
+        /// <summary>Elige la pestana de la cuenta, pone el rango y busca.</summary>
+        static UltraGrid Buscar(Form f, string cuenta, DateTime desde, DateTime hasta)
+        {
+            C<UltraCalendarCombo>(f, "cmbDesde").Value = desde;
+            C<UltraCalendarCombo>(f, "cmbHasta").Value = hasta;
+            UltraTabControl tabs = C<UltraTabControl>(f, "uTab");
+            tabs.SelectedTab = tabs.Tabs.Cast<UltraTab>().First(t => t.Text == cuenta);
+            H(f, "cmdBuscar_Click");
+            return C<UltraGrid>(f, "grDetalle");
+        }
+
+        static UltraGridRow Fila(UltraGrid grid, int transaccion) =>
+            grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToInt32(r.Cells["numerotransaccion"].Value) == transaccion);
+
+        static string TextoReporte()
+        {
+            Form visor = Application.OpenForms.Cast<Form>().Last(x => x is Galnelin.Reportes.frmReporteador);
+            return C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").Document.Text;
+        }
+
+        static readonly DateTime Nov1 = new DateTime(2026, 11, 1), Nov30 = new DateTime(2026, 11, 30);
+
+        /// <summary>Saldo de la cuenta 11-001-0001 antes de noviembre (solo lo conciliado si banco).</summary>
+        static decimal SaldoAnterior(PgSqlConnection cx, bool banco) =>
+            Convert.ToDecimal(Escalar(cx, "select coalesce(sum(case when codigotipodocumento in (2, 3) then monto else -monto end), 0) from b_movimientosbancos " +
+                "where numerocuenta = '11-001-0001' and codigobanco = 1 and fecha < '2026-11-01' and (conciliado or not :p0)", banco));
+
+        /// <summary>Movimiento propio de una prueba (deposito, nota o cheque ya posteado) en la cuenta de dolares.</summary>
+        static int Movimiento(PgSqlConnection cx, int tipo, DateTime fecha, decimal monto, bool procesado)
+        {
+            int t = Numero(cx, "insert into b_movimientosbancos (numerocuenta, codigobanco, codigotipodocumento, numerodocumento, fecha, monto, descripcion, lugar, " +
+                "procesadocontablemente, fechaprocesadocontablemente) values ('22-002-0002', 2, :p0, 'X', :p1, :p2, 'MOVIMIENTO DE PRUEBA', '01', :p3, " +
+                "case when :p3 then :p1 end) returning numerotransaccion", tipo, fecha, monto, procesado);
+            string tabla = tipo == 2 ? "b_depositos" : tipo == 3 ? "b_notacredito" : "b_notadebito";
+            if (tipo != 1)
+                Escalar(cx, "insert into " + tabla + " (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, estado) values (:p0, 'X', '22-002-0002', 2, :p1, '01', :p2, 0)", t, fecha, monto);
+            return t;
+        }
+
+        [Fact] // 3.07
+        public void EstadoDeCuentaConSaldos()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                UltraGrid grid = Buscar(f, "11-001-0001", Nov1, Nov30);
+                Assert.Equal(new[] { 2, 3, 4, 5 }, grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToInt32(r.Cells["numerotransaccion"].Value)).ToArray());
+                decimal anterior = SaldoAnterior(cx, false), anteriorBanco = SaldoAnterior(cx, true);
+                Assert.Equal(anterior, Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoAnterior").Value));
+                Assert.Equal(anterior + 1625m, Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoFooter").Value));
+                Assert.Equal(anterior + 1500m, Convert.ToDecimal(Fila(grid, 3).Cells["saldo"].Value));
+                Assert.Equal(anteriorBanco, Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoBancoFooter").Value));
+                Assert.Equal(-500m, Convert.ToDecimal(C<UltraTextEditor>(f, "txtChqSinCobrarFooter").Value));
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdConciliarFilasSeleccionadas").Visible);
+            });
+        }
+
+        [Fact] // 3.07: cuenta confidencial y usuario sin permisos: solo los cheques, sin saldos ni botones
+        public void EstadoDeCuentaLimitadoSinPermisos()
+        {
+            ConForma(cx => new frmConsultaMovimientosCuentaBancarias(cx, Sucursal, "0002", Login(cx, "0002")), (cx, f) =>
+            {
+                int deposito = Movimiento(cx, 2, new DateTime(2026, 7, 3), 300, true);
+                int cheque = Movimiento(cx, 1, new DateTime(2026, 7, 4), 100, true);
+                UltraGrid grid = Buscar(f, "22-002-0002", new DateTime(2026, 7, 1), new DateTime(2026, 7, 31));
+                Assert.Equal(new[] { cheque }, grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToInt32(r.Cells["numerotransaccion"].Value)).ToArray());
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdConciliarFilasSeleccionadas").Visible);
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdBorrarTransaccion").Visible);
+            });
+        }
+
+        [Fact] // 3.08
+        public void FiltraFilasYCuentasPorMoneda()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                UltraGrid grid = Buscar(f, "11-001-0001", Nov1, Nov30);
+                C<UltraOptionSet>(f, "OpcionFiltro").Value = 3;
+                C<UltraTextEditor>(f, "txtFiltro").Text = "COMISION";
+                Assert.Equal(1, grid.Rows.FilteredInRowCount);
+                UltraCombo monedas = C<UltraCombo>(f, "cmbMonedas");
+                monedas.Value = "2";
+                UltraTabControl tabs = C<UltraTabControl>(f, "uTab");
+                Assert.True(tabs.Tabs.Cast<UltraTab>().First(t => t.Text == "22-002-0002").Visible);
+                Assert.False(tabs.Tabs.Cast<UltraTab>().First(t => t.Text == "11-001-0001").Visible);
+            });
+        }
+
+        [Fact] // 3.09
+        public void ConciliaLasFilasSeleccionadas()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                int t = Movimiento(cx, 2, new DateTime(2026, 6, 10), 400, true);
+                UltraGrid grid = Buscar(f, "22-002-0002", new DateTime(2026, 6, 1), new DateTime(2026, 6, 30));
+                Fila(grid, t).Selected = true;
+                H(f, "cmdConciliarFilasSeleccionadas_Click");
+                Assert.Contains("Registro Modificados Satisfactoriamente", Dialogos.Texto);
+                Assert.True((bool)Escalar(cx, "select conciliado from b_movimientosbancos where numerotransaccion = :p0", t));
+                Assert.Equal(400m, Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoBancoFooter").Value) - Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoAnteriorBancos").Value));
+            });
+        }
+
+        [Fact] // 3.10
+        public void BorraDepositosYNotasNoConciliados()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                DateTime dia = new DateTime(2026, 5, 5);
+                int deposito = Movimiento(cx, 2, dia, 10, false);
+                int nota = Movimiento(cx, 4, dia, 20, false);
+                int conciliado = Movimiento(cx, 3, dia, 30, false);
+                Escalar(cx, "update b_movimientosbancos set conciliado = true where numerotransaccion = :p0", conciliado);
+                UltraGrid grid = Buscar(f, "22-002-0002", dia, dia);
+                foreach (UltraGridRow r in grid.Rows) r.Selected = true;
+                H(f, "cmdBorrarTransaccion_Click");
+                Assert.Contains("Transacciones Eliminadas: 2\nTransaccion ignoradas: 1", Dialogos.Texto);
+                Assert.Equal(1, Numero(cx, "select count(*) from b_movimientosbancos where numerotransaccion in (:p0, :p1, :p2)", deposito, nota, conciliado));
+                Assert.Equal(0, Numero(cx, "select count(*) from b_depositos where numerotransaccion = :p0", deposito));
+                Assert.Equal(1, grid.Rows.Count);
+            });
+        }
+
+        [Fact] // 3.11 y 3.12
+        public void VeYCambiaLaContabilizacionDeUnDocumento()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                int t = Movimiento(cx, 3, new DateTime(2026, 4, 4), 50, false);
+                UltraGrid grid = Buscar(f, "22-002-0002", new DateTime(2026, 4, 1), new DateTime(2026, 4, 30));
+                grid.ActiveRow = Fila(grid, t);
+                bool visto = false;
+                Dialogos.Al<frmVerDetalleContabilizacion>(d =>
+                {
+                    visto = !C<UltraCheckEditor>(d, "chkProcesadoContablemente").Checked && Convert.ToInt32(C<UltraNumericEditor>(d, "txtNumeroPartida").Value) == 0;
+                    C<UltraCheckEditor>(d, "chkProcesadoContablemente").Checked = true;
+                    C<UltraNumericEditor>(d, "txtNumeroPartida").Value = 9001;
+                    d.BeginInvoke(new Action(() => H(d, "ultraButton2_Click")));
+                });
+                Invocar(f, "grDetalle_KeyDown", f, new KeyEventArgs(Keys.F9));
+                Assert.True(visto);
+                Assert.Contains("Registro Modificado Satisfactoriamente!!!!", Dialogos.Texto);
+                Assert.Equal(9001, Numero(cx, "select numeropartida from b_notacredito where numerotransaccion = :p0 and procesadocontablemente", t));
+            });
+        }
+
+        [Fact] // 3.11: sin permiso de ventana
+        public void DetalleDeContabilizacionSinPermiso()
+        {
+            ConForma(cx => new frmConsultaMovimientosCuentaBancarias(cx, Sucursal, "0002", Login(cx, "0002")), (cx, f) =>
+            {
+                UltraGrid grid = Buscar(f, "11-001-0001", Nov1, Nov30);
+                grid.ActiveRow = Fila(grid, 2);
+                Invocar(f, "grDetalle_KeyDown", f, new KeyEventArgs(Keys.F9));
+                Assert.Contains("No tiene permiso para ver este recursos", Dialogos.Texto);
+                Assert.DoesNotContain("frmVerDetalleContabilizacion", Dialogos.Texto);
+            });
+        }
+
+        [Fact] // 3.13
+        public void ImprimeElComprobanteDeUnCheque()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                UltraGrid grid = Buscar(f, "11-001-0001", Nov1, Nov30);
+                grid.ActiveRow = Fila(grid, 2);
+                Invocar(f, "grDetalle_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.P));
+                Assert.Contains("solo podemos imprimir CHEQUES", Dialogos.Texto);
+                grid.ActiveRow = Fila(grid, 3);
+                Invocar(f, "grDetalle_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.P));
+                string texto = TextoReporte();
+                Assert.Contains("COMPROBANTE DE PAGO", texto);
+                Assert.Contains("PROVEEDOR DE PRUEBA", texto);
+                Assert.Contains("QUINIENTOS LEMPIRAS EXACTOS", texto);
+                Assert.Contains("6-010301-01", texto);
+            });
+        }
+
+        [Fact] // 3.14 y 3.20: el cheque abre su auditoria con la partida; el deposito, su forma de modificacion
+        public void AbreElDocumentoParaModificarlo()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                UltraGrid grid = Buscar(f, "11-001-0001", Nov1, Nov30);
+                string beneficiario = null, auditar = null;
+                int lineas = -1;
+                Dialogos.Al<frmAuditoriaDeBanco>(a =>
+                {
+                    beneficiario = C<UltraTextEditor>(a, "txtbeneficiario").Text;
+                    auditar = C<Infragistics.Win.Misc.UltraButton>(a, "cmdAuditar").Text;
+                    lineas = a.cPartida_Detalle_Cheque.grDetalle.Rows.Cast<UltraGridRow>().Count(r => !r.IsAddRow);
+                    a.Close();
+                });
+                grid.ActiveRow = Fila(grid, 3);
+                H(f, "grDetalle_DoubleClick");
+                Assert.Equal("PROVEEDOR DE PRUEBA", beneficiario);
+                Assert.Equal("Auditar Cheque", auditar);
+                Assert.Equal(2, lineas);
+
+                Dialogos.Al<frmPosteoDepositos>(d => d.Close());
+                grid = C<UltraGrid>(f, "grDetalle");
+                grid.ActiveRow = Fila(grid, 2);
+                H(f, "grDetalle_DoubleClick");
+                Assert.Contains("frmPosteoDepositos", Dialogos.Texto);
+            });
+        }
+
+        [Fact] // 3.15
+        public void PosteaUnChequeDesdeElEstadoDeCuenta()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                Buscar(f, "11-001-0001", Nov1, Nov30);
+                var bar = C<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(f, "ExplorerTareas");
+                Invocar(f, "ExplorerTareas_ItemClick", bar, new Infragistics.Win.UltraWinExplorerBar.ItemEventArgs(bar.Groups[0].Items[0]));
+                frmPosteoChequesBancos cheque = Application.OpenForms.OfType<frmPosteoChequesBancos>().Single();
+                Assert.StartsWith("11-001-0001", C<ComboBox>(cheque, "cmbCuenta").Text);
+                Assert.NotEqual("", C<TextBox>(cheque, "txtNumeroCheque").Text);
+            });
+        }
+
+        [Fact] // 3.16
+        public void ConciliacionCargaMovimientosYSaldos()
+        {
+            ConForma(Conciliar, (cx, f) =>
+            {
+                UltraGrid grid = Buscar(f, "11-001-0001", Nov1, Nov30);
+                Assert.Equal(4, grid.Rows.Count);
+                decimal anterior = SaldoAnterior(cx, false), anteriorBanco = SaldoAnterior(cx, true);
+                Assert.Equal(anterior, Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoNormalAnterior").Value));
+                Assert.Equal(anterior + 1625m, Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoNormal").Value));
+                Assert.Equal(anteriorBanco, Convert.ToDecimal(C<UltraTextEditor>(f, "txtSaldoConciliado").Value));
+            });
+        }
+
+        [Fact] // 3.17, 3.18 y 3.19
+        public void MarcaConciliaEImprimeLaConciliacion()
+        {
+            ConForma(Conciliar, (cx, f) =>
+            {
+                DateTime dia = new DateTime(2026, 3, 3);
+                int deposito = Movimiento(cx, 2, dia, 1000, true);
+                int nota = Movimiento(cx, 4, dia, 15, false);
+                UltraGrid grid = Buscar(f, "22-002-0002", dia, dia);
+                UltraGridRow fila = Fila(grid, deposito);
+                grid.ActiveRow = fila;
+                fila.Cells["conciliar"].Value = true;
+                Invocar(f, "grDetalle_CellChange", grid, new CellEventArgs(fila.Cells["conciliar"]));
+                Assert.True((bool)Escalar(cx, "select para_conciliar from b_movimientosbancos where numerotransaccion = :p0", deposito));
+                Assert.True(Convert.ToBoolean(fila.Cells["conciliar2"].Value));
+
+                // Ctrl+P en una fila sin conciliar
+                Invocar(f, "grDetalle_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.P));
+                Assert.Contains("Solo puede imprimir el reporte de conciliacion", Dialogos.Texto);
+
+                decimal saldoBanco = 0;
+                Dialogos.Al<frmVisualizarDocumentoParaConciliar>(v =>
+                {
+                    saldoBanco = Convert.ToDecimal(C<UltraTextEditor>(v, "txtSaldoBanco").Value);
+                    v.BeginInvoke(new Action(() => H(v, "cmdConfirmar_Click")));
+                });
+                H(f, "cmdRealizarConciliacion_Click");
+                Assert.Contains("Documentos Salvados Satisfactoriamente", Dialogos.Texto);
+                int numero = Numero(cx, "select numeroconciliacion from b_movimientosbancos where numerotransaccion = :p0 and conciliado", deposito);
+                Assert.Equal(2, Numero(cx, "select count(*) from b_conciliacion_detalle where numeroconciliacion = :p0", numero));
+                Assert.Equal(0, Numero(cx, "select count(*) from b_movimientosbancos where numerotransaccion = :p0 and conciliado", nota));
+                Assert.Contains("Documentos Conciliados y Contabilizados", TextoReporte());
+
+                // Ctrl+P en la fila ya conciliada (la busqueda se recargo)
+                grid = C<UltraGrid>(f, "grDetalle");
+                grid.ActiveRow = Fila(grid, deposito);
+                Invocar(f, "grDetalle_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.P));
+                Assert.Contains("CONCILIACION BANCARIA", TextoReporte());
+            });
+        }
+
+        [Fact] // 3.18: nada que conciliar
+        public void ConciliacionSinFilasAvisa()
+        {
+            ConForma(Conciliar, (cx, f) =>
+            {
+                Buscar(f, "22-002-0002", new DateTime(2020, 1, 1), new DateTime(2020, 1, 2));
+                H(f, "cmdRealizarConciliacion_Click");
+                Assert.Contains("No ha seleccionado ninguna fila para conciliar", Dialogos.Texto);
+            });
+        }
+
+        /// <summary>Cheque propio de la prueba, posteado con la funcion de la base, en la cuenta 11-001-0001.</summary>
+        static int ChequeNuevo(PgSqlConnection cx, decimal monto)
+        {
+            int numero = Numero(cx, "select min(numerodocumento) from b_cheques where numerocuenta = '11-001-0001' and codigobanco = 1 and numerotransaccion is null");
+            return Numero(cx, "select public.b_sp_insert_cheque('11-001-0001', 1, :p0, '2026-12-01', 'BENEFICIARIO ORIGINAL', :p1, '', 'CONCEPTO', '01', '6-010301-01')", numero, monto);
+        }
+
+        static frmAuditoriaDeBanco Auditoria(PgSqlConnection cx, int transaccion, decimal monto)
+        {
+            frmAuditoriaDeBanco a = new frmAuditoriaDeBanco(cx, transaccion, 1, Sucursal, monto, Usuario, Login(cx));
+            a.RecuperarDetalleDocumentos(a.NumeroPartida);
+            return a;
+        }
+
+        [Fact] // 3.22
+        public void GuardaElChequeEditadoYSuPartida()
+        {
+            PgSqlConnection c0 = null;
+            int t = 0;
+            UI(() => { c0 = Conexion(); t = ChequeNuevo(c0, 80); });
+            ConForma(cx => Auditoria(cx, t, 80), (cx, a) =>
+            {
+                C<UltraTextEditor>(a, "txtbeneficiario").Text = "BENEFICIARIO CORREGIDO";
+                H(a, "cmdGuardar_Click");
+                Assert.Contains("Partida Modificada Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal("BENEFICIARIO CORREGIDO", Escalar(cx, "select beneficiario from b_cheques where numerotransaccion = :p0", t));
+                Assert.Equal(2, Numero(cx, "select count(*) from contabilidad.partidadetalle d join b_cheques c on c.numeropartida = d.numeropartida where c.numerotransaccion = :p0", t));
+            });
+        }
+
+        [Fact] // 3.23
+        public void AnulaElChequeYSuPartida()
+        {
+            PgSqlConnection c0 = null;
+            int t = 0;
+            UI(() => { c0 = Conexion(); t = ChequeNuevo(c0, 60); });
+            ConForma(cx => Auditoria(cx, t, 60), (cx, a) =>
+            {
+                H(a, "cmdAnularCheque_Click");
+                Assert.Contains("Cheque y Asiento Contable Anulado Satisfactoriamente!", Dialogos.Texto);
+                Assert.True((bool)Escalar(cx, "select nulo from b_cheques where numerotransaccion = :p0", t));
+                Assert.True((bool)Escalar(cx, "select p.nula from contabilidad.partida p join b_cheques c on c.numeropartida = p.numeropartida where c.numerotransaccion = :p0", t));
+                Assert.Equal(0m, Convert.ToDecimal(Escalar(cx, "select monto from b_movimientosbancos where numerotransaccion = :p0", t)));
+            });
+        }
+
+        [Fact] // 3.24
+        public void AuditaYDesauditaElCheque()
+        {
+            PgSqlConnection c0 = null;
+            int t = 0;
+            UI(() => { c0 = Conexion(); t = ChequeNuevo(c0, 40); });
+            ConForma(cx => Auditoria(cx, t, 40), (cx, a) =>
+            {
+                H(a, "cmdAuditar_Click");
+                Assert.Contains("han cambiado de estado satisfactoriamente", Dialogos.Texto);
+                Assert.Equal(4, Numero(cx, "select estadocheque from b_cheques where numerotransaccion = :p0", t));
+            });
+            ConForma(cx => Auditoria(cx, t, 40), (cx, a) =>
+            {
+                Assert.Equal("DesAuditar Cheque", C<Infragistics.Win.Misc.UltraButton>(a, "cmdAuditar").Text);
+                Assert.False(a.cPartida_Detalle_Cheque.Enabled);
+                H(a, "cmdAuditar_Click");
+                Assert.Equal(1, Numero(cx, "select estadocheque from b_cheques where numerotransaccion = :p0", t));
             });
         }
     }

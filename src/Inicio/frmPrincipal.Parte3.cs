@@ -9,6 +9,8 @@ namespace Galnelin.CuentasxCobrar
         {
             Opcion(menu, "Mantenimiento de Cuentas Bancarias", () => new frmMantenimientoCuentasBancarias(conexion, sucursal));
             Opcion(menu, "Crear Chequeras", () => new frmCrearChequeras(conexion, sucursal));
+            Opcion(menu, "Estado de Cuenta Bancaria", () => new frmConsultaMovimientosCuentaBancarias(conexion, sucursal, usuario, login));
+            Opcion(menu, "Conciliacion Bancaria", () => new frmConciliarBancos(conexion, sucursal, usuario, login));
             Opcion(menu, "Libro de Bancos", () => new frmRptLibroBancos(conexion));
         }
     }

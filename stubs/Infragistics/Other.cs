@@ -78,6 +78,7 @@ namespace Infragistics.Win.UltraWinDock
         public PaneSettings Settings { get; } = new PaneSettings();
         public UltraDockManager Manager { get; internal set; }
         public void Close() { Closed = true; }
+        public void Close(bool animate) { Close(); }
         public void Show() { Closed = false; }
         public void Activate() { }
         public void Pin() { Pinned = true; }

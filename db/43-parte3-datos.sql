@@ -64,3 +64,10 @@ SELECT setval(pg_get_serial_sequence('public.b_movimientosbancos', 'numerotransa
 -- El usuario de pruebas puede ver el detalle de contabilizacion desde el estado de cuenta
 INSERT INTO public.permisos_ventanas (ventana, codigoempleado)
 VALUES ('Ver detalle de contabilizacion de documento de banco', '0001') ON CONFLICT DO NOTHING;
+
+-- Cuenta contable de las dos cuentas bancarias por tipo de documento: el banco va al haber en cheques y
+-- notas de debito, al debe en depositos y notas de credito.
+INSERT INTO public.b_conf_bancos_contabilidad (numerocuenta, codigobanco, codigocuenta, tipotransaccion, debe_haber)
+SELECT c.n, c.b, '1-010102-01', t.t, t.dh
+FROM (VALUES ('11-001-0001', 1), ('22-002-0002', 2)) c(n, b), (VALUES (1, 2), (2, 1), (3, 1), (4, 2)) t(t, dh)
+WHERE NOT EXISTS (SELECT 1 FROM public.b_conf_bancos_contabilidad x WHERE x.numerocuenta = c.n AND x.codigobanco = c.b AND x.tipotransaccion = t.t);

@@ -584,6 +584,28 @@ namespace Galnelin.CuentasxCobrar.Tests
             return a;
         }
 
+        [Fact] // 3.21: con la partida automatica, una deduccion rehace la partida (banco al haber, deduccion al debe)
+        public void RehaceLaPartidaDesdeLasDeducciones()
+        {
+            PgSqlConnection c0 = null;
+            int t = 0;
+            UI(() => { c0 = Conexion(); t = ChequeNuevo(c0, 90); });
+            ConForma(cx => Auditoria(cx, t, 90), (cx, a) =>
+            {
+                C<UltraCheckEditor>(a, "chkAutomatizarPartida").Checked = true;
+                var deducciones = C<Galnelin.Core.CuentasxCobrar.ReembolsoModulo.dsDatosReembolso>(C<object>(a, "cDetalleDeducciones1"), "dsDatosReembolso1");
+                DataRow d = deducciones.Tables["DetalleDeducciones"].NewRow();
+                d["monto_total_deduccion"] = 90m;
+                deducciones.Tables["DetalleDeducciones"].Rows.Add(d);
+                H(a, "cDetalleDeducciones1_OnDeduccionesDetalleDataChange");
+                var lineas = a.cPartida_Detalle_Cheque.grDetalle.Rows.Cast<UltraGridRow>().Where(r => !r.IsAddRow)
+                    .Select(r => Convert.ToString(r.Cells["codigocuenta"].Value).Trim() + ":" + Convert.ToDecimal(r.Cells["debe"].Value) + ":" + Convert.ToDecimal(r.Cells["haber"].Value)).ToList();
+                Assert.Contains("1-010102-01:0:90", lineas.Select(x => x.Replace(".00", "")));
+                Assert.Contains("1-010301-01:90:0", lineas.Select(x => x.Replace(".00", "")));
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(a, "cmdGuardar").Enabled);
+            });
+        }
+
         [Fact] // 3.22
         public void GuardaElChequeEditadoYSuPartida()
         {

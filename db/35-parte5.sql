@@ -179,19 +179,25 @@ RETURNS TABLE (codigocuenta varchar, descripcion varchar, debe numeric, haber nu
      GROUP BY e.codigocuenta, c.nombre ORDER BY 1;
 $$;
 
--- Pagos del periodo (cheques y notas de debito con partida), con el numero de transaccion bancaria en "haber"
--- y si el pago es un reembolso.
+-- Pagos del periodo: cheques y notas de debito con partida (la nota lleva "ND" en el numero y el numero de
+-- transaccion bancaria va en "haber"), y los reembolsos del modulo ("REEMBOLSO #<reembolsoid>", es_reembolso).
 CREATE OR REPLACE FUNCTION contabilidad.sp_devuelve_cuentas_egresos_modificada(p_desde date, p_hasta date)
 RETURNS TABLE (auditada boolean, fecha date, numerocheque varchar, beneficiario varchar, numeropartida integer, debe numeric,
     haber numeric, codigobanco integer, banco varchar, fechapartida date, es_reembolso boolean) LANGUAGE sql AS $$
-    SELECT coalesce(p.partidaauditada, false), m.fecha, m.numerodocumento, coalesce(ch.beneficiario, m.descripcion), p.numeropartida,
-           m.monto, m.numerotransaccion::numeric, m.codigobanco, m.numerocuenta, p.fecha,
-           EXISTS (SELECT 1 FROM contabilidad.reembolso_cheque r WHERE r.numerodocumento = m.numerodocumento
-                      AND r.codigobanco = m.codigobanco AND r.numerocuentabancaria = m.numerocuenta AND NOT coalesce(r.nulo, false))
+    SELECT coalesce(p.partidaauditada, false), m.fecha,
+           (CASE WHEN m.codigotipodocumento = 4 THEN 'ND-' ELSE '' END || m.numerodocumento)::varchar,
+           coalesce(ch.beneficiario, m.descripcion), p.numeropartida, m.monto, m.numerotransaccion::numeric, m.codigobanco,
+           m.numerocuenta, p.fecha, false
       FROM public.b_movimientosbancos m
       JOIN contabilidad.partida p ON p.numeropartida = m.numeropartida
       LEFT JOIN public.b_cheques ch ON ch.numerocuenta = m.numerocuenta AND ch.codigobanco = m.codigobanco
            AND ch.numerodocumento::varchar = m.numerodocumento
-     WHERE m.fecha BETWEEN p_desde AND p_hasta AND NOT coalesce(p.nula, false)
-     ORDER BY m.fecha, m.numerodocumento;
+     WHERE m.codigotipodocumento IN (1, 4) AND m.fecha BETWEEN p_desde AND p_hasta AND NOT coalesce(p.nula, false)
+    UNION ALL
+    SELECT coalesce(r.auditado, false), r.fecha, ('REEMBOLSO #' || r.reembolsoid)::varchar, r.beneficiario, r.numeropartida,
+           r.monto, 0::numeric, NULL::integer, ''::varchar, p.fecha, true
+      FROM contabilidad.reembolso_cheque r
+      LEFT JOIN contabilidad.partida p ON p.numeropartida = r.numeropartida
+     WHERE r.id_reembolso_modulo IS NOT NULL AND NOT coalesce(r.nulo, false) AND r.fecha BETWEEN p_desde AND p_hasta
+     ORDER BY 2, 3;
 $$;

@@ -249,5 +249,59 @@ namespace Galnelin.CuentasxCobrar.Tests
                 g.Close();
             });
         }
+            /// <summary>La consulta de pagos de hoy, cargada.</summary>
+        static frmConsultaEgresosMaster PagosDeHoy()
+        {
+            var f = Abrir(new frmConsultaEgresosMaster(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario, Entorno.Login(Entorno.Conexion())));
+            Entorno.Campo<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbFechaDesde").Value = DateTime.Today;
+            Entorno.Campo<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbFechaHasta").Value = DateTime.Today;
+            Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
+            return f;
+        }
+
+        [Fact]
+        public void ConsultaDePagos_CargaFiltraYDetallaUnCheque()
+        {
+            Entorno.UI(() =>
+            {
+                var f = PagosDeHoy();
+                var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
+                var cheque = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["numerocheque"].Value.ToString() == "95001");
+                Assert.Equal(750m, cheque.Cells["debe"].Value);
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(cheque));
+                var datos = Entorno.Campo<DataSets.dsConsultaEgresos>(f, "dsConsultaEgresos");
+                Assert.Contains(datos.partidadetalle1.Rows.Cast<DataRow>(), r => r["codigocuenta"].ToString() == "6-010301-01" && (decimal)r["debe"] == 750m);
+
+                Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "OpcionFiltro").Value = 3;
+                Entorno.Campo<Control>(f, "txtFiltro").Text = "Energia";
+                Assert.Equal(new[] { "95001" }, grid.Rows.Cast<UltraGridRow>().Where(r => !r.Hidden && !r.IsFilteredOut).Select(r => r.Cells["numerocheque"].Value.ToString()));
+
+                grid.ActiveRow = cheque;
+                Dialogos.Al<frmAuditoriaDeBanco>(a => a.DialogResult = DialogResult.Cancel);
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grid, Nada);
+                Assert.Contains("frmAuditoriaDeBanco", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ConsultaDePagos_AbreUnReembolsoEnEdicion()
+        {
+            Entorno.UI(() =>
+            {
+                var r = ReembolsoConUnaCompra("Reembolso en consulta");
+                Entorno.Invocar(r, "cmdGuardar_Click", r, Nada);
+                r.Close();
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(v => v.Close());
+                var f = PagosDeHoy();
+                var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
+                grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(x => x.Cells["beneficiario"].Value.ToString() == "Reembolso en consulta");
+                decimal monto = 0;
+                Dialogos.Al<frmPosteoReembolso>(e => { monto = Convert.ToDecimal(Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(e, "txtMonto").Value); e.DialogResult = DialogResult.Cancel; });
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grid, Nada);
+                Assert.Equal(115m, monto);
+                f.Close();
+            });
+        }
     }
 }

@@ -13,7 +13,8 @@ namespace Galnelin.CuentasxCobrar
         partial void AgregarMenuParte5(ToolStripMenuItem menu)
         {
             Opcion(menu, "Posteo de Reembolso", () => new frmPosteoReembolso(conexion, sucursal));
-            Opcion(menu, "Consulta de Egresos", () => new frmConsultaEgresos(conexion, sucursal, usuario));
+            Opcion(menu, "Consulta de Pagos (Egresos)", () => new frmConsultaEgresosMaster(conexion, sucursal, usuario, login));
+            Opcion(menu, "Consulta de Egresos por Cuenta", () => new frmConsultaEgresos(conexion, sucursal, usuario));
             Opcion(menu, "Consulta de Pagos Autorizados", () => new frmConsultaPagosAutorizados(conexion, sucursal, usuario, login));
             Opcion(menu, "Auxiliar de Compras del Ultimo Cheque", AuxiliarComprasUltimoCheque);
             Opcion(menu, "Compra de un Reembolso", () => new frmReembolsoAuxiliarPosteo(conexion, sucursal));

@@ -88,7 +88,7 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
-        public void ReembolsoGuardado_SeCargaSeAuditaYSeAnula()
+        public void ReembolsoGuardado_SeCargaModificaAuditaImprimeYAnula()
         {
             Entorno.UI(() =>
             {
@@ -102,6 +102,13 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(115m, Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(e, "txtMonto").Value);
                 Assert.Equal(1, Entorno.Campo<cDetalleGastosCompras>(e, "cDetalleGastosCompras1").grdDetalle.Rows.Count);
 
+                Entorno.Campo<Control>(e, "txtbeneficiario").Text = "Pedro Fondo Modificado";
+                Entorno.Invocar(e, "cmdModificar_Click", e, Nada);
+                Assert.Equal("Pedro Fondo Modificado", Valor("select beneficiario from contabilidad.reembolso_cheque where reembolsoid = :p0", cheque));
+                Assert.Equal(1L, Valor("select count(*) from contabilidad.reembolso_detalle_cheque where reembolsoid = :p0", cheque));
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(v => v.Close());
+                e = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal, cheque, frmPosteoReembolso.ComportamientoPosteoReembolso.Edicion));
+
                 Entorno.Invocar(e, "cmdAuditar_Click", e, Nada);
                 Assert.Equal(true, Valor("select auditado from contabilidad.reembolso_cheque where reembolsoid = :p0", cheque));
                 Entorno.Invocar(e, "cmdDesauditar_Click", e, Nada);
@@ -109,7 +116,7 @@ namespace Galnelin.CuentasxCobrar.Tests
 
                 Entorno.Invocar(e, "cmdImprimirComprobanteReembolso_Click", e, Nada);
                 var visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Last();
-                Assert.Contains("Pedro Fondo", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
+                Assert.Contains("Pedro Fondo Modificado", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
                 visor.Close();
 
                 Entorno.Invocar(e, "cmdAnularReembolso_Click", e, Nada);

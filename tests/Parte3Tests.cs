@@ -60,6 +60,26 @@ namespace Galnelin.CuentasxCobrar.Tests
             throw new InvalidOperationException("No hay fila " + valor);
         }
 
+        [Fact] // menu: cada opcion de Bancos abre su forma como hija MDI
+        public void ElMenuDeBancosAbreCadaForma()
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                using (frmPrincipal principal = new frmPrincipal(cx, Cadena, Sucursal, Login(cx)))
+                {
+                    principal.Show();
+                    ToolStripMenuItem bancos = principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Bancos");
+                    foreach (ToolStripMenuItem opcion in bancos.DropDownItems)
+                        opcion.PerformClick();
+                    Assert.Equal(new[] { "frmMantenimientoCuentasBancarias", "frmCrearChequeras", "frmConsultaMovimientosCuentaBancarias", "frmConciliarBancos", "frmRptLibroBancos" },
+                        principal.MdiChildren.Select(x => x.GetType().Name).ToArray());
+                    Assert.Equal("", Dialogos.Texto);
+                }
+            });
+        }
+
         [Fact] // 3.01
         public void BusquedaDeCuentasDevuelveLaCuentaElegida()
         {
@@ -582,6 +602,27 @@ namespace Galnelin.CuentasxCobrar.Tests
             frmAuditoriaDeBanco a = new frmAuditoriaDeBanco(cx, transaccion, 1, Sucursal, monto, Usuario, Login(cx));
             a.RecuperarDetalleDocumentos(a.NumeroPartida);
             return a;
+        }
+
+        [Fact] // 3.14 y 3.20: la auditoria abierta desde el estado de cuenta carga las compras de la partida del cheque
+        public void AuditoriaCargaLasComprasDeLaPartida()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                int t = ChequeNuevo(cx, 115);
+                Escalar(cx, "insert into contabilidad.auxiliar_compra (codigoproveedor, correlativo, proveedor, tipo_documento, fecha, subtotal_15, isv_15, numeropartida) " +
+                    "select 'P001', '000-001-01-00000077', 'Distribuidora del Norte S.A.', 'FACTURAS', '2026-12-01', 100, 15, numeropartida from b_cheques where numerotransaccion = :p0", t);
+                UltraGrid grid = Buscar(f, "11-001-0001", new DateTime(2026, 12, 1), new DateTime(2026, 12, 1));
+                int compras = -1;
+                Dialogos.Al<frmAuditoriaDeBanco>(a =>
+                {
+                    compras = C<Galnelin.CuentasxCobrar.ModuloReembolso.cDetalleGastosCompras>(a, "cDetalleGastosCompras1").dsDatosReembolso1.DetalleReembolso.Rows.Count;
+                    a.Close();
+                });
+                grid.ActiveRow = Fila(grid, t);
+                H(f, "grDetalle_DoubleClick");
+                Assert.Equal(1, compras);
+            });
         }
 
         [Fact] // 3.21: con la partida automatica, una deduccion rehace la partida (banco al haber, deduccion al debe)

@@ -410,5 +410,108 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+
+        /// <summary>Una factura pagada y un recibo de la sucursal en la fecha dada, sin contabilizar.</summary>
+        static void DocumentosDelDia(DateTime fecha, string sufijo)
+        {
+            Valor("insert into public.facturas (numerofactura, sucursal, fechaemision, fechapago, total, pendiente, nula) values (:p0, '01', :p1, :p1, 115, false, false)", "F6-" + sufijo, fecha);
+            Valor("insert into public.facturas (numerofactura, sucursal, fechaemision, fechapago, total, pendiente, nula) values (:p0, '01', :p1, :p1, 30, false, false)", "F6P-" + sufijo, fecha);
+            Valor("insert into public.recibos (numerorecibo, sucursal, fechaemision, monto, pendiente, nulo) values (:p0, '01', :p1, 50, false, false)", "R6-" + sufijo, fecha);
+        }
+
+        static decimal Linea(cPartida_Detalle detalle, string cuenta, string lado)
+        {
+            return detalle.grDetalle.Rows.Cast<UltraGridRow>().Where(r => Convert.ToString(r.Cells["codigocuenta"].Value) == cuenta)
+                          .Sum(r => Convert.ToDecimal(r.Cells[lado].Value));
+        }
+
+        [Fact]
+        public void PartidaDeVentas_SeGeneraDejaPendienteSeContabilizaYSeDescontabiliza()
+        {
+            Entorno.UI(() =>
+            {
+                DateTime fecha = DateTime.Today.AddDays(-40);
+                DocumentosDelDia(fecha, "A");
+                Dialogos.Limpiar();
+                var f = new frmPartidaDeVentasNew(Entorno.Conexion(), Entorno.Sucursal, fecha);
+                f.Show();
+                var detalle = C<cPartida_Detalle>(f, "cDetallePartida");
+                Assert.Equal(195m, Linea(detalle, "1-010101-01", "debe"));
+                Assert.Equal(145m, Linea(detalle, "4-010101-01", "haber"));
+                Assert.Equal("F6-A - F6P-A", Convert.ToString(C<UltraTextEditor>(f, "txtRangoDocumentosAfectados").Value));
+
+                var documentos = C<UltraGrid>(f, "grDocumentoContabilizar");
+                Assert.Contains(documentos, f.Controls.Cast<Control>());
+                var facturas = documentos.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["tipodocumento"].Value) == 1);
+                var pendiente = facturas.ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["numerodocumento"].Value) == "F6P-A");
+                documentos.ActiveRow = pendiente;
+                pendiente.Cells["contabilizar"].Value = false;
+                Assert.Contains("Modificado Satisfactorio!", Dialogos.Texto);
+                Assert.Equal(true, Valor("select facturapendiente from public.facturas where numerofactura = 'F6P-A'"));
+
+                Entorno.Invocar(f, "cmdCargarPartidadeVentas_Click", f, Nada);
+                Assert.Equal(165m, Linea(detalle, "1-010101-01", "debe"));
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdContabilizar").Enabled);
+                Entorno.Invocar(f, "cmdContabilizar_Click", f, Nada);
+                Assert.Contains("PARTIDA CONTABILIZADA SATISFACTORIAMENTE", Dialogos.Texto);
+                int partida = Convert.ToInt32(Valor("select numeropartida from public.facturas where numerofactura = 'F6-A'"));
+                Assert.Equal(true, Valor("select procesadocontablemente from public.recibos where numerorecibo = 'R6-A'"));
+                Assert.Equal("ING", Valor("select tipo_partida from contabilidad.partida where numeropartida = :p0", partida));
+                Assert.Equal(165m, Valor("select sum(debe) from contabilidad.partidadetalle where numeropartida = :p0", partida));
+                Assert.Equal(false, Valor("select procesadocontablemente from public.facturas where numerofactura = 'F6P-A'"));
+                f.Close();
+
+                var d = Abrir(new frmDescontabilizarPartidaVentas(Entorno.Conexion()));
+                C<UltraCombo>(d, "cmbSucursal").Value = Entorno.Sucursal;
+                C<UltraCalendarCombo>(d, "cmbFechaContabilizacion").Value = fecha;
+                Entorno.Invocar(d, "cdmCargarDocumentos_Click", d, Nada);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(d, "cmdDescontabilizar").Enabled, Dialogos.Texto);
+                Assert.Equal(2, C<DataSets.dsFacturasCaja>(d, "dsTiposDocumentos").detalletiposdocumentos.Rows.Count);
+                Entorno.Invocar(d, "cmdDescontabilizar_Click", d, Nada);
+                Assert.Contains("Dia Descontabilizado satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(false, Valor("select procesadocontablemente from public.facturas where numerofactura = 'F6-A'"));
+                Assert.Equal(true, Valor("select nula from contabilidad.partida where numeropartida = :p0", partida));
+                d.Close();
+            });
+        }
+
+        [Fact]
+        public void Descontabilizar_SinSucursalOSinDiaContabilizadoAvisa()
+        {
+            Entorno.UI(() =>
+            {
+                var d = Abrir(new frmDescontabilizarPartidaVentas(Entorno.Conexion()));
+                C<UltraCombo>(d, "cmbSucursal").Value = null;
+                Entorno.Invocar(d, "cdmCargarDocumentos_Click", d, Nada);
+                Assert.Contains("Debe seleccionar la sucursal!", Dialogos.Texto);
+                C<UltraCombo>(d, "cmbSucursal").Value = Entorno.Sucursal;
+                C<UltraCalendarCombo>(d, "cmbFechaContabilizacion").Value = DateTime.Today.AddDays(-400);
+                Entorno.Invocar(d, "cdmCargarDocumentos_Click", d, Nada);
+                Assert.Contains("Este dia no se ha contabilizado!", Dialogos.Texto);
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(d, "cmdDescontabilizar").Enabled);
+                d.Close();
+            });
+        }
+
+        [Fact]
+        public void PartidaFinDeMes_SeGeneraConSuFechaYSeContabiliza()
+        {
+            Entorno.UI(() =>
+            {
+                DateTime fecha = DateTime.Today.AddDays(-42);
+                Valor("insert into public.b_depositos (numerotransaccion, numerodocumento, fecha, lugar, monto, estado) values (96042, 'DEP-6', :p0, '01', 300, 0)", fecha);
+                var f = Abrir(new frmPartidaVentasEspecial(Entorno.Conexion(), Entorno.Sucursal));
+                Assert.Equal(Entorno.Sucursal, Convert.ToString(C<UltraCombo>(f, "cmbSucursal").Value));
+                C<UltraCalendarCombo>(f, "cmbFecha").Value = fecha;
+                Entorno.Invocar(f, "cmdCargarPartidadeVentas_Click", f, Nada);
+                var detalle = C<cPartida_Detalle>(f, "cPartidaDetalle");
+                Assert.Equal(300m, Linea(detalle, "1-010102-01", "debe"));
+                Assert.Equal(1, C<DataSets.dsFacturasCaja>(f, "dsTiposDocumentos").detalletiposdocumentos.Rows.Count);
+                Entorno.Invocar(f, "cmdContabilizar_Click", f, Nada);
+                Assert.Contains("PARTIDA CONTABILIZADA SATISFACTORIAMENTE", Dialogos.Texto);
+                Assert.Equal(true, Valor("select procesadocontablemente from public.b_depositos where numerotransaccion = 96042"));
+                f.Close();
+            });
+        }
     }
 }

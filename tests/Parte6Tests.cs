@@ -513,5 +513,155 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+
+        [Fact]
+        public void LibroDeDiario_ImprimeLasPartidasDelRango()
+        {
+            Entorno.UI(() =>
+            {
+                CrearPartida("AJUSTE LIBRO DIARIO 606", 12m);
+                var f = Abrir(new frmLibroOperaciondeDiario(Entorno.Conexion()));
+                C<UltraCalendarCombo>(f, "cmbDesde").Value = DateTime.Today;
+                C<UltraCalendarCombo>(f, "cmbHasta").Value = DateTime.Today;
+                Entorno.Invocar(f, "cmdImprimir_Click", f, Nada);
+                string texto = TextoDelVisor();
+                Assert.Contains("LIBRO DE OPERACIONES DE DIARIO", texto);
+                Assert.Contains("AJUSTE LIBRO DIARIO 606", texto);
+                f.Close();
+            });
+        }
+
+        static UltraGridRow CuentaNueva(UltraGrid grilla, string codigo, string nombre)
+        {
+            var fila = grilla.DisplayLayout.Bands[0].AddNew();
+            grilla.ActiveRow = fila;
+            fila.Cells["codigocuenta"].Value = codigo;
+            fila.Cells["nombre"].Value = nombre;
+            fila.Cells["habilitada"].Value = true;
+            fila.Cells["departamentalizable"].Value = false;
+            fila.Update();
+            return fila;
+        }
+
+        [Fact]
+        public void CatalogoDeCuentas_CargaAgregaModificaYBorra()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoCuentaContabilidad(Entorno.Conexion()));
+                var grilla = C<UltraGrid>(f, "grDetalle");
+                Assert.Contains(grilla.Rows.Cast<UltraGridRow>(), r => Convert.ToString(r.Cells["codigocuenta"].Value) == "1-010101-01");
+
+                CuentaNueva(grilla, "7-010101-01", "CUENTA NUEVA UNO");
+                Assert.Contains("Guardado satisfactorio!", Dialogos.Texto);
+                Assert.Equal("01", Valor("select clasificacionid from contabilidad.cuentas where codigocuenta = '7-010101-01'"));
+                CuentaNueva(grilla, "7-010101-02", "CUENTA NUEVA DOS");
+                Assert.Equal("02", Valor("select subcuenta from contabilidad.cuentas where codigocuenta = '7-010101-02'"));
+
+                var existente = grilla.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["codigocuenta"].Value) == "7-010101-01");
+                existente.Cells["nombre"].Value = "CUENTA RENOMBRADA";
+                existente.Update();
+                Assert.Equal("CUENTA RENOMBRADA", Valor("select nombre from contabilidad.cuentas where codigocuenta = '7-010101-01'"));
+
+                Dialogos.Limpiar();
+                var mala = grilla.DisplayLayout.Bands[0].AddNew();
+                grilla.ActiveRow = mala;
+                mala.Cells["codigocuenta"].Value = "7-01";
+                Assert.Contains("Error en la Sintaxis del Codigo de Cuenta", Dialogos.Texto);
+                mala.CancelUpdate();
+
+                Entorno.Invocar(f, "cmdRefreshData_Click", f, Nada);
+                foreach (UltraGridRow r in grilla.Rows)
+                    r.Selected = new[] { "7-010101-02", "1-010101-01" }.Contains(Convert.ToString(r.Cells["codigocuenta"].Value));
+                Dialogos.Limpiar();
+                Entorno.Invocar(f, "cmdBorrarFilas_Click", f, Nada);
+                Assert.Contains("Cuentas Borradas 1", Dialogos.Texto);
+                Assert.Null(Valor("select codigocuenta from contabilidad.cuentas where codigocuenta = '7-010101-02'"));
+                Assert.DoesNotContain(grilla.Rows.Cast<UltraGridRow>(), r => Convert.ToString(r.Cells["codigocuenta"].Value) == "7-010101-02");
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void CatalogoDeCuentas_NoAlBorrarDejaLasFilas()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoCuentaContabilidad(Entorno.Conexion()));
+                var grilla = C<UltraGrid>(f, "grDetalle");
+                int antes = grilla.Rows.Count;
+                var fila = grilla.Rows[0];
+                Dialogos.Responder(DialogResult.No);
+                var e = new BeforeRowsDeletedEventArgs(new[] { fila }, true);
+                Entorno.Invocar(f, "grDetalle_BeforeRowsDeleted", grilla, e);
+                Assert.True(e.Cancel);
+                Assert.Equal(antes, grilla.Rows.Count);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void CuentasContables_SeBuscanSeCreanYSeModifican()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoCuentasContables(Entorno.Conexion()));
+                Dialogos.Al<frmBuscarCuentasContables>(b =>
+                {
+                    C<TextBox>(b, "txtBuscar").Text = "FONDO DE REEMBOLSOS";
+                    Entorno.Invocar(b, "Seleccionar");
+                });
+                Entorno.Invocar(f, "txtCodigoCuenta_KeyDown", f, new KeyEventArgs(Keys.F2));
+                Assert.Equal("1-010105-01", C<UltraTextEditor>(f, "txtCodigoCuenta").Text);
+                Entorno.Invocar(f, "txtCodigoCuenta_Leave", f, Nada);
+                Assert.Equal("FONDO DE REEMBOLSOS", C<UltraTextEditor>(f, "txtDescripcion").Text);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdModificar").Enabled);
+
+                C<UltraTextEditor>(f, "txtDescripcion").Text = "FONDO ROTATIVO";
+                C<UltraCheckEditor>(f, "chkDepto").Checked = true;
+                Entorno.Invocar(f, "cmdModificar_Click", f, Nada);
+                Assert.Equal(true, Valor("select departamentalizable from contabilidad.cuentas where codigocuenta = '1-010105-01'"));
+                Assert.Equal("FONDO ROTATIVO", Valor("select nombre from contabilidad.cuentas where codigocuenta = '1-010105-01'"));
+
+                C<UltraTextEditor>(f, "txtCodigoCuenta").Text = "8-010101-01";
+                Entorno.Invocar(f, "txtCodigoCuenta_Leave", f, Nada);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Contains("Faltan Datos por Llenar!", Dialogos.Texto);
+                C<UltraTextEditor>(f, "txtDescripcion").Text = "OTROS INGRESOS";
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Contains("Cuenta salvada satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal("OTROS INGRESOS", Valor("select nombre from contabilidad.cuentas where codigocuenta = '8-010101-01'"));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void RelacionCuentas_SeGuardaUnaVezPorTipo()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmRelacionarCuentasContables(Entorno.Conexion()));
+                C<UltraCombo>(f, "txtNumeroCuenta").Text = "11-001-0001";
+                C<UltraCombo>(f, "cmbBanco").Value = 1;
+                C<UltraTextEditor>(f, "txtCodigoCuenta").Text = "6-010301-01";
+                Entorno.Invocar(f, "txtCodigoCuenta_Leave", f, Nada);
+                Assert.Equal("GASTOS GENERALES", Convert.ToString(C<UltraTextEditor>(f, "txtNombreCuenta").Value));
+                C<UltraComboEditor>(f, "cmbTipotransaccion").Value = 4;
+                C<UltraComboEditor>(f, "cmbCuentaUbicadaenel").Value = 1;
+                Entorno.Invocar(f, "cmdAgregar_Click", f, Nada);
+                Assert.Contains("Guardado Satisfactorio!", Dialogos.Texto);
+                Assert.Equal(1L, Valor("select count(*) from public.b_conf_bancos_contabilidad where numerocuenta = '11-001-0001' and tipotransaccion = 4 and codigocuenta = '6-010301-01'"));
+
+                C<UltraCombo>(f, "txtNumeroCuenta").Text = "11-001-0001";
+                C<UltraCombo>(f, "cmbBanco").Value = 1;
+                C<UltraTextEditor>(f, "txtCodigoCuenta").Text = "6-010301-01";
+                C<UltraComboEditor>(f, "cmbTipotransaccion").Value = 4;
+                C<UltraComboEditor>(f, "cmbCuentaUbicadaenel").Value = 1;
+                Entorno.Invocar(f, "cmdAgregar_Click", f, Nada);
+                Assert.Contains("Ya existe esta configuracion de cuenta!", Dialogos.Texto);
+                f.Close();
+            });
+        }
     }
 }

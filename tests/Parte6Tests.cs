@@ -663,5 +663,39 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+
+        [Fact]
+        public void PartidaDeVentas_DepositoPendienteVuelveAProforma()
+        {
+            Entorno.UI(() =>
+            {
+                DateTime fecha = DateTime.Today.AddDays(-44);
+                Valor("insert into public.b_depositos (numerotransaccion, numerodocumento, fecha, lugar, monto, estado) values (96044, 'DEP-6B', :p0, '01', 80, 0)", fecha);
+                Dialogos.Limpiar();
+                var f = new frmPartidaDeVentasNew(Entorno.Conexion(), Entorno.Sucursal, fecha);
+                f.Show();
+                var documentos = C<UltraGrid>(f, "grDocumentoContabilizar");
+                var depositos = documentos.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["tipodocumento"].Value) == 6);
+                var deposito = depositos.ChildBands[0].Rows[0];
+                documentos.ActiveRow = deposito;
+                deposito.Cells["contabilizar"].Value = false;
+                Assert.Contains("Modificado Satisfactorio!", Dialogos.Texto);
+                Assert.Equal(1, Valor("select estado from public.b_depositos where numerotransaccion = 96044"));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ConsultaAjustesPorAsiento_F6AbreOpcionesDeExportacion()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmConsultaAjustesPorAsiento(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario));
+                Assert.True(f.KeyPreview);
+                Entorno.Invocar(f, "OnKeyDown", new KeyEventArgs(Keys.F6));
+                Assert.Contains("frmOpcionesDeExportacion", Dialogos.Texto);
+                f.Close();
+            });
+        }
     }
 }

@@ -697,5 +697,27 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+
+        [Fact]
+        public void ConsultaAjustesPorAsiento_PartidaNulaTambienSeAbre()
+        {
+            Entorno.UI(() =>
+            {
+                int numero = CrearPartida("AJUSTE NULO 607", 5m);
+                Valor("update contabilidad.partida set nula = true where numeropartida = :p0", numero);
+                var f = Abrir(new frmConsultaAjustesPorAsiento(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario));
+                C<UltraCalendarCombo>(f, "cmbFechaDesde").Value = DateTime.Today;
+                C<UltraCalendarCombo>(f, "cmbFechaHasta").Value = DateTime.Today;
+                Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
+                var grilla = C<UltraGrid>(f, "grDetalle");
+                var fila = grilla.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["numeropartida"].Value) == numero);
+                Assert.Equal(DBNull.Value, fila.Cells["auditada"].Value);
+                Assert.Equal(C<UltraColorPicker>(f, "Colorpartidanula").Color, fila.Cells["fechapartida"].Appearance.BackColor);
+                grilla.ActiveRow = fila;
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grilla, Nada);
+                Assert.Contains("frmMantenimientoPartidas", Dialogos.Texto);
+                f.Close();
+            });
+        }
     }
 }

@@ -238,10 +238,10 @@ namespace Galnelin.CuentasxCobrar.Contabilidad
                 try
                 {
                     int partidaid = Convert.ToInt32(grDetalle.ActiveRow.Cells["numeropartida"].Value);
-                    bool auditada = Convert.ToBoolean(grDetalle.ActiveRow.Cells["auditada"].Value);
+                    bool auditada = bAuditado(partidaid);
                     try
                     {
-                        frmMantenimientoPartidas frm = new frmMantenimientoPartidas(psConnection, sUser, this.sSucursal,partidaid, auditada);
+                        frmMantenimientoPartidas frm = new frmMantenimientoPartidas(psConnection, sUser, ObtenerPartidaSucursal(partidaid),partidaid, auditada);
                         // On OK the whole range is reloaded so totals and colors reflect the edit;
                         // any other result leaves the list unchanged.
                         if (frm.ShowDialog() == DialogResult.OK)

@@ -841,6 +841,11 @@ RETURNS TABLE(numerodocumento varchar, emisor varchar, nombreduenio varchar, nom
       JOIN public.pagodetalledocumentos pd ON pd.numerotransaccion = p.numerotransaccion
       JOIN public.emisores e ON e.codigoemisor = d.codigoemisor AND e.tipoemisor = 2
      WHERE p.cajaid = p_caja_id AND p.fechaposteo = p_fecha_cobro_cheque AND NOT coalesce(p.nulo,false)
+    UNION ALL
+    -- cheques cambiados en la caja (documento CHQ, tipo 7)
+    SELECT p.numerodocumento, 'CAMBIO DE CHEQUE'::varchar, ''::varchar, ''::varchar, ''::varchar, p.fechaposteo, p.montototal
+      FROM public.pagos p
+     WHERE p.tipodocumentoref = 'CHQ' AND p.cajaid = p_caja_id AND p.fechaposteo = p_fecha_cobro_cheque AND NOT coalesce(p.nulo,false)
      ORDER BY 1
 $$;
 

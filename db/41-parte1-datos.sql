@@ -17,14 +17,6 @@ SELECT v.c, v.d, v.p, v.t FROM (VALUES (0, 'EFECTIVO', 0, 0), (7, 'NOTA DE CREDI
                                        (301, 'CREDOMATIC EXTRA FINANCIAMIENTO', 5, 15)) v(c, d, p, t)
 WHERE NOT EXISTS (SELECT 1 FROM public.emisores e WHERE e.codigoemisor = v.c);
 
--- Bancos y cuentas donde la caja deposita o recibe depositos
-INSERT INTO public.b_banco(codigobanco, bancodescripcion)
-SELECT v.c, v.d FROM (VALUES (1, 'BANCO ATLANTIDA'), (2, 'BANCO DE OCCIDENTE')) v(c, d)
-WHERE NOT EXISTS (SELECT 1 FROM public.b_banco b WHERE b.codigobanco = v.c);
-INSERT INTO public.b_cuentasbancarias(numerocuenta, codigobanco)
-SELECT v.n, v.c FROM (VALUES ('01-101-000001', 1), ('02-202-000002', 2)) v(n, c)
-WHERE NOT EXISTS (SELECT 1 FROM public.b_cuentasbancarias b WHERE b.numerocuenta = v.n);
-
 -- Razones de vale (la 2 es en dolares) y tipos de vale de frmIngresoCaja.TiposDeVale (0..6)
 INSERT INTO contabilidad.tipovale(tipo, descripcion, nombrecorto, tasacambio)
 SELECT v.t, v.d, v.n, v.x FROM (VALUES (1, 'LEMPIRAS', 'LPS', 1.0), (2, 'DOLARES', 'USD', 24.5)) v(t, d, n, x)

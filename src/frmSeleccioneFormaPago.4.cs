@@ -754,8 +754,16 @@ namespace Galnelin.CuentasxCobrar
                     CajaDialogo.Warning($"Ocurrio un error con la impresion de boletos: {Err.Message}");
                 }
                 // The drawer opens only after the payment is saved and tickets are handled, and it
-                // is never reached on a failed save.
-                AbrirCajaElectronica();
+                // is never reached on a failed save. A drawer failure only warns: the payment is
+                // already committed.
+                try
+                {
+                    AbrirCajaElectronica();
+                }
+                catch (Exception Err)
+                {
+                    CajaDialogo.Warning($"No se pudo abrir la caja registradora: {Err.Message}");
+                }
                 string LineaImpresion96 = "";
                 try
                 {

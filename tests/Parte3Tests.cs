@@ -80,20 +80,25 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-        [Fact] // 3.01
+        [Fact] // 3.01: F2 en la chequera busca la cuenta por frase y la devuelve elegida
         public void BusquedaDeCuentasDevuelveLaCuentaElegida()
         {
-            ConForma(cx => new frmBusquedaCuentaBancarias(cx), (cx, f) =>
+            ConForma(cx => new frmCrearChequeras(cx, Sucursal), (cx, f) =>
             {
-                C<UltraTextEditor>(f, "txtBuscar").Text = "DOLARES";
-                f.cmdBuscar_Click(f, EventArgs.Empty);
-                Assert.Null(FilaCuenta(f.grdCuentas, "11-001-0001"));
-                f.grdCuentas.ActiveRow = FilaCuenta(f.grdCuentas, "22-002-0002");
-                Tecla(f, "grdCuentas_KeyDown", Keys.Enter);
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Equal("22-002-0002", f.Snumerocuenta);
-                Assert.Equal(2, f.Icodigobanco);
-                Assert.Equal(1, f.Icodigotipocuenta);
+                string banco = null;
+                Dialogos.Al<frmBusquedaCuentaBancarias>(b =>
+                {
+                    C<UltraTextEditor>(b, "txtBuscar").Text = "DOLARES";
+                    b.cmdBuscar_Click(b, EventArgs.Empty);
+                    Assert.Null(FilaCuenta(b.grdCuentas, "11-001-0001"));
+                    b.grdCuentas.ActiveRow = FilaCuenta(b.grdCuentas, "22-002-0002");
+                    Tecla(b, "grdCuentas_KeyDown", Keys.Enter);
+                    banco = b.Icodigobanco + "/" + b.Icodigotipocuenta;
+                });
+                Tecla(f, "txtNumeroCuenta_KeyDown", Keys.F2);
+                Assert.Equal("2/1", banco);
+                Assert.Equal("22-002-0002", C<UltraCombo>(f, "txtNumeroCuenta").Text);
+                Assert.Equal(2, Convert.ToInt32(C<UltraCombo>(f, "cmbBanco").Value));
             });
         }
 

@@ -664,6 +664,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 H(a, "cmdGuardar_Click");
                 Assert.Contains("Partida Modificada Satisfactoriamente!", Dialogos.Texto);
                 Assert.Equal("BENEFICIARIO CORREGIDO", Escalar(cx, "select beneficiario from b_cheques where numerotransaccion = :p0", t));
+                Assert.Contains("BENEFICIARIO CORREGIDO", TextoReporte());   // rptComprobantePago del cheque
                 Assert.Equal(2, Numero(cx, "select count(*) from contabilidad.partidadetalle d join b_cheques c on c.numeropartida = d.numeropartida where c.numerotransaccion = :p0", t));
             });
         }

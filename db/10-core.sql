@@ -137,37 +137,3 @@ BEGIN
                         (t.prefijo || lpad(t.rango_fin::text, 8, '0'))::varchar;
 END;
 $$;
-
--- Notas de credito a clientes (Galnelin.Core.NotaCredito); numerofactura es el documento al que se aplica.
-CREATE TABLE IF NOT EXISTS public.notascredito (
-    numeronota varchar(30) NOT NULL,
-    sucursal varchar(5) NOT NULL,
-    fechaemision date,
-    cuentacredito varchar(30),
-    nombrecliente varchar(150),
-    rtn varchar(20),
-    monto numeric(14,2) DEFAULT 0,
-    isv numeric(14,2) DEFAULT 0,
-    concepto varchar(250),
-    numerofactura varchar(30),
-    tipo integer DEFAULT 0,
-    cajaid varchar(20),
-    cajeroid varchar(20),
-    dei_conceptoid integer DEFAULT 1,
-    dei_cai varchar(50),
-    dei_fechalimite date,
-    dei_rangoinicio varchar(30),
-    dei_rangofin varchar(30),
-    pendiente boolean DEFAULT true,
-    nula boolean DEFAULT false,
-    cantidad_impresiones integer DEFAULT 0,
-    PRIMARY KEY (numeronota, sucursal)
-);
-
--- Siguiente numero (no fiscal) de nota de credito de la sucursal: 8 digitos.
-CREATE OR REPLACE FUNCTION public.sp_obtener_numeronotacredito(p_sucursal varchar)
-RETURNS varchar LANGUAGE sql AS $$
-    SELECT lpad((coalesce(max(n.numeronota::bigint), 0) + 1)::text, 8, '0')::varchar
-      FROM public.notascredito n
-     WHERE trim(n.sucursal) = trim(p_sucursal) AND n.numeronota ~ '^[0-9]+$';
-$$;

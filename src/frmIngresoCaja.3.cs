@@ -33,7 +33,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.Misc;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.UltraWinPopupControlContainer;
-using Infragistics.Win.ValueList;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Excel;
 using Infragistics.Win.UltraWinProgressBar;

@@ -115,8 +115,8 @@ RETURNS varchar LANGUAGE sql STABLE AS $$
 $$;
 
 -- ---------------------------------------------------------------- depositos y notas de credito proforma
--- Depositos proforma (estado 1) y notas de credito del banco hechos en la sucursal en la semana alrededor de la
--- fecha, que ninguna liquidacion guardada tiene ya asignados.
+-- Depositos y notas de credito del banco hechos en la sucursal en la semana alrededor de la fecha, que ninguna
+-- liquidacion guardada tiene ya asignados (los que la liquidacion aun puede amparar).
 CREATE OR REPLACE FUNCTION contabilidad.b_devuelve_depositos_nc_proforma(p_fecha date, p_sucursal varchar)
 RETURNS TABLE(numerocuenta varchar, codigobanco integer, numerotransaccion integer, tipodocumento varchar, bancodescripcion varchar,
               monto numeric, fecha date, descripcion varchar, seleccionada boolean) LANGUAGE sql STABLE AS $$
@@ -124,7 +124,7 @@ RETURNS TABLE(numerocuenta varchar, codigobanco integer, numerotransaccion integ
            d.monto, d.fecha::date, t.descripcion::varchar, false
       FROM (SELECT x.numerotransaccion, x.numerocuenta, x.codigobanco, x.monto, x.fecha, x.lugar, 'DEP' AS tipo,
                    ('DEPOSITO ' || coalesce(x.numerodocumento, '')) AS descripcion
-              FROM public.b_depositos x WHERE coalesce(x.estado, 1) = 1
+              FROM public.b_depositos x
             UNION ALL
             SELECT x.numerotransaccion, x.numerocuenta, x.codigobanco, x.monto, x.fecha, x.lugar, 'NC',
                    ('NOTA CREDITO ' || coalesce(x.numerodocumento, ''))

@@ -238,10 +238,10 @@ namespace Galnelin.CuentasxCobrar.Contabilidad
                 try
                 {
                     int partidaid = Convert.ToInt32(grDetalle.ActiveRow.Cells["numeropartida"].Value);
-                    bool auditada = Convert.ToBoolean(grDetalle.ActiveRow.Cells["auditada"].Value);
+                    bool auditada = bAuditado(partidaid);
                     try
                     {
-                        frmMantenimientoPartidas frm = new frmMantenimientoPartidas(psConnection, sUser, this.sSucursal,partidaid, auditada);
+                        frmMantenimientoPartidas frm = new frmMantenimientoPartidas(psConnection, sUser, ObtenerPartidaSucursal(partidaid),partidaid, auditada);
                         // On OK the whole range is reloaded so totals and colors reflect the edit;
                         // any other result leaves the list unchanged.
                         if (frm.ShowDialog() == DialogResult.OK)
@@ -913,6 +913,8 @@ namespace Galnelin.CuentasxCobrar.Contabilidad
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.panel1);
             this.Name = "frmConsultaAjustesPorAsiento";
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmConsultaEgresosMaster_KeyDown);
             this.Text = "Consulta de Ajustes por Asiento Contable";
             this.panel3.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.Colorpartidanula)).EndInit();

@@ -1,0 +1,377 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinSchedule;
+using Xunit;
+using static Galnelin.CuentasxCobrar.Tests.Entorno;
+
+namespace Galnelin.CuentasxCobrar.Tests
+{
+    /// <summary>
+    /// Parte 2: arqueo de caja por caja (frmArqueoCaja2), corte de caja de la sucursal (frmCorteDeCaja), el buscador de
+    /// depositos, los reportes de la liquidacion y la reimpresion de canjes (trabajos 2.01-2.24). Usan el dia de prueba
+    /// 2026-06-30 de la caja CJ0101 (db/42-parte2-datos.sql): ventas 2,300, abonos 300, efectivo 1,300, cheque 500,
+    /// tarjeta 800, vale de caja de seguridad 200 y el deposito proforma 92020 de 1,000.
+    /// </summary>
+    public class Parte2Tests
+    {
+        static readonly DateTime Dia = new DateTime(2026, 6, 30);
+        const string Cajera = "0001";    // cajero CAJ01
+        const string Contador = "0002";  // sin codigo de cajero
+
+        static T C<T>(object f, string nombre) => Campo<T>(f, nombre);
+        static void H(object f, string manejador) => Invocar(f, manejador, f, EventArgs.Empty);
+        static decimal D(object v) => Convert.ToDecimal(v);
+        static int N(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
+
+        /// <summary>Borra las liquidaciones del dia de prueba para que cada prueba empiece sin ellas.</summary>
+        static void SinLiquidaciones(PgSqlConnection cx)
+        {
+            Escalar(cx, @"delete from contabilidad.pagosliquidacion where idliquidacion in (select idliquidacion from contabilidad.liquidacion where fechaliquidacion = :p0);
+                          delete from contabilidad.detalleefectivoliquidacion where idliquidacion in (select idliquidacion from contabilidad.liquidacion where fechaliquidacion = :p0);
+                          delete from contabilidad.liquidaciondetalle where idliquidacion in (select idliquidacion from contabilidad.liquidacion where fechaliquidacion = :p0);
+                          update contabilidad.vales set idliquidacion = null where fecha = :p0;
+                          delete from contabilidad.liquidacion where fechaliquidacion = :p0;
+                          delete from public.b_depositos where numerotransaccion > 92020 and fecha = :p0 and lugar = '01';
+                          select 0", Dia);
+        }
+
+        static void ConForma<T>(Func<PgSqlConnection, T> crear, Action<PgSqlConnection, T> prueba) where T : Form
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                SinLiquidaciones(cx);
+                T f = crear(cx);
+                try
+                {
+                    f.Show();
+                    prueba(cx, f);
+                }
+                finally
+                {
+                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList())
+                        abierta.Dispose();
+                    f.Dispose();
+                }
+            });
+        }
+
+        static frmArqueoCaja2 Arqueo(PgSqlConnection cx, string empleado) => new frmArqueoCaja2(cx, Sucursal, Login(cx, empleado));
+
+        /// <summary>Elige el dia y la caja y carga la liquidacion como lo hace el boton Cargar.</summary>
+        static void Cargar(frmArqueoCaja2 f)
+        {
+            C<UltraCalendarCombo>(f, "cmbFechaLiquidacion").Value = Dia;
+            C<UltraCombo>(f, "cbxCaja").Value = "CJ0101";
+            H(f, "cmdCargarDatos_Click");
+        }
+
+        static UltraGridRow Fila(UltraGrid g, string pago) =>
+            g.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["pago"].Value).StartsWith(pago));
+
+        // ---------- Arqueo de caja ----------
+
+        [Fact] // 2.01
+        public void ArqueoAbreConSucursalCuentasDepositosYCajas()
+        {
+            ConForma(cx => Arqueo(cx, Cajera), (cx, f) =>
+            {
+                Assert.Equal("SUCURSAL CENTRO", C<Infragistics.Win.Misc.UltraLabel>(f, "lblNombreSucursa").Text);
+                var ds = C<Galnelin.CuentasxCobrar.DataSets.dsCajas>(f, "dsCajas1");
+                Assert.Contains(ds.cajas_activas.Rows.Cast<DataRow>(), r => (string)r["nombre"] == "CAJA01");
+                var corte = C<Galnelin.CuentasxCobrar.DataSets.dsCorteCaja>(f, "dsCorteCaja1");
+                Assert.Contains(corte.cuentasbancarias.Rows.Cast<DataRow>(), r => (string)r["numerocuenta"] == "11-001-0001");
+                // Cajera: sin la pestana de pagos ni Contabilizar, con Guardar Proforma.
+                Assert.False(C<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "uTab").Tabs[2].Visible);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardarProforma").Visible);
+            });
+        }
+
+        [Fact] // 2.02
+        public void ArqueoCargaLaLiquidacionNuevaDeLaCaja()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                Assert.Equal("", Dialogos.Texto);
+                Assert.Equal(2300m, D(C<UltraNumericEditor>(f, "txtVentasContado").Value));
+                Assert.Equal(300m, D(C<UltraNumericEditor>(f, "txtAbonosCXC").Value));
+                Assert.Equal(2588m, D(C<UltraNumericEditor>(f, "txtTotalIngresoNeto1").Value));
+                UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
+                Assert.Equal(500m, D(Fila(pagos, "CHK").Cells["monto"].Value));
+                Assert.Equal(800m, D(Fila(pagos, "TARJETA").Cells["monto"].Value));
+                Assert.Equal(200m, D(C<UltraGrid>(f, "grVales").Rows[0].Cells["monto"].Value));
+                Assert.Equal(9, C<UltraGrid>(f, "grdDetalleEfectivo").Rows.Count);
+                // Contado: cheque 500 + tarjeta 800 + vale 200 (el efectivo aun no se cuenta).
+                Assert.Equal(1500m, D(C<UltraNumericEditor>(f, "txtGranTotalIngresosNetos").Value));
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardarPagos").Enabled);
+            });
+        }
+
+        /// <summary>En el buscador de depositos, elige la transaccion y acepta.</summary>
+        static void Elegir(frmBuscarTransaccionDeposito d, int transaccion)
+        {
+            UltraGrid g = C<UltraGrid>(d, "grdBancos");
+            UltraGridRow fila = g.DisplayLayout.Bands[1].GetRowEnumerator(GridRowType.DataRow).Cast<UltraGridRow>()
+                .First(r => Convert.ToInt32(r.Cells["numerotransaccion"].Value) == transaccion);
+            g.ActiveRow = fila;
+            H(d, "cmdAceptar_Click");
+        }
+
+        /// <summary>Marca la casilla como lo hace el usuario: el valor cambia y corre el CellChange del grid.</summary>
+        static void Marcar(object f, UltraGrid g, UltraGridRow fila, string columna, bool valor, string manejador)
+        {
+            g.ActiveCell = fila.Cells[columna];
+            fila.Cells[columna].Value = valor;
+            Invocar(f, manejador, g, new CellEventArgs(fila.Cells[columna]));
+        }
+
+        /// <summary>Cuenta el efectivo: 1,000 en billetes de 500 y 300 en billetes de 100.</summary>
+        static void ContarEfectivo(frmArqueoCaja2 f)
+        {
+            UltraGrid efectivo = C<UltraGrid>(f, "grdDetalleEfectivo");
+            efectivo.Rows[0].Cells["montodetallado"].Value = 1000m;
+            efectivo.Rows[1].Cells["montodetallado"].Value = 300m;
+        }
+
+        static int GuardarFinal(PgSqlConnection cx, frmArqueoCaja2 f)
+        {
+            Cargar(f);
+            ContarEfectivo(f);
+            H(f, "cmdGuardarPagos_Click");
+            return N(cx, "select coalesce(max(idliquidacion), 0) from contabilidad.liquidacion where fechaliquidacion = :p0 and cajaid = 'CJ0101'", Dia);
+        }
+
+        [Fact] // 2.03
+        public void ArqueoCuentaElEfectivoYLosGastos()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                ContarEfectivo(f);
+                UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
+                Assert.Equal(1300m, D(Fila(pagos, "EFECTIVO").Cells["monto"].Value));
+                Assert.Equal(2800m, D(C<UltraNumericEditor>(f, "txtGranTotalIngresosNetos").Value));
+                Assert.Equal(212m, D(C<UltraNumericEditor>(f, "txtDiferencia").Value));
+                C<UltraNumericEditor>(f, "txtGastos").Value = 150m;
+                C<UltraNumericEditor>(f, "txtCompras").Value = 50m;
+                Assert.Equal(200m, D(Fila(pagos, "GAS").Cells["monto"].Value));
+                Assert.Equal(212m, D(C<UltraNumericEditor>(f, "txtEgresos").Value));
+                Assert.Equal(2388m, D(C<UltraNumericEditor>(f, "txtTotalIngresoNeto1").Value));
+                Assert.Equal(412m, D(C<UltraNumericEditor>(f, "txtDiferencia").Value));
+            });
+        }
+
+        [Fact] // 2.04
+        public void ArqueoAsignaUnDepositoAlPago()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
+                UltraGridRow cheque = Fila(pagos, "CHK");
+                Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
+                Marcar(f, pagos, cheque, "deposito", true, "grPagosLiquidacion_CellChange");
+                Assert.Equal(92020, Convert.ToInt32(cheque.Cells["numerotransaccion"].Value));
+                Assert.False(Convert.ToBoolean(cheque.Cells["pendiente"].Value));
+                // Sin elegir, el pago vuelve a quedar pendiente.
+                UltraGridRow tarjeta = Fila(pagos, "TARJETA");
+                Dialogos.Al<frmBuscarTransaccionDeposito>(d => H(d, "cmdCancelar_Click"));
+                Marcar(f, pagos, tarjeta, "deposito", true, "grPagosLiquidacion_CellChange");
+                Assert.False(Convert.ToBoolean(tarjeta.Cells["deposito"].Value));
+                Assert.True(Convert.ToBoolean(tarjeta.Cells["pendiente"].Value));
+            });
+        }
+
+        [Fact] // 2.05
+        public void ArqueoGuardaLaLiquidacionFinal()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                ContarEfectivo(f);
+                UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
+                Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
+                Marcar(f, pagos, Fila(pagos, "EFECTIVO"), "deposito", true, "grPagosLiquidacion_CellChange");
+                H(f, "cmdGuardarPagos_Click");
+                Assert.Contains("Transaccion Realizada Satisfactoriamente!!!", Dialogos.Texto);
+                int id = N(cx, "select idliquidacion from contabilidad.liquidacion where fechaliquidacion = :p0 and cajaid = 'CJ0101' and not proforma", Dia);
+                Assert.Equal(2588m, D(Escalar(cx, "select totalingresoneto from contabilidad.liquidacion where idliquidacion = :p0", id)));
+                Assert.Equal(5, N(cx, "select count(*) from contabilidad.pagosliquidacion where idliquidacion = :p0", id));
+                Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago = 'EFECTIVO' and deposito", id));
+                Assert.Equal(1300m, D(Escalar(cx, "select sum(monto) from contabilidad.detalleefectivoliquidacion where idliquidacion = :p0", id)));
+                // Recargada: de solo lectura, y no se guarda dos veces.
+                Assert.Equal(id, Convert.ToInt32(C<UltraNumericEditor>(f, "txtIdLiquidacion").Value));
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardarPagos").Enabled);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdImprimir").Enabled);
+                H(f, "cmdGuardarPagos_Click");
+                Assert.EndsWith("No se puede Guardar!!!", Dialogos.Texto);
+            });
+        }
+
+        [Fact]
+        public void ArqueoNoGuardaUnPagoNegativo()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                Fila(C<UltraGrid>(f, "grPagosLiquidacion"), "TARJETA").Cells["monto"].Value = -5m;
+                H(f, "cmdGuardarPagos_Click");
+                Assert.Contains("monto menor a cero", Dialogos.Texto);
+                Assert.Equal(0, N(cx, "select count(*) from contabilidad.liquidacion where fechaliquidacion = :p0", Dia));
+            });
+        }
+
+        [Fact] // 2.06
+        public void ArqueoGuardaLaProformaDeLaCajera()
+        {
+            ConForma(cx => Arqueo(cx, Cajera), (cx, f) =>
+            {
+                Cargar(f);
+                ContarEfectivo(f);
+                H(f, "cmdGuardarProforma_Click");
+                Assert.Contains("¡Transacción Realizada Satisfactoriamente!", Dialogos.Texto);
+                int id = N(cx, "select idliquidacion from contabilidad.liquidacion where fechaliquidacion = :p0 and cajaid = 'CJ0101' and proforma and cod_emp_proforma = '0001'", Dia);
+                Assert.Equal(id, N(cx, "select idliquidacion from contabilidad.vales where numerotransaccion = 92010"));
+                Assert.Equal(9, N(cx, "select count(*) from contabilidad.detalleefectivoliquidacion where idliquidacion = :p0", id));
+                H(f, "cmdGuardarProforma_Click");
+                Assert.EndsWith("Esta Liquidación Proforma ya está Guardada.", Dialogos.Texto);
+            });
+        }
+
+        [Fact] // 2.07
+        public void ArqueoLiberaElChequePendienteConUnDeposito()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                int id = GuardarFinal(cx, f);
+                UltraGrid pendientes = C<UltraGrid>(f, "grdPendientes");
+                UltraGridRow cheque = pendientes.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["pago"].Value).StartsWith("CHK"));
+                Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
+                Marcar(f, pendientes, cheque, "deposito", true, "grdDocumentosRealizar_CellChange");
+                H(f, "cmdGuardarPendientes_Click");
+                Assert.EndsWith("Transaccion Realizada Satisfactoriamente!!!", Dialogos.Texto);
+                Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago like 'CHK%' and deposito and not pendiente", id));
+                Assert.DoesNotContain(pendientes.Rows.Cast<UltraGridRow>(), r => Convert.ToString(r.Cells["pago"].Value).StartsWith("CHK"));
+            });
+        }
+
+        [Fact] // 2.08
+        public void ArqueoDeshaceLaLiquidacionSiNoEstaContabilizada()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                int id = GuardarFinal(cx, f);
+                Escalar(cx, "update contabilidad.liquidacion set contabilizada = true where idliquidacion = :p0", id);
+                H(f, "cmdDesHacerTodo_Click");
+                Assert.EndsWith("No se puede deshacer la liquidación ya que esta fue contabilizada!!!", Dialogos.Texto);
+                Escalar(cx, "update contabilidad.liquidacion set contabilizada = false where idliquidacion = :p0", id);
+                H(f, "cmdDesHacerTodo_Click");
+                Assert.EndsWith("Operación realizada satisfactoriamente!!!", Dialogos.Texto);
+                Assert.Equal(0, N(cx, "select count(*) from contabilidad.liquidacion where idliquidacion = :p0", id));
+                Assert.Equal(0, N(cx, "select count(*) from contabilidad.pagosliquidacion where idliquidacion = :p0", id));
+                Assert.Equal(0, Convert.ToInt32(C<UltraNumericEditor>(f, "txtIdLiquidacion").Value));
+                H(f, "cmdDesHacerTodo_Click");
+                Assert.EndsWith("No existe liquidacion!!!!!", Dialogos.Texto);
+            });
+        }
+
+        [Fact] // 2.09
+        public void ArqueoContabilizaElDiaCuandoTodasLasCajasEstanLiquidadas()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                H(f, "cmdContabilizarDia_Click");
+                Assert.Equal("¡No se puede Contabilizar día! Hay Caja(s) Pendiente de Liquidar.", Dialogos.Texto);
+                int id = GuardarFinal(cx, f);
+                Escalar(cx, @"insert into contabilidad.liquidacion (fecha, fechaliquidacion, sucursal, cajaid)
+                              select :p0, :p0, '01', c.cajaid from public.caja c where c.sucursal = '01' and c.activa and c.cajaid <> 'CJ0101'", Dia);
+                H(f, "cmdContabilizarDia_Click");
+                Assert.Equal("0002", Escalar(cx, "select cod_emp_audito from contabilidad.liquidacion where idliquidacion = :p0", id));
+                Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is frmPartidaDeVentasNew);
+                Escalar(cx, "update contabilidad.liquidacion set contabilizada = true where idliquidacion = :p0", id);
+                H(f, "cmdContabilizarDia_Click");
+                Assert.EndsWith("¡Liquidacion Contabilizada!", Dialogos.Texto);
+            });
+        }
+
+        [Fact] // 2.10
+        public void ArqueoImprimeLaLiquidacionDeLaCaja()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                GuardarFinal(cx, f);
+                H(f, "cmdImprimir_Click");
+                frmOpcionReporteArqueoCaja opcion = Application.OpenForms.OfType<frmOpcionReporteArqueoCaja>().Single();
+                H(opcion, "cmdVerReporte_Click");
+                Galnelin.Reportes.frmReporteador visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Single();
+                string texto = C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText;
+                Assert.Contains("Reporte de Liquidación Caja: CAJA01", C<GrapeCity.ActiveReports.SectionReportModel.Label>(
+                    C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").Document.Report, "lblReporteDescripcion").Text);
+                Assert.Contains("VENTAS CONTADO", texto);
+                Assert.Contains("5550001", texto);
+                Assert.Contains("2,588.00", texto);
+            });
+        }
+
+        [Fact] // 2.11
+        public void ArqueoAbreElPosteoDeDepositos()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                Escalar(cx, @"insert into public.b_depositos (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, estado)
+                              values (92100, 'D-92100', '11-001-0001', 1, :p0, '01', 700, 1)", Dia);
+                H(f, "cmdPostearDepositos_Click");
+                Assert.Contains("frmPosteoDepositos", Dialogos.Texto);
+                Assert.Contains(C<Galnelin.CuentasxCobrar.DataSets.dsCorteCaja>(f, "dsCorteCaja1").detallecuentas.Rows.Cast<DataRow>(),
+                    r => (int)r["numerotransaccion"] == 92100);
+            });
+        }
+
+        [Fact] // 2.12
+        public void BuscadorPosteaUnDepositoNuevoYLoDejaElegir()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                Cargar(f);
+                UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
+                UltraGridRow tarjeta = Fila(pagos, "TARJETA");
+                // Corre despues del turno del temporizador de Dialogos, para que los mensajes del posteo se contesten.
+                Dialogos.Al<frmBuscarTransaccionDeposito>(d => d.BeginInvoke((Action)(() =>
+                {
+                    UltraGrid g = C<UltraGrid>(d, "grdBancos");
+                    g.ActiveRow = g.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["numerocuenta"].Value == "11-001-0001");
+                    UltraGridRow nueva = g.DisplayLayout.Bands[1].AddNew();
+                    nueva.Cells["fecha"].Value = Dia;
+                    nueva.Cells["monto"].Value = 800m;
+                    nueva.Update();
+                    Elegir(d, N(cx, "select max(numerotransaccion) from public.b_depositos where monto = 800 and fecha = :p0", Dia));
+                })));
+                Marcar(f, pagos, tarjeta, "deposito", true, "grPagosLiquidacion_CellChange");
+                Assert.Contains("Deposito Posteado Satisfactoriamente!!!!", Dialogos.Texto);
+                int nuevo = Convert.ToInt32(tarjeta.Cells["numerotransaccion"].Value);
+                Assert.True(nuevo > 0);
+                Assert.Equal(800m, D(Escalar(cx, "select monto from public.b_depositos where numerotransaccion = :p0", nuevo)));
+            });
+        }
+
+        [Fact]
+        public void ArqueoSinCajaPideLaCaja()
+        {
+            ConForma(cx => Arqueo(cx, Contador), (cx, f) =>
+            {
+                C<UltraCombo>(f, "cbxCaja").Text = "";
+                H(f, "cmdCargarDatos_Click");
+                Assert.Equal("Debe seleccionar una Caja", Dialogos.Texto);
+            });
+        }
+    }
+}

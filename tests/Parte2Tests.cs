@@ -363,6 +363,221 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        // ---------- Corte de caja de la sucursal ----------
+
+        static frmCorteDeCaja Corte(PgSqlConnection cx) => new frmCorteDeCaja(cx, Sucursal);
+
+        static void CargarCorte(frmCorteDeCaja f)
+        {
+            C<UltraCalendarCombo>(f, "cmbFechaLiquidacion").Value = Dia;
+            H(f, "cmdCargarLiquidacion_Click");
+        }
+
+        /// <summary>Cuenta 1,300 de efectivo y anota 100 de gastos (el corte no guarda pagos en cero).</summary>
+        static void ContarCorte(frmCorteDeCaja f)
+        {
+            C<UltraGrid>(f, "grDesgloseEfectivo").Rows[0].Cells["total"].Value = 1300m;
+            C<UltraNumericEditor>(f, "txtGastos").Value = 100m;
+        }
+
+        static int GuardarCorte(PgSqlConnection cx, frmCorteDeCaja f)
+        {
+            CargarCorte(f);
+            ContarCorte(f);
+            H(f, "cmdProcesadorDocumentos_Click");
+            return N(cx, "select coalesce(max(idliquidacion), 0) from contabilidad.liquidacion where fechaliquidacion = :p0 and cajaid is null", Dia);
+        }
+
+        [Fact] // 2.13
+        public void CorteAbreConSucursalEfectivoYCuentas()
+        {
+            ConForma(Corte, (cx, f) =>
+            {
+                Assert.Equal("SUCURSAL CENTRO", C<Infragistics.Win.Misc.UltraLabel>(f, "lblNombreTienda").Text);
+                UltraGrid efectivo = C<UltraGrid>(f, "grDesgloseEfectivo");
+                Assert.Equal(9, efectivo.Rows.Count);
+                Assert.Equal("BILLETES DE 500", efectivo.Rows[0].Cells["descripcion"].Value);
+                Assert.Contains(C<Galnelin.CuentasxCobrar.DataSets.dsCorteCaja>(f, "dsCorteCaja1").cuentasbancarias.Rows.Cast<DataRow>(),
+                    r => (string)r["numerocuenta"] == "11-001-0001");
+            });
+        }
+
+        [Fact] // 2.14, 2.15
+        public void CorteCargaElDiaYCuadraElEfectivo()
+        {
+            ConForma(Corte, (cx, f) =>
+            {
+                CargarCorte(f);
+                Assert.Equal(2300m, D(C<UltraNumericEditor>(f, "txtVentas").Value));
+                Assert.Equal(300m, D(C<UltraNumericEditor>(f, "txtAbonos").Value));
+                Assert.Equal(800m, D(C<UltraGrid>(f, "grTarjetas").Rows[0].Cells["total"].Value));
+                Assert.Equal(200m, D(C<UltraGrid>(f, "grdVales").Rows[0].Cells["total"].Value));
+                Assert.Equal(200m, D(C<UltraGrid>(f, "grVales").Rows[0].Cells["monto"].Value));
+                Assert.Contains(C<Galnelin.CuentasxCobrar.DataSets.dsCorteCaja>(f, "dsCorteCaja1").detallecuentas.Rows.Cast<DataRow>(),
+                    r => (int)r["numerotransaccion"] == 92020);
+                ContarCorte(f);
+                UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
+                Assert.Equal(1300m, D(Fila(pagos, "EFECTIVO").Cells["monto"].Value));
+                Assert.Equal(100m, D(Fila(pagos, "GAS").Cells["monto"].Value));
+                // Columna 1: ventas + abonos - cheques (2,600 - 500); columna 2: efectivo + tarjetas + vales + gastos.
+                Assert.Equal(2100m, D(C<UltraNumericEditor>(f, "txtTotalColumna1").Value));
+                Assert.Equal(2400m, D(C<UltraNumericEditor>(f, "txtTotalColumna2").Value));
+                Assert.Equal(300m, D(C<UltraNumericEditor>(f, "txttotaldiferencia").Value));
+            });
+        }
+
+        [Fact] // 2.16, 2.17
+        public void CorteAsignaUnDepositoYGuardaLaLiquidacion()
+        {
+            ConForma(Corte, (cx, f) =>
+            {
+                CargarCorte(f);
+                H(f, "cmdProcesadorDocumentos_Click");
+                Assert.Equal("Revise el cuadro del detalle del efectivo!", Dialogos.Texto);
+                ContarCorte(f);
+                UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
+                Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
+                Marcar(f, pagos, Fila(pagos, "EFECTIVO"), "deposito", true, "grPagosLiquidacion_CellChange");
+                Assert.Equal(92020, Convert.ToInt32(Fila(pagos, "EFECTIVO").Cells["numerotransaccion"].Value));
+                H(f, "cmdProcesadorDocumentos_Click");
+                Assert.EndsWith("Transaccion Realizada Satisfactoriamente!!!", Dialogos.Texto);
+                int id = N(cx, "select idliquidacion from contabilidad.liquidacion where fechaliquidacion = :p0 and cajaid is null", Dia);
+                Assert.Equal(id, Convert.ToInt32(C<UltraNumericEditor>(f, "txtIdLiquidacion").Value));
+                Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago = 'EFECTIVO' and deposito", id));
+                Assert.Equal(2300m, D(Escalar(cx, "select ventascontado from contabilidad.liquidaciondetalle where idliquidacion = :p0", id)));
+                Assert.Equal(1300m, D(Escalar(cx, "select sum(monto) from contabilidad.detalleefectivoliquidacion where idliquidacion = :p0", id)));
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdImprimir").Enabled);
+            });
+        }
+
+        [Fact]
+        public void CorteNoGuardaUnPagoEnCero()
+        {
+            ConForma(Corte, (cx, f) =>
+            {
+                CargarCorte(f);
+                C<UltraGrid>(f, "grDesgloseEfectivo").Rows[0].Cells["total"].Value = 1300m;
+                H(f, "cmdProcesadorDocumentos_Click");
+                Assert.Contains("monto en cero", Dialogos.Texto);
+                Assert.Equal(0, N(cx, "select count(*) from contabilidad.liquidacion where fechaliquidacion = :p0", Dia));
+            });
+        }
+
+        [Fact] // 2.18, 2.19
+        public void CorteLiberaElPendienteYDeshaceLaLiquidacion()
+        {
+            ConForma(Corte, (cx, f) =>
+            {
+                int id = GuardarCorte(cx, f);
+                UltraGrid pendientes = C<UltraGrid>(f, "grdDocumentosRealizar");
+                UltraGridRow cheque = pendientes.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["pago"].Value).StartsWith("CHK"));
+                Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
+                Marcar(f, pendientes, cheque, "deposito", true, "grdDocumentosRealizar_CellChange");
+                H(f, "cmdGuardarPendientes_Click");
+                Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago like 'CHK%' and deposito and not pendiente", id));
+                Assert.Equal(100m, D(Escalar(cx, "select gastosycompras from contabilidad.liquidaciondetalle where idliquidacion = :p0", id)));
+                H(f, "ultraButton1_Click");
+                Assert.EndsWith("OPeracion realizada satisfactoriamente!!!", Dialogos.Texto);
+                Assert.Equal(0, N(cx, "select count(*) from contabilidad.liquidacion where idliquidacion = :p0", id));
+                Assert.Equal(0, N(cx, "select count(*) from contabilidad.detalleefectivoliquidacion where idliquidacion = :p0", id));
+            });
+        }
+
+        [Fact] // 2.20
+        public void CorteImprimeLasDosLiquidaciones()
+        {
+            ConForma(Corte, (cx, f) =>
+            {
+                GuardarCorte(cx, f);
+                H(f, "cmdImprimir_Click");
+                string[] textos = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>()
+                    .Select(v => C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(v, "viewer1").DocumentText).ToArray();
+                Assert.Equal(2, textos.Length);
+                Assert.Contains(textos, t => t.Contains("LIQUIDACION DE CAJA") && t.Contains("CHK BANCO ATLANTIDA") && t.Contains("2,300.00"));
+                Assert.Contains(textos, t => t.Contains("VENTAS CONTADO") && t.Contains("DIFERENCIA") && t.Contains("CHK BANCO ATLANTIDA"));
+            });
+        }
+
+        [Fact] // 2.21, 2.22
+        public void CorteContabilizaElDiaYAbreElPosteoDeDepositos()
+        {
+            ConForma(Corte, (cx, f) =>
+            {
+                int id = GuardarCorte(cx, f);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdContabilizarDia").Enabled);
+                H(f, "cmdContabilizarDia_Click");
+                Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is frmPartidaDeVentasNew);
+                Escalar(cx, "update contabilidad.liquidacion set contabilizada = true where idliquidacion = :p0", id);
+                H(f, "cmdContabilizarDia_Click");
+                Assert.EndsWith("Liquidacion Contabilizada!!!", Dialogos.Texto);
+                H(f, "cmdPostearDeposito_Click");
+                Assert.EndsWith("frmPosteoDepositos", Dialogos.Texto);
+            });
+        }
+
+        // ---------- Vale, canje y recibos ----------
+
+        [Fact]
+        public void ValeDeBancoImprimeSusDatos()
+        {
+            UI(() =>
+            {
+                PgSqlConnection cx = Conexion();
+                rptVales vale = new rptVales(92010, cx);
+                vale.Run();
+                string texto = vale.Document.Text;
+                Assert.Contains("MARIA LOPEZ", texto);
+                Assert.Contains("200", texto);
+                Assert.DoesNotContain("NULO", texto);
+            });
+        }
+
+        [Fact] // 2.23
+        public void ReimprimeElCanjeDePremio()
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                int canje = N(cx, @"insert into lealtad_premios.canjes (clienteid, premio, puntos, sucursal) values (null, 'GORRA', 150, '01')
+                                    returning canjeid");
+                using (frmReimprimirCanje f = new frmReimprimirCanje(cx, Sucursal, "CJ0101", "CAJ01"))
+                {
+                    f.Show();
+                    C<UltraTextEditor>(f, "txtCanjeId").Text = "";
+                    H(f, "cmdReimprimirCanje_Click");
+                    Assert.Empty(Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>());
+                    C<UltraTextEditor>(f, "txtCanjeId").Text = canje.ToString();
+                    H(f, "cmdReimprimirCanje_Click");
+                    Galnelin.Reportes.frmReporteador visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Single();
+                    string texto = C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText;
+                    Assert.Contains("GORRA", texto);
+                    Assert.Contains("CJ0101", texto);
+                    visor.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void RecuperaUnReciboDeClienteDeCredito()
+        {
+            UI(() =>
+            {
+                PgSqlConnection cx = Conexion();
+                Escalar(cx, @"insert into public.recibos (numerorecibo, sucursal, fechaemision, cuentacredito, nombrecliente, monto, pendiente)
+                              select 'R-92099', '01', :p0, 'CC-1', 'CLIENTE RECIBO', 125.50, true
+                              where not exists (select 1 from public.recibos where numerorecibo = 'R-92099')", Dia);
+                var recibo = new Galnelin.CuentasxCobrar.Clases.Recibos(cx);
+                recibo.RecuperarDatosRecibo("R-92099", "01");
+                Assert.True(recibo.RECUPERADO);
+                Assert.Equal(125.50m, recibo.MONTO);
+                Assert.Equal("CLIENTE RECIBO", recibo.NOMBRE);
+                Assert.False(string.IsNullOrEmpty(recibo.MONTOENLETRAS));
+                recibo.RecuperarDatosRecibo("NO-EXISTE", "01");
+                Assert.False(recibo.RECUPERADO);
+            });
+        }
+
         [Fact]
         public void ArqueoSinCajaPideLaCaja()
         {

@@ -33,7 +33,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.Misc;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.UltraWinPopupControlContainer;
-using Infragistics.Win.ValueList;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Excel;
 using Infragistics.Win.UltraWinProgressBar;
@@ -128,7 +127,7 @@ namespace Galnelin.CuentasxCobrar
 					}
 					else if (Tipo == 3)
 					{
-						Recibo rec = new Recibo(psConnection);
+						Core.Recibo rec = new Core.Recibo(psConnection);
 					}
 					else if (Tipo == 4)
 					{
@@ -181,7 +180,6 @@ namespace Galnelin.CuentasxCobrar
 					catch
 					{
 						Tipo = 0;
-						// This return skips resetting AtendiendoCLiente.
 						return;
 					}
 
@@ -435,8 +433,10 @@ namespace Galnelin.CuentasxCobrar
 			{
 				MessageBox.Show(e1.Message + e1.Source + e1.StackTrace);
 			}
-
-			AtendiendoCLiente = false;
+			finally
+			{
+				AtendiendoCLiente = false;
+			}
 
 		}
 

@@ -342,9 +342,8 @@ namespace Galnelin.CuentasxCobrar
                                 if (FacturaDoc.FacturaPreAnulada)
                                 {
                                     CajaDialogo.Warning($"La factura No. '{numfactura}' fue marcada para anular por el Jefe Comercial. No puede ser cobrada.");
-                                    // Returns while the transaction is open, with no commit or
-                                    // rollback here, so earlier points credited in this loop are
-                                    // left pending.
+                                    // Undoes the points already credited in this loop before leaving.
+                                    tran.Rollback();
                                     return;
                                 }
                                 if (FacturaDoc.Tipo_Factura == Factura.Tipo_Factura_.Normal)
@@ -755,8 +754,16 @@ namespace Galnelin.CuentasxCobrar
                     CajaDialogo.Warning($"Ocurrio un error con la impresion de boletos: {Err.Message}");
                 }
                 // The drawer opens only after the payment is saved and tickets are handled, and it
-                // is never reached on a failed save.
-                AbrirCajaElectronica();
+                // is never reached on a failed save. A drawer failure only warns: the payment is
+                // already committed.
+                try
+                {
+                    AbrirCajaElectronica();
+                }
+                catch (Exception Err)
+                {
+                    CajaDialogo.Warning($"No se pudo abrir la caja registradora: {Err.Message}");
+                }
                 string LineaImpresion96 = "";
                 try
                 {

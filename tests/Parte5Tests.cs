@@ -88,19 +88,26 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
-        public void ReembolsoGuardado_SeCargaSeAuditaYSeAnula()
+        public void ReembolsoGuardado_SeCargaModificaAuditaImprimeYAnula()
         {
             Entorno.UI(() =>
             {
                 var f = ReembolsoConUnaCompra("Pedro Fondo");
                 Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
                 f.Close();
-                int modulo = Convert.ToInt32(Valor("select coalesce(id_reembolso_modulo, reembolsoid) from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
+                int modulo = Convert.ToInt32(Valor("select id_reembolso_modulo from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
                 int cheque = Convert.ToInt32(Valor("select reembolsoid from contabilidad.reembolso_cheque where beneficiario = 'Pedro Fondo'"));
 
                 var e = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal, cheque, frmPosteoReembolso.ComportamientoPosteoReembolso.Edicion));
                 Assert.Equal(115m, Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(e, "txtMonto").Value);
                 Assert.Equal(1, Entorno.Campo<cDetalleGastosCompras>(e, "cDetalleGastosCompras1").grdDetalle.Rows.Count);
+
+                Entorno.Campo<Control>(e, "txtbeneficiario").Text = "Pedro Fondo Modificado";
+                Entorno.Invocar(e, "cmdModificar_Click", e, Nada);
+                Assert.Equal("Pedro Fondo Modificado", Valor("select beneficiario from contabilidad.reembolso_cheque where reembolsoid = :p0", cheque));
+                Assert.Equal(1L, Valor("select count(*) from contabilidad.reembolso_detalle_cheque where reembolsoid = :p0", cheque));
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(v => v.Close());
+                e = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal, cheque, frmPosteoReembolso.ComportamientoPosteoReembolso.Edicion));
 
                 Entorno.Invocar(e, "cmdAuditar_Click", e, Nada);
                 Assert.Equal(true, Valor("select auditado from contabilidad.reembolso_cheque where reembolsoid = :p0", cheque));
@@ -109,7 +116,7 @@ namespace Galnelin.CuentasxCobrar.Tests
 
                 Entorno.Invocar(e, "cmdImprimirComprobanteReembolso_Click", e, Nada);
                 var visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Last();
-                Assert.Contains("Pedro Fondo", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
+                Assert.Contains("Pedro Fondo Modificado", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
                 visor.Close();
 
                 Entorno.Invocar(e, "cmdAnularReembolso_Click", e, Nada);
@@ -141,7 +148,7 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
-        public void PagosAutorizados_ArbolPorProveedorBancoYDocumento()
+        public void PagosAutorizados_ArbolPorProveedorYChequeDeUnBanco()
         {
             Entorno.UI(() =>
             {
@@ -150,6 +157,13 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var datos = Entorno.Campo<DataSets.dsPagosAutorizados>(f, "dsPagosAutorizados");
                 Assert.Equal(1850m, datos.bancos.Rows[0]["totalcheque"]);
                 Assert.Equal(2, datos.bancos.Rows[0].GetChildRows("bancosdetallepago").Length);
+
+                var grid = Entorno.Campo<UltraGrid>(f, "grdDetalle");
+                grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows[0];
+                decimal monto = 0;
+                Dialogos.Al<frmPosteoChequesBancos>(c => { monto = Entorno.Campo<NumericUpDown>(c, "txtMonto").Value; c.DialogResult = DialogResult.Cancel; });
+                Entorno.Invocar(f, "cmdHacerCheque_Click", f, Nada);
+                Assert.Equal(1850m, monto);
                 f.Close();
             });
         }
@@ -168,6 +182,11 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var cheques = datos.detalle.Rows.Cast<DataRow>().Where(r => r["codigocuenta"].ToString() == "6-010301-01").ToList();
                 Assert.Contains(cheques, r => r["beneficiario"].ToString() == "Empresa de Energia" && (decimal)r["debe"] == 750m);
                 Assert.Equal(cuenta.Cells["debe"].Value, cheques.Sum(r => (decimal)r["debe"]));
+
+                grid.ActiveRow = cuenta.ChildBands[0].Rows.Cast<UltraGridRow>().First(r => r.Cells["beneficiario"].Value.ToString() == "Empresa de Energia");
+                Dialogos.Al<frmMantenimientoPartidas>(m => m.DialogResult = DialogResult.Cancel);
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grid, Nada);
+                Assert.Contains("frmMantenimientoPartidas", Dialogos.Texto);
                 f.Close();
             });
         }
@@ -199,6 +218,95 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
                 Assert.Equal(300m, Valor("select d.montototal from planilla.deducciones d join contabilidad.reembolso_cheque r on r.reembolsoid = d.reembolsoid where r.beneficiario = 'Fondo con deduccion' and d.codigoempleado = 'E100'"));
                 Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(r => r.Close());
+                f.Close();
+            });
+        }
+            [Fact]
+        public void CompraDeUnReembolso_CalculaElIsvYSinConstanciaCreaElComprobanteDeRetencion()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmReembolsoAuxiliarPosteo(Entorno.Conexion(), Entorno.Sucursal));
+                f.txtCodigoProveedor.Value = "P001";
+                Entorno.Invocar(f, "txtCodigoProveedor_Validating", f.txtCodigoProveedor, new CancelEventArgs());
+                Assert.Equal("Distribuidora del Norte S.A.", f.txtNombreProveedor.Text);
+                f.cmbTipoDocumento.Value = "FACTURA";
+                f.txtNumeroDocumento.Value = "000-001-01-00000777";
+                f.txtSubTotal.Value = 1000m;
+                Assert.Equal(150m, Convert.ToDecimal(f.txtISV.Value));
+                Assert.Equal(1150m, Convert.ToDecimal(f.txtTotal.Value));
+                Entorno.Invocar(f, "cmdAceptar_Click", f, Nada);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+
+                var g = Abrir(new frmReembolsoAuxiliarPosteo(Entorno.Conexion(), Entorno.Sucursal));
+                g.txtCodigoProveedor.Value = "P002";
+                Entorno.Invocar(g, "txtCodigoProveedor_Validating", g.txtCodigoProveedor, new CancelEventArgs());
+                g.cmbTipoDocumento.Value = "FACTURA";
+                g.txtNumeroDocumento.Value = "000-001-01-00000778";
+                g.txtSubTotal.Value = 1000m;
+                Dialogos.Al<Galnelin.CuentasxCobrar.RetencionISR.frmSeleccionarTasaImpuestoISR>(d => d.DialogResult = DialogResult.Yes);
+                Entorno.Invocar(g, "cmdAceptar_Click", g, Nada);
+                Assert.Contains("se le debe retener el 1%", Dialogos.Texto);
+                Assert.NotEqual(DialogResult.OK, g.DialogResult);
+                Assert.Equal(10m, Valor("select monto from public.comprobante_isr where codigoproveedor = 'P002' and numerodocumento = '000-001-01-00000778'"));
+                var visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Last();
+                Assert.Contains("Servicios Generales", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
+                visor.Close();
+                f.Close();
+                g.Close();
+            });
+        }
+            /// <summary>La consulta de pagos de hoy, cargada.</summary>
+        static frmConsultaEgresosMaster PagosDeHoy()
+        {
+            var f = Abrir(new frmConsultaEgresosMaster(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario, Entorno.Login(Entorno.Conexion())));
+            Entorno.Campo<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbFechaDesde").Value = DateTime.Today;
+            Entorno.Campo<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbFechaHasta").Value = DateTime.Today;
+            Entorno.Invocar(f, "cmdCargarDatos_Click", f, Nada);
+            return f;
+        }
+
+        [Fact]
+        public void ConsultaDePagos_CargaFiltraYDetallaUnCheque()
+        {
+            Entorno.UI(() =>
+            {
+                var f = PagosDeHoy();
+                var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
+                var cheque = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["numerocheque"].Value.ToString() == "95001");
+                Assert.Equal(750m, cheque.Cells["debe"].Value);
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(cheque));
+                var datos = Entorno.Campo<DataSets.dsConsultaEgresos>(f, "dsConsultaEgresos");
+                Assert.Contains(datos.partidadetalle1.Rows.Cast<DataRow>(), r => r["codigocuenta"].ToString() == "6-010301-01" && (decimal)r["debe"] == 750m);
+
+                Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "OpcionFiltro").Value = 3;
+                Entorno.Campo<Control>(f, "txtFiltro").Text = "Energia";
+                Assert.Equal(new[] { "95001" }, grid.Rows.Cast<UltraGridRow>().Where(r => !r.Hidden && !r.IsFilteredOut).Select(r => r.Cells["numerocheque"].Value.ToString()));
+
+                grid.ActiveRow = cheque;
+                Dialogos.Al<frmAuditoriaDeBanco>(a => a.DialogResult = DialogResult.Cancel);
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grid, Nada);
+                Assert.Contains("frmAuditoriaDeBanco", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void ConsultaDePagos_AbreUnReembolsoEnEdicion()
+        {
+            Entorno.UI(() =>
+            {
+                var r = ReembolsoConUnaCompra("Reembolso en consulta");
+                Entorno.Invocar(r, "cmdGuardar_Click", r, Nada);
+                r.Close();
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(v => v.Close());
+                var f = PagosDeHoy();
+                var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
+                grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(x => x.Cells["beneficiario"].Value.ToString() == "Reembolso en consulta");
+                decimal monto = 0;
+                Dialogos.Al<frmPosteoReembolso>(e => { monto = Convert.ToDecimal(Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(e, "txtMonto").Value); e.DialogResult = DialogResult.Cancel; });
+                Entorno.Invocar(f, "grDetalle_DoubleClick", grid, Nada);
+                Assert.Equal(115m, monto);
                 f.Close();
             });
         }

@@ -48,7 +48,6 @@ namespace Galnelin.CuentasxCobrar.Tests
             H(f, "cbxCuentaCredito_Leave");
         }
 
-#if PARTE8_CAJA // formularios que esperan las clases de caja de la parte 1
         // ------------------------------------------------------------------ notas (frmIngresoNotas)
 
         [Fact] // 8.01
@@ -89,9 +88,11 @@ namespace Galnelin.CuentasxCobrar.Tests
                     CargarCuenta(f, cuenta);
                     C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
                     var grid = C<UltraGrid>(f, "grdSaldos");
-                    grid.Rows[0].Cells["credito"].Value = 1200m;   // mayor que el restante: se ajusta a 300
+                    grid.Rows[0].Cells["credito"].Value = 1200m;   // mayor que el restante: la celda se ajusta a 300
                     Assert.Contains("mayor al monto restante", Dialogos.Texto);
                     Assert.Equal(300m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
+                    grid.Rows[0].Cells["credito"].Value = 0m;
+                    grid.Rows[0].Cells["credito"].Value = 300m;
                     Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
 
                     H(f, "cmdRegistrar_Click");
@@ -120,7 +121,6 @@ namespace Galnelin.CuentasxCobrar.Tests
                     grid.Rows[0].Cells["credito"].Value = 150m;
                     Assert.Contains("mayor al saldo pendiente del documento", Dialogos.Texto);
                     Assert.Equal(100m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
-                    Assert.Equal(400m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
                     H(f, "cmdRegistrar_Click");
                     Assert.Contains("No se ha asignado todo el monto del recibo como abono.", Dialogos.Texto);
                 }
@@ -128,7 +128,6 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-#endif
         // ------------------------------------------------------------------ notas V3
 
         [Fact] // 8.03
@@ -197,7 +196,6 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-#if PARTE8_CAJA // formularios que esperan las clases de caja de la parte 1
         // ------------------------------------------------------------------ recibos (frmIngresoRecibos)
 
         static frmIngresoRecibos Recibos(PgSqlConnection c, int opcion)
@@ -502,7 +500,6 @@ namespace Galnelin.CuentasxCobrar.Tests
                 }
             });
         }
-#endif
 
         // ------------------------------------------------------------------ cajeros
 

@@ -7,7 +7,12 @@ namespace Galnelin.CuentasxCobrar
     {
         partial void AgregarMenuParte8(ToolStripMenuItem menu)
         {
+            Opcion(menu, "Ingreso de Notas de Crédito", () => new Galnelin.CuentasXCobrar.frmIngresoNotas(conexion, sucursal, usuario, login));
             Opcion(menu, "Ingreso de Notas (V3)", () => new Galnelin.CuentasXCobrar.frmIngresoNotasV3(conexion, sucursal, usuario));
+            Opcion(menu, "Ingreso de Recibos", () => new Galnelin.CuentasXCobrar.frmIngresoRecibos(conexion, sucursal, usuario, login));
+            Opcion(menu, "Ingreso de Recibos (V3)", () => new Galnelin.CuentasXCobrar.frmIngresoRecibosV3(conexion, sucursal, usuario));
+            Opcion(menu, "Reimprimir Recibos y Notas", () => new frmImprimirRecibos(conexion, sucursal, login));
+            Opcion(menu, "Anular Documentos CxC", () => new frmAnularDocumentosCXC(conexion, sucursal));
             Opcion(menu, "Libro Auxiliar de Bancos", () => new frmConsultaLibro(conexion, sucursal));
             Opcion(menu, "Libro de Ingresos", () => new frmConsultaLibroIngresos(conexion, usuario));
             Opcion(menu, "Saldos de Bancos", () => new frmConsultaSaldos(conexion));

@@ -760,5 +760,42 @@ namespace Galnelin.CuentasxCobrar.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// Corre una exportacion en una ventana nueva (su dialogo de guardar se cancela) y devuelve los datos que
+        /// cargo. Cada vez una ventana nueva: el dialogo de Mono reusa su ventana al mostrarse otra vez.
+        /// </summary>
+        static Galnelin.CuentasxCobrar.DataSet_Reportes.dsDataSetReporteImpSobreCompra Exportar(PgSqlConnection c, DateTime fecha, int tipo, string manejador)
+        {
+            using (var f = new frmReporteImpuestosSobreVentas(c))
+            {
+                f.Show();
+                C<UltraCalendarCombo>(f, "cmdDesde").Value = fecha;
+                C<UltraCalendarCombo>(f, "cmdHasta").Value = fecha;
+                Assert.Equal(3, C<UltraCombo>(f, "cbxTipoReporte").Rows.Count);
+                C<UltraCombo>(f, "cbxTipoReporte").Value = tipo;
+                Dialogos.Limpiar();
+                H(f, manejador);
+                Assert.DoesNotContain("Error al exportar", Dialogos.Texto);
+                return C<Galnelin.CuentasxCobrar.DataSet_Reportes.dsDataSetReporteImpSobreCompra>(f, "dsDataSetReporteImpSobreCompra1");
+            }
+        }
+
+        [Fact] // 8.28, 8.29
+        public void Det_ExportaElDetalleYElNuevoFormatoPorTipoDeProveedor()
+        {
+            U(() =>
+            {
+                var c = Entorno.Conexion();
+                DateTime fecha = new DateTime(2038, 1, 1).AddDays(new Random().Next(2000));
+                string regimen = Compra(c, fecha, 1), internacional = Compra(c, fecha, 3);
+                Assert.Equal(2, Exportar(c, fecha, 1, "cmdExportarExcel_Click").imp_sobre_compra.Rows.Count);
+                var ds = Exportar(c, fecha, 1, "cmbExportarNuevo_Click");
+                Assert.Equal("Proveedor " + regimen, ds.imp_sobre_compra_new_1.Rows.Cast<DataRow>().Single()["nombreproveedor"]);
+                Assert.Equal("00000077", ds.imp_sobre_compra_new_1.Rows[0]["correlativo_2"]);
+                ds = Exportar(c, fecha, 3, "cmbExportarNuevo_Click");
+                Assert.Equal("Proveedor " + internacional, ds.imp_sobre_compra_new_3.Rows.Cast<DataRow>().Single()["nombreproveedor"]);
+            });
+        }
     }
 }

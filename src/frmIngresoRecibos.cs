@@ -188,7 +188,7 @@ namespace Galnelin.CuentasXCobrar
 				if(string.IsNullOrEmpty(cajaid))
 				{
 					MessageBox.Show("¡Esta caja no está autorizada para hacer cobros en ésta sucursal!","Error",MessageBoxButtons.OK, MessageBoxIcon.Error );
-					cajaid = "No habilitada sucursal: "+sSucursal;
+					cajaid = "No habilitada sucursal: "+sSucursal.NumSucursal;
 				}
 				else
 				{

@@ -126,7 +126,7 @@ namespace Galnelin.Core
         {
             PgSqlCommand cmd = new PgSqlCommand("select numeronota, coalesce(sucursal, ''), coalesce(cuentacredito, ''), fechaemision, coalesce(monto, 0), "
                 + "coalesce(concepto, ''), coalesce(tipo, 0), coalesce(dei_conceptoid, 1), coalesce(nula, false), coalesce(cantidad_impresiones, 0) "
-                + "from public.notascredito where numeronota = :numero and (:sucursal is null or sucursal = :sucursal) limit 1", pscConnection);
+                + "from public.notascredito where numeronota = :numero and (cast(:sucursal as varchar) is null or sucursal = cast(:sucursal as varchar)) limit 1", pscConnection);
             cmd.Parameters.Add("numero", PgSqlType.VarChar).Value = (pNumero ?? "").Trim();
             cmd.Parameters.Add("sucursal", PgSqlType.VarChar).Value = (object)pSucursal ?? DBNull.Value;
             PgSqlDataReader dr = cmd.ExecuteReader();

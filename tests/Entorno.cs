@@ -86,6 +86,48 @@ namespace Galnelin.CuentasxCobrar.Tests
             UI<object>(() => { accion(); return null; });
         }
 
+        /// <summary>Muestra la forma como la abre el menu, sin los mensajes de una prueba anterior.</summary>
+        public static T Abrir<T>(T forma) where T : Form
+        {
+            Dialogos.Limpiar();
+            forma.Show();
+            return forma;
+        }
+
+        /// <summary>
+        /// Crea la forma, la muestra y corre la prueba en el hilo de interfaz; despues cierra la forma y lo que la prueba
+        /// dejo abierto (visores de reportes, dialogos).
+        /// </summary>
+        public static void ConForma<T>(Func<PgSqlConnection, T> crear, Action<PgSqlConnection, T> prueba) where T : Form
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                T f = crear(cx);
+                try
+                {
+                    f.Show();
+                    prueba(cx, f);
+                }
+                finally
+                {
+                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(x => x != f && !(x is frmPrincipal)).ToList())
+                        abierta.Dispose();
+                    f.Dispose();
+                }
+            });
+        }
+
+        public static T C<T>(object forma, string nombre) => Campo<T>(forma, nombre);
+
+        /// <summary>Corre el manejador de un evento sin argumentos (un clic) de la forma.</summary>
+        public static void H(object forma, string manejador) => Invocar(forma, manejador, forma, EventArgs.Empty);
+
+        public static object Valor(string sql, params object[] valores) => Escalar(Conexion(), sql, valores);
+
+        public static int Numero(PgSqlConnection cx, string sql, params object[] valores) => Convert.ToInt32(Escalar(cx, sql, valores));
+
         /// <summary>Campo (control) privado de un formulario por nombre.</summary>
         public static T Campo<T>(object objeto, string nombre)
         {

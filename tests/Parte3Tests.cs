@@ -15,33 +15,9 @@ namespace Galnelin.CuentasxCobrar.Tests
     /// <summary>Parte 3: bancos (cuentas, chequeras, estado de cuenta, conciliacion, auditoria de cheques, libro de bancos).</summary>
     public class Parte3Tests
     {
-        static T C<T>(object f, string nombre) => Campo<T>(f, nombre);
-        static void H(object f, string manejador) => Invocar(f, manejador, f, EventArgs.Empty);
         static void Tecla(object f, string manejador, Keys tecla) => Invocar(f, manejador, f, new KeyEventArgs(tecla));
-        static int Numero(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
         /// <summary>Numero unico por corrida, para que las pruebas que insertan se puedan repetir sobre la misma base.</summary>
         static readonly int Corrida = (int)(DateTime.Now.Ticks / 10000000 % 100000);
-
-        static void ConForma<T>(Func<PgSqlConnection, T> crear, Action<PgSqlConnection, T> prueba) where T : Form
-        {
-            UI(() =>
-            {
-                Dialogos.Limpiar();
-                PgSqlConnection cx = Conexion();
-                T f = crear(cx);
-                try
-                {
-                    f.Show();
-                    prueba(cx, f);
-                }
-                finally
-                {
-                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(x => x != f && x.GetType().Name == "frmReporteador").ToList())
-                        abierta.Dispose();
-                    f.Dispose();
-                }
-            });
-        }
 
         /// <summary>Fila de cuenta (banda hija) con ese numero en un grid banco -> cuentas.</summary>
         static UltraGridRow FilaCuenta(UltraGrid grid, string cuenta)
@@ -280,30 +256,6 @@ namespace Galnelin.CuentasxCobrar.Tests
     /// <summary>Parte 3: estado de cuenta, conciliacion y auditoria de cheques (trabajos 3.07-3.24).</summary>
     public class Parte3MovimientosTests
     {
-        static T C<T>(object f, string nombre) => Campo<T>(f, nombre);
-        static void H(object f, string manejador) => Invocar(f, manejador, f, EventArgs.Empty);
-        static int Numero(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
-
-        static void ConForma<T>(Func<PgSqlConnection, T> crear, Action<PgSqlConnection, T> prueba) where T : Form
-        {
-            UI(() =>
-            {
-                Dialogos.Limpiar();
-                PgSqlConnection cx = Conexion();
-                T f = crear(cx);
-                try
-                {
-                    f.Show();
-                    prueba(cx, f);
-                }
-                finally
-                {
-                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(x => x != f && !(x is frmPrincipal)).ToList())
-                        abierta.Dispose();
-                    f.Dispose();
-                }
-            });
-        }
 
         static frmConsultaMovimientosCuentaBancarias Estado(PgSqlConnection cx) =>
             new frmConsultaMovimientosCuentaBancarias(cx, Sucursal, Usuario, Login(cx));

@@ -15,32 +15,7 @@ namespace Galnelin.CuentasxCobrar.Tests
     {
         const string Cuenta = "1100223344";
 
-        static T C<T>(object f, string nombre) => Campo<T>(f, nombre);
-        static void H(object f, string manejador) => Invocar(f, manejador, f, EventArgs.Empty);
 
-        /// <summary>Crea la forma, la muestra y corre la prueba en el hilo de interfaz; despues la cierra.</summary>
-        static void ConForma<T>(Func<PgSqlConnection, T> crear, Action<PgSqlConnection, T> prueba) where T : Form
-        {
-            UI(() =>
-            {
-                Dialogos.Limpiar();
-                PgSqlConnection cx = Conexion();
-                T f = crear(cx);
-                try
-                {
-                    f.Show();
-                    prueba(cx, f);
-                }
-                finally
-                {
-                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(x => x != f && x.GetType().Name == "frmReporteador").ToList())
-                        abierta.Dispose();
-                    f.Dispose();
-                }
-            });
-        }
-
-        static int Numero(PgSqlConnection cx, string sql, params object[] v) => Convert.ToInt32(Escalar(cx, sql, v));
 
         // ---------- Notas de debito y credito ----------
 

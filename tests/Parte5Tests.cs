@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Galnelin.CuentasxCobrar.ModuloReembolso;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using static Galnelin.CuentasxCobrar.Tests.Entorno;
 
 namespace Galnelin.CuentasxCobrar.Tests
 {
@@ -13,18 +14,6 @@ namespace Galnelin.CuentasxCobrar.Tests
     public class Parte5Tests
     {
         static readonly EventArgs Nada = EventArgs.Empty;
-
-        static T Abrir<T>(T forma) where T : Form
-        {
-            Dialogos.Limpiar();
-            forma.Show();
-            return forma;
-        }
-
-        static object Valor(string sql, params object[] valores)
-        {
-            return Entorno.Escalar(Entorno.Conexion(), sql, valores);
-        }
 
         /// <summary>Llena el dialogo de una compra (proveedor P002, subtotal gravado) y lo acepta.</summary>
         static void CompraDe(decimal subtotal, string documento)

@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Xunit;
+using static Galnelin.CuentasxCobrar.Tests.Entorno;
 
 namespace Galnelin.CuentasxCobrar.Tests
 {
@@ -17,23 +18,6 @@ namespace Galnelin.CuentasxCobrar.Tests
     public class Parte6Tests
     {
         static readonly EventArgs Nada = EventArgs.Empty;
-
-        static T Abrir<T>(T forma) where T : Form
-        {
-            Dialogos.Limpiar();
-            forma.Show();
-            return forma;
-        }
-
-        static object Valor(string sql, params object[] valores)
-        {
-            return Entorno.Escalar(Entorno.Conexion(), sql, valores);
-        }
-
-        static T C<T>(object forma, string nombre)
-        {
-            return Entorno.Campo<T>(forma, nombre);
-        }
 
         static string TextoDelVisor()
         {

@@ -6,6 +6,7 @@ using Galnelin.CuentasXCobrar;
 using Galnelin.Reportes;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using static Galnelin.CuentasxCobrar.Tests.Entorno;
 
 namespace Galnelin.CuentasxCobrar.Tests
 {
@@ -14,24 +15,12 @@ namespace Galnelin.CuentasxCobrar.Tests
     {
         static readonly EventArgs Nada = EventArgs.Empty;
 
-        static T Abrir<T>(T forma) where T : Form
-        {
-            Dialogos.Limpiar();
-            forma.Show();
-            return forma;
-        }
-
         static void Texto(object forma, string control, object valor)
         {
             Control c = Entorno.Campo<Control>(forma, control);
             var propiedad = c.GetType().GetProperties().FirstOrDefault(p => p.Name == "Value");
             if (propiedad != null && propiedad.CanWrite && !(valor is string)) propiedad.SetValue(c, valor);
             else c.Text = valor.ToString();
-        }
-
-        static object Valor(string sql, params object[] valores)
-        {
-            return Entorno.Escalar(Entorno.Conexion(), sql, valores);
         }
 
         [Fact]

@@ -458,7 +458,6 @@ namespace Galnelin.CuentasXCobrar
 			ultraGridColumn5.Format = "#,##0.00";
 			ultraGridColumn5.Header.Caption = "Abono";
 			ultraGridColumn5.Header.VisiblePosition = 4;
-			ultraGridColumn5.Hidden = true;
 			ultraGridColumn5.Width = 130;
 			ultraGridColumn1.DataType = typeof(int);
 			ultraGridColumn1.DefaultCellValue = 0;

@@ -762,7 +762,7 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         /// <summary>
-        /// Corre una exportacion en una ventana nueva (su dialogo de guardar se cancela) y devuelve los datos que
+        /// Corre una exportacion en una ventana nueva, guardando el archivo en un temporal, y devuelve los datos que
         /// cargo. Cada vez una ventana nueva: el dialogo de Mono reusa su ventana al mostrarse otra vez.
         /// </summary>
         static Galnelin.CuentasxCobrar.DataSet_Reportes.dsDataSetReporteImpSobreCompra Exportar(PgSqlConnection c, DateTime fecha, int tipo, string manejador)
@@ -775,11 +775,29 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(3, C<UltraCombo>(f, "cbxTipoReporte").Rows.Count);
                 C<UltraCombo>(f, "cbxTipoReporte").Value = tipo;
                 Dialogos.Limpiar();
+                string ruta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "det8_" + Guid.NewGuid().ToString("N") + ".xls");
+                var dialogo = C<SaveFileDialog>(f, "saveFileDialog1");
+                AlTipo(typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm"), d =>
+                {
+                    Entorno.Campo<ComboBox>(dialogo, "fileNameComboBox").Text = ruta;
+                    Entorno.Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                });
+                Dialogos.Responder(DialogResult.No, DialogResult.OK);
                 H(f, manejador);
-                Assert.DoesNotContain("Error al exportar", Dialogos.Texto);
+                Assert.Contains("Reporte Exportado Satisfactoriamente", Dialogos.Texto);
+                Assert.True(new System.IO.FileInfo(ruta).Length > 0);
+                System.IO.File.Delete(ruta);
                 return C<Galnelin.CuentasxCobrar.DataSet_Reportes.dsDataSetReporteImpSobreCompra>(f, "dsDataSetReporteImpSobreCompra1");
             }
         }
+
+        static void AlTipo(Type tipo, Action<Form> accion)
+        {
+            typeof(Parte8Tests).GetMethod("AlGenerico", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(tipo).Invoke(null, new object[] { accion });
+        }
+
+        static void AlGenerico<T>(Action<Form> accion) where T : Form { Dialogos.Al<T>(f => accion(f)); }
 
         [Fact] // 8.28, 8.29
         public void Det_ExportaElDetalleYElNuevoFormatoPorTipoDeProveedor()

@@ -592,7 +592,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var f = Abrir(new frmMantenimientoCuentasContables(Entorno.Conexion()));
                 Dialogos.Al<frmBuscarCuentasContables>(b =>
                 {
-                    C<TextBox>(b, "txtBuscar").Text = "FONDO DE REEMBOLSOS";
+                    C<TextBox>(b, "txtCadena").Text = "FONDO DE REEMBOLSOS";
                     Entorno.Invocar(b, "Seleccionar");
                 });
                 Entorno.Invocar(f, "txtCodigoCuenta_KeyDown", f, new KeyEventArgs(Keys.F2));

@@ -1,12 +1,14 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using Devart.Data.PostgreSql;
 
 namespace Galnelin.Reportes
 {
     /// <summary>
     /// Busqueda generica sobre una tabla cuya primera columna es el codigo: filtra por el texto escrito en cualquier
-    /// columna; Aceptar (doble clic o Enter) deja el codigo de la fila elegida en CodigoSeleccionado.
+    /// columna; Aceptar (doble clic o Enter) cierra con OK y deja el codigo de la fila elegida en CodigoSeleccionado.
+    /// Las busquedas de cuentas de credito, proveedores y cuentas contables son esta misma busqueda sobre su consulta.
     /// </summary>
     public class frmBusquedaCadena : Form
     {
@@ -21,6 +23,14 @@ namespace Galnelin.Reportes
         public frmBusquedaCadena()
         {
             InitializeComponent();
+        }
+
+        /// <summary>Las filas de la consulta (sin parametros), para las busquedas que la heredan.</summary>
+        protected static DataTable Consultar(PgSqlConnection pConnection, string pSql)
+        {
+            DataTable tabla = new DataTable("busqueda");
+            new PgSqlDataAdapter(pSql, pConnection).Fill(tabla);
+            return tabla;
         }
 
         public DataTable Tabla

@@ -1143,5 +1143,35 @@ namespace Galnelin.CuentasxCobrar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void ImpresionesPendientes_NotasDeCreditoYTaller_ImprimenYApaganSuPropioParpadeo()
+        {
+            Dialogos.Limpiar();
+            Entorno.UI(() =>
+            {
+                var c = Cx();
+                string nc = Unico("NC"), fac = Factura(c, 45, 1, "es_taller = true, pendiente_imprimir = true");
+                Sql(c, "insert into public.notascredito(numeronota, sucursal, fechaemision, monto, pendiente, pendiente_imprimir) values (:p0, '01', :p1, 15, false, true)", nc, Fecha(c));
+                using (var f = Caja(c, Entorno.Login(c)))
+                {
+                    var controlador = Ctl<Timer>(f, "ControladorPintadoBotonesDocumentosPendientes");
+                    var notas = Ctl<Button>(f, "cmdNotasCredito");
+                    var taller = Ctl<Button>(f, "cmdTaller");
+                    Assert.True(Entorno.Esperar(() => notas.Tag != null && taller.Tag != null && controlador.Tag != null));
+                    var parpadeo = (System.Collections.ArrayList)controlador.Tag;
+                    int antes = GrapeCity.ActiveReports.Document.SectionDocument.PrintJobs.Count;
+                    Entorno.Invocar(f, "cmdNotasCredito_Click", notas, EventArgs.Empty);
+                    Assert.Equal(0, Convert.ToInt32(parpadeo[4]));
+                    Assert.NotEqual(0, Convert.ToInt32(parpadeo[1]) + Convert.ToInt32(parpadeo[3]));
+                    var impresos = GrapeCity.ActiveReports.Document.SectionDocument.PrintJobs.Skip(antes).Where(t => t.Text.Contains(nc)).ToList();
+                    Assert.Equal(2, impresos.Count);
+                    Assert.Contains(impresos, t => t.Text.Contains("COPIA"));
+                    Entorno.Invocar(f, "cmdTaller_Click", taller, EventArgs.Empty);
+                    Assert.Equal(0, Convert.ToInt32(parpadeo[3]));
+                    Assert.Equal(1, Convert.ToInt32(Entorno.Escalar(c, "select cantidad_impresiones from public.facturas where numerofactura = :p0", fac)));
+                }
+            });
+        }
     }
 }

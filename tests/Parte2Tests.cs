@@ -579,6 +579,43 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void ReciboDeDeduccionesSeGuardaYSeImprimeOriginalYCopia()
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                int deduccion = N(cx, @"insert into planilla.deducciones (tipodeduccion, montototal, codigoempleado, fechaotorgado, sucursal, concepto, saldo)
+                                        values (1, 500, '0001', :p0, '01', 'PRESTAMO', 500) returning iddeduccion", Dia);
+                DataTable dt = new DataTable();
+                dt.Columns.Add("iddeduccion", typeof(int));
+                dt.Columns.Add("abono", typeof(decimal));
+                dt.Rows.Add(deduccion, 120m);
+                using (Form padre = new Form())
+                using (UltraGrid g = new UltraGrid())
+                {
+                    padre.Controls.Add(g);
+                    padre.Show();
+                    g.DataSource = dt;
+                    var recibo = new Galnelin.CuentasxCobrar.Clases.ReciboDeducciones(cx);
+                    recibo.GenerarNumeroRecibo("01");
+                    recibo.LlenarEncabezadoRecibo(Dia, "01", 120m, "CAJ01", 2, "ABONO A PRESTAMO");
+                    recibo.LlenarDetalleRecibo(g);
+                    recibo.SalvarBaseDatos();
+                    Assert.Equal(380m, D(Escalar(cx, "select saldo from planilla.deducciones where iddeduccion = :p0", deduccion)));
+                    Assert.Equal(120m, D(Escalar(cx, "select monto from planilla.recibos_deducciones where numerorecibo = :p0", recibo.sNumeroRecibo)));
+                    recibo.ImprimirRecibo(padre);
+                    var copias = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>()
+                        .Select(v => C<GrapeCity.ActiveReports.Viewer.Win.Viewer>(v, "viewer1").DocumentText).ToList();
+                    Assert.Equal(2, copias.Count);
+                    Assert.Contains(copias, t => t.Contains("ORIGINAL"));
+                    Assert.Contains(copias, t => t.Contains("COPIA") && !t.Contains("ORIGINAL"));
+                    foreach (Form v in Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList()) v.Dispose();
+                }
+            });
+        }
+
+        [Fact]
         public void ArqueoSinCajaPideLaCaja()
         {
             ConForma(cx => Arqueo(cx, Contador), (cx, f) =>

@@ -299,5 +299,37 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+            [Fact]
+        public void NotaDeDebito_AgregaYBorraComprasDeProveedores()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmPosteoNotasDebitoCredito(Entorno.Conexion(), Entorno.Sucursal, Entorno.Usuario));
+                C<UltraCombo>(f, "txtNumeroCuenta").Value = "1100223344";
+                H(f, "txtNumeroCuenta_Leave");
+                C<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "cmbTipoNota").Value = (short)1;
+                C<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtmonto").Value = 230m;
+                var compras = Entorno.Campo<cDetalleCuentasPorPagar>(f, "cDetalleCuentasPorPagar1");
+                compras.Enabled = true;
+                Dialogos.Al<frmReembolsoAuxiliarPosteoConCXP>(d =>
+                {
+                    d.txtCodigoProveedor.Text = "P002";
+                    d.txtNumeroDocumentoMask.Text = "000-001-01-00000901";
+                    d.cmbTipoDocumento.Text = "FACTURA";
+                    d.txtSubTotal_15.Value = 200m;
+                    Entorno.Invocar(d, "cmdAceptar_Click", d, Nada);
+                });
+                compras.cmdAgregarNuevo_Click(f, Nada);
+                Assert.Equal(1, compras.grdDetalle.Rows.Count);
+                Assert.Equal("000-001-01-00000901", compras.grdDetalle.Rows[0].Cells["numerodocumento"].Value.ToString());
+
+                Entorno.Invocar(compras, "cmdEliminar_Click", compras, Nada);
+                Assert.Contains("No hay filas que borrar", Dialogos.Texto);
+                compras.grdDetalle.Rows[0].Cells["seleccionada"].Value = true;
+                Entorno.Invocar(compras, "cmdEliminar_Click", compras, Nada);
+                Assert.Equal(0, compras.grdDetalle.Rows.Count);
+                f.Close();
+            });
+        }
     }
 }

@@ -29,6 +29,8 @@ namespace Galnelin.CuentasxCobrar.Tests
         static readonly BlockingCollection<Action> cola = new BlockingCollection<Action>();
         static readonly Thread hilo;
 
+        internal static Thread HiloInterfaz { get { return hilo; } }
+
         static Entorno()
         {
             hilo = new Thread(() => { foreach (Action a in cola.GetConsumingEnumerable()) a(); });
@@ -227,6 +229,34 @@ namespace Galnelin.CuentasxCobrar.Tests
             temporizador = new System.Windows.Forms.Timer { Interval = 50 };
             temporizador.Tick += (s, e) => Revisar();
             temporizador.Start();
+            otrosHilos = new System.Threading.Timer(s => RevisarOtrosHilos(), null, 200, 200);
+        }
+
+        static System.Threading.Timer otrosHilos;
+        static readonly HashSet<Form> atendidosOtrosHilos = new HashSet<Form>();
+
+        /// <summary>
+        /// Un cuadro que abre un trabajo en segundo plano corre en el hilo de ese trabajo, donde el temporizador de la
+        /// interfaz no llega: se contesta con su primer boton en su propio hilo, para que no quede abierto.
+        /// </summary>
+        static void RevisarOtrosHilos()
+        {
+            List<Form> abiertas;
+            try { abiertas = Application.OpenForms.Cast<Form>().ToList(); }
+            catch (InvalidOperationException) { return; }
+            foreach (Form f in abiertas)
+            {
+                if (!f.Modal || !f.Visible || !f.IsHandleCreated) continue;
+                lock (atendidosOtrosHilos)
+                    if (!atendidosOtrosHilos.Add(f)) continue;
+                f.BeginInvoke((Action)(() =>
+                {
+                    if (Thread.CurrentThread == Entorno.HiloInterfaz) return;
+                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    lock (Mensajes) Mensajes.Add(texto != null ? texto.GetValue(f) as string : f.GetType().Name);
+                    f.DialogResult = texto != null ? PrimerBoton(f) : DialogResult.Cancel;
+                }));
+            }
         }
 
         static void Revisar()

@@ -4,11 +4,13 @@ using Devart.Data.PostgreSql;
 namespace Galnelin.Core
 {
     /// <summary>
-    /// Comisión del mecánico de una factura (public.comisionmecanicos): al saldarse la factura se fecha y deja de estar pendiente.
+    /// Comisión de una factura (la del mecánico o la del vendedor, cada una en su tabla): al saldarse la factura se
+    /// fecha y deja de estar pendiente.
     /// </summary>
-    public class ComisionMecanico
+    public class ComisionFactura
     {
         private PgSqlConnection pscConnection;
+        private readonly string sTabla;
         private bool bModificado;
 
         public string NumeroDocumento = "";
@@ -19,15 +21,16 @@ namespace Galnelin.Core
         public bool Pendiente;
         public bool Recuperado;
 
-        public ComisionMecanico(ref PgSqlConnection pConnection)
+        protected ComisionFactura(PgSqlConnection pConnection, string pTabla)
         {
             pscConnection = pConnection;
+            sTabla = pTabla;
         }
 
         /// <summary>Carga la comisión de la factura pNumeroFactura.</summary>
         public bool RecuperarRegistro(string pNumeroFactura)
         {
-            PgSqlCommand cmd = new PgSqlCommand("select numerodocumento, numerofactura, coalesce(sucursal, ''), coalesce(comision, 0), coalesce(fecha, current_date), coalesce(pendiente, true) from public.comisionmecanicos where numerofactura = :numerofactura and not coalesce(anulada, false)", pscConnection);
+            PgSqlCommand cmd = new PgSqlCommand("select numerodocumento, numerofactura, coalesce(sucursal, ''), coalesce(comision, 0), coalesce(fecha, current_date), coalesce(pendiente, true) from " + sTabla + " where numerofactura = :numerofactura and not coalesce(anulada, false)", pscConnection);
             cmd.Parameters.Add("numerofactura", PgSqlType.VarChar).Value = (pNumeroFactura ?? "").Trim();
             PgSqlDataReader dr = cmd.ExecuteReader();
             Recuperado = dr.Read();
@@ -56,7 +59,7 @@ namespace Galnelin.Core
             if (!bModificado) return true;
             try
             {
-                PgSqlCommand cmd = new PgSqlCommand("update public.comisionmecanicos set fecha = :fecha, pendiente = :pendiente where numerodocumento = :numerodocumento", pscConnection);
+                PgSqlCommand cmd = new PgSqlCommand("update " + sTabla + " set fecha = :fecha, pendiente = :pendiente where numerodocumento = :numerodocumento", pscConnection);
                 cmd.Parameters.Add("fecha", PgSqlType.Date).Value = Fecha;
                 cmd.Parameters.Add("pendiente", PgSqlType.Boolean).Value = Pendiente;
                 cmd.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = NumeroDocumento;
@@ -69,5 +72,11 @@ namespace Galnelin.Core
                 return false;
             }
         }
+    }
+
+    /// <summary>Comisión del mecánico de una factura (public.comisionmecanicos).</summary>
+    public class ComisionMecanico : ComisionFactura
+    {
+        public ComisionMecanico(ref PgSqlConnection pConnection) : base(pConnection, "public.comisionmecanicos") { }
     }
 }

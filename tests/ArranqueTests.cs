@@ -31,10 +31,26 @@ namespace Galnelin.CuentasxCobrar.Tests
                         try { opcion.PerformClick(); }
                         catch (System.Exception e) { throw new System.Exception(opcion.Text + ": " + e, e); }
                         Assert.True(principal.MdiChildren.Length == 1 || Dialogos.Mensajes.Count > dialogos, opcion.Text);
-                        foreach (Form hijo in principal.MdiChildren) hijo.Dispose();
+                        foreach (Form hijo in principal.MdiChildren)
+                        {
+                            hijo.Dispose();
+                            EsperarTrabajos(hijo);
+                        }
                     }
                 }
             });
+        }
+
+        /// <summary>
+        /// Espera a que terminen los trabajos en segundo plano de la forma cerrada (la caja revisa cada 30 s si su
+        /// forma se cerro); uno que siguiera corriendo al final de la corrida quedaria abortado con su aviso abierto.
+        /// </summary>
+        static void EsperarTrabajos(Form forma)
+        {
+            var trabajos = forma.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(c => c.FieldType == typeof(System.ComponentModel.BackgroundWorker))
+                .Select(c => (System.ComponentModel.BackgroundWorker)c.GetValue(forma)).Where(t => t != null).ToList();
+            Entorno.Esperar(() => trabajos.All(t => !t.IsBusy), 40000);
         }
     }
 }

@@ -615,6 +615,31 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // 2.24
+        public void ReimpresionDeComisionBuscaLaNotaDeCredito()
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                PgSqlConnection cx = Conexion();
+                Escalar(cx, @"insert into public.notascredito (numeronota, sucursal, fechaemision, monto, cajaid)
+                              select 'NC-92030', '01', :p0, 75, 'CJ0101' where not exists (select 1 from public.notascredito where numeronota = 'NC-92030')", Dia);
+                using (frmReimprimirComision f = new frmReimprimirComision(cx))
+                {
+                    f.Show();
+                    C<UltraTextEditor>(f, "txtnumero").Text = "NC-00000";
+                    H(f, "ultraButton1_Click");
+                    Assert.Contains("Parece que el numero de Nota de Crédito ingresado no es Correcto!", Dialogos.Texto);
+                    Assert.Null(f.NotaCreditoDigitada);
+                    C<UltraTextEditor>(f, "txtnumero").Text = "NC-92030";
+                    H(f, "ultraButton1_Click");
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                    Assert.Equal("NC-92030", f.NumeroNotaCreditoDigitada);
+                    Assert.Equal(75m, f.NotaCreditoDigitada.Monto);
+                }
+            });
+        }
+
         [Fact]
         public void ArqueoSinCajaPideLaCaja()
         {

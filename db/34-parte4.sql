@@ -245,34 +245,41 @@ ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS tipodeduccion integer;
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS montototal numeric(14,2) DEFAULT 0;
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS codigoempleado varchar(10);
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS fechaotorgado date;
-ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS montoperiodo numeric(14,2) DEFAULT 0;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS montoxperiodo numeric(14,2) DEFAULT 0;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS cancelado boolean DEFAULT false;
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS primerpago date;
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS sucursal varchar(4);
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS deducirpor integer;
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS concepto varchar(100);
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS conceptoid integer;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS anio integer;
+ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS observaciones varchar(250);
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS reembolsoid integer;
 ALTER TABLE planilla.deducciones ADD COLUMN IF NOT EXISTS saldo numeric(14,2) DEFAULT 0;
 
 CREATE TABLE IF NOT EXISTS planilla.conceptos_deducciones (iddeduccion integer, concepto varchar(100));
 
 -- Dos formas de 9 argumentos: el ultimo es el concepto (deducir por salario adicional) o el reembolso que la origina.
+-- anio: el del primer pago; conceptoid: el concepto de salario adicional de ese anio en la sucursal.
 CREATE OR REPLACE FUNCTION planilla.insertar_deducciones(p_tipodeduccion integer, p_montototal numeric, p_codigoempleado varchar,
     p_fechaotorgado date, p_montoperiodo numeric, p_primerpago date, p_sucursal varchar, p_deducirpor integer, p_concepto varchar)
     RETURNS integer AS $$
-    INSERT INTO planilla.deducciones (tipodeduccion, montototal, codigoempleado, fechaotorgado, montoperiodo, primerpago, sucursal,
-        deducirpor, concepto, saldo)
+    INSERT INTO planilla.deducciones (tipodeduccion, montototal, codigoempleado, fechaotorgado, montoxperiodo, primerpago, sucursal,
+        deducirpor, concepto, saldo, cancelado, anio, conceptoid)
     VALUES (p_tipodeduccion, p_montototal, p_codigoempleado, p_fechaotorgado, p_montoperiodo, p_primerpago, p_sucursal, p_deducirpor,
-        p_concepto, p_montototal)
+        p_concepto, p_montototal, false, extract(year FROM p_primerpago)::integer,
+        (SELECT c.conceptoid FROM planilla.conceptos c WHERE c.concepto = p_concepto AND c.sucursal = p_sucursal
+          ORDER BY c.anio = extract(year FROM p_primerpago) DESC, c.anio DESC LIMIT 1))
     RETURNING iddeduccion;
 $$ LANGUAGE sql;
 
 CREATE OR REPLACE FUNCTION planilla.insertar_deducciones(p_tipodeduccion integer, p_montototal numeric, p_codigoempleado varchar,
     p_fechaotorgado date, p_montoperiodo numeric, p_primerpago date, p_sucursal varchar, p_deducirpor integer, p_reembolsoid integer)
     RETURNS integer AS $$
-    INSERT INTO planilla.deducciones (tipodeduccion, montototal, codigoempleado, fechaotorgado, montoperiodo, primerpago, sucursal,
-        deducirpor, reembolsoid, saldo)
+    INSERT INTO planilla.deducciones (tipodeduccion, montototal, codigoempleado, fechaotorgado, montoxperiodo, primerpago, sucursal,
+        deducirpor, reembolsoid, saldo, cancelado, anio)
     VALUES (p_tipodeduccion, p_montototal, p_codigoempleado, p_fechaotorgado, p_montoperiodo, p_primerpago, p_sucursal, p_deducirpor,
-        p_reembolsoid, p_montototal)
+        p_reembolsoid, p_montototal, false, extract(year FROM p_primerpago)::integer)
     RETURNING iddeduccion;
 $$ LANGUAGE sql;
 

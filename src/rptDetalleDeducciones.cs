@@ -71,7 +71,7 @@ namespace Galnelin.CuentasxCobrar
         private void rptDetalleDeducciones_ReportStart(object sender, EventArgs e)
         {
             PgSqlCommand cmd = new PgSqlCommand("select d.iddeduccion, d.codigoempleado, trim(coalesce(e.primernombre, '') || ' ' || coalesce(e.primerapellido, '')) as nombre, " +
-                "coalesce(d.concepto, '') as concepto, d.montototal, d.montoperiodo, d.primerpago " +
+                "coalesce(d.concepto, '') as concepto, d.montototal, d.montoxperiodo as montoperiodo, d.primerpago " +
                 "from planilla.deducciones d left join planilla.empleados e on e.codigoempleado = d.codigoempleado " +
                 "where d.fechaotorgado between :desde and :hasta and d.sucursal = :sucursal order by d.codigoempleado, d.iddeduccion", psConnection);
             cmd.Parameters.Add("desde", PgSqlType.Date).Value = dDesde;

@@ -231,6 +231,46 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // 4.06 y 4.08: N/D con una deduccion de empleado
+        public void NotaDebitoConDeduccionSeCargaYSeModificaConElla()
+        {
+            int nd = 0;
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                PrepararNota(f, 4, 300m);
+                C<UltraTextEditor>(f, "txtbeneficiariopagado").Text = "ANA MARIA LOPEZ DIAZ";
+                C<UltraTextEditor>(f, "txtConceptopago").Text = "PRESTAMO";
+                H(f, "txtmonto_Leave");
+                Dialogos.Al<ModuloReembolso.frmDeduccionesAuxiliarPosteoReembolso>(d =>
+                {
+                    d.cmbSucursal.Value = Sucursal;
+                    d.cmbCodigoEmpleado.Value = "E100";
+                    d.OpTipoDeduccion.Value = 1;
+                    d.OpcionDeducirPor.Value = 1;
+                    d.txtMontoTotal.Value = 300m;
+                    d.txtPeriodo.Value = 100m;
+                    H(d, "cmdPostearDeduccion_Click");
+                });
+                C<ModuloReembolso.cDetalleDeducciones>(f, "cDetalleDeducciones1").cmdAgregarNuevo_Click(f, EventArgs.Empty);
+                Dialogos.Al<Galnelin.Reportes.frmReporteador>(r => r.DialogResult = DialogResult.Cancel);
+                H(f, "cmdGuardar_Click");
+                nd = Numero(cx, "select max(numerotransaccion) from public.b_notadebito where monto = 300");
+            });
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nd;
+                H(f, "txtNumeroTransaccion_Leave");
+                UltraGrid deducciones = C<ModuloReembolso.cDetalleDeducciones>(f, "cDetalleDeducciones2").grdDetalle;
+                Assert.Equal(1, deducciones.Rows.Count);
+                Assert.Equal(100m, Convert.ToDecimal(deducciones.Rows[0].Cells["monto_x_periodo"].Value));
+                Assert.True(C<cPartida_Detalle>(f, "cPartida_Detalle2").TotalesDetallePartidaCuadran(), Dialogos.Texto);
+                H(f, "cmdModificar_Click");
+                Assert.Equal(300m, Convert.ToDecimal(Escalar(cx, @"select d.montototal from planilla.deducciones d join contabilidad.reembolso_cheque r
+                    on r.reembolsoid = d.reembolsoid where r.numerodocumento = :p0 and d.montoxperiodo = 100 and d.codigoempleado = 'E100'", "ND-" + nd)));
+                Assert.Equal(300m, Convert.ToDecimal(Escalar(cx, "select sum(debe) from contabilidad.partidadetalle where numeropartida = (select numeropartida from public.b_notadebito where numerotransaccion = :p0)", nd)));
+            });
+        }
+
         [Fact] // 4.06 y 4.07
         public void NotaCreditoSeCargaYSeModificaSuMonto()
         {
@@ -475,7 +515,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                     conceptos.Rows[1].Cells["seleccionada"].Value = true;
                     H(control, "cmdPostear_Click");
                     Assert.Equal(DialogResult.OK, host.DialogResult);
-                    Assert.Equal("BONO VACACIONAL", Escalar(cx, "select concepto from planilla.deducciones where codigoempleado = 'E101' and montototal = 654 and montoperiodo = 54.5 and deducirpor = 2"));
+                    Assert.Equal("BONO VACACIONAL", Escalar(cx, "select concepto from planilla.deducciones where codigoempleado = 'E101' and montototal = 654 and montoxperiodo = 54.5 and deducirpor = 2"));
                 }
             });
         }

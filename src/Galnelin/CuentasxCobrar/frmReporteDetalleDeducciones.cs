@@ -36,7 +36,7 @@ namespace Galnelin.CuentasxCobrar
             PgSqlDataAdapter da = new PgSqlDataAdapter(
                 @"select d.iddeduccion, d.codigoempleado,
                          trim(coalesce(emp.primernombre, '') || ' ' || coalesce(emp.primerapellido, '')) as nombreempleado,
-                         d.concepto, d.fechaotorgado, d.montototal, d.montoperiodo, d.saldo, d.sucursal
+                         d.concepto, d.fechaotorgado, d.montototal, d.montoxperiodo, d.saldo, d.sucursal
                     from planilla.deducciones d
                     left join planilla.empleados emp on emp.codigoempleado = d.codigoempleado
                    where d.fechaotorgado between :desde and :hasta

@@ -362,12 +362,16 @@ CREATE OR REPLACE FUNCTION contabilidad.sp_insert_liquidacion_v3(p_fechaliquidac
 RETURNS integer LANGUAGE plpgsql AS $$
 DECLARE v_id integer;
 BEGIN
+    -- Las retenciones no llegan como parametros: salen de los documentos de la caja, como las muestra el arqueo.
     INSERT INTO contabilidad.liquidacion (fecha, fechaliquidacion, sucursal, cajaid, proforma, cerrada, ingresos, ventascontado, abonoscxc,
-                                          otrosingresos, egresos, compras, gastos, totalingresoneto, total_comisiones, cod_emp_proforma)
-    VALUES (p_fechaliquidacion, p_fechaliquidacion, p_sucursal, p_cajaid, coalesce(p_proforma, false), NOT coalesce(p_proforma, false),
+                                          otrosingresos, egresos, compras, gastos, totalingresoneto, total_comisiones, cod_emp_proforma,
+                                          retencion_aval, retencion_bac, retencion_ficohsa, retencion_ficohsa_otros, retencionimptoventasalestado)
+    SELECT p_fechaliquidacion, p_fechaliquidacion, p_sucursal, p_cajaid, coalesce(p_proforma, false), NOT coalesce(p_proforma, false),
             coalesce(p_ingresos, 0), coalesce(p_ventascontado, 0), coalesce(p_abonoscxc, 0), coalesce(p_otrosingresos, 0), coalesce(p_egresos, 0),
             coalesce(p_compras, 0), coalesce(p_gastos, 0), coalesce(p_ingresos, 0) - coalesce(p_egresos, 0),
-            coalesce(p_tot_comisiones_desc_sobre_venta, 0), p_cod_emp_proforma)
+            coalesce(p_tot_comisiones_desc_sobre_venta, 0), p_cod_emp_proforma,
+            d.retencion_aval, d.retencion_bac, d.retencion_ficohsa, d.retencion_ficohsa_otros, d.retencionimptoventasalestado
+      FROM contabilidad.ft_resumen_liquidacion_documentos(p_sucursal, p_fechaliquidacion, p_cajaid) d
     RETURNING idliquidacion INTO v_id;
     -- Los vales de la caja en la fecha quedan en esta liquidacion.
     UPDATE contabilidad.vales SET idliquidacion = v_id

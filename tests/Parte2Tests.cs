@@ -206,8 +206,11 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(5, N(cx, "select count(*) from contabilidad.pagosliquidacion where idliquidacion = :p0", id));
                 Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago = 'EFECTIVO' and deposito", id));
                 Assert.Equal(1300m, D(Escalar(cx, "select sum(monto) from contabilidad.detalleefectivoliquidacion where idliquidacion = :p0", id)));
-                // Recargada: de solo lectura, y no se guarda dos veces.
+                Assert.Equal(12m, D(Escalar(cx, "select retencion_bac from contabilidad.liquidacion where idliquidacion = :p0", id)));
+                // Recargada: con las cifras que se guardaron, de solo lectura, y no se guarda dos veces.
                 Assert.Equal(id, Convert.ToInt32(C<UltraNumericEditor>(f, "txtIdLiquidacion").Value));
+                Assert.Equal(12m, D(C<UltraNumericEditor>(f, "txtEgresos").Value));
+                Assert.Equal(2588m, D(C<UltraNumericEditor>(f, "txtTotalIngresoNeto1").Value));
                 Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardarPagos").Enabled);
                 Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdImprimir").Enabled);
                 H(f, "cmdGuardarPagos_Click");
@@ -258,6 +261,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 H(f, "cmdGuardarPendientes_Click");
                 Assert.EndsWith("Transaccion Realizada Satisfactoriamente!!!", Dialogos.Texto);
                 Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago like 'CHK%' and deposito and not pendiente", id));
+                Assert.Equal(2588m, D(Escalar(cx, "select totalingresoneto from contabilidad.liquidacion where idliquidacion = :p0 and egresos = 12", id)));
                 Assert.DoesNotContain(pendientes.Rows.Cast<UltraGridRow>(), r => Convert.ToString(r.Cells["pago"].Value).StartsWith("CHK"));
             });
         }
@@ -318,6 +322,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Contains("VENTAS CONTADO", texto);
                 Assert.Contains("5550001", texto);
                 Assert.Contains("2,588.00", texto);
+                Assert.Contains("RETENCION ISV BAC | 12.00", texto);
             });
         }
 

@@ -595,11 +595,12 @@ BEGIN
 END $$;
 
 -- ---------------------------------------------------------------- vales
+-- monto en la moneda del vale (la caja convierte los vales en dolares con su tasa).
 CREATE OR REPLACE FUNCTION public.v3_sp_devuelve_vales_autorizados(p_sucursal varchar, p_fecha date)
 RETURNS TABLE(numerotransaccion integer, fecha date, monto numeric, tipo integer, nombrejefe varchar, nombrecajero varchar,
               numerocuenta varchar, nombrecorto varchar, montodolar numeric, caja varchar, tipo_vale integer, descripcion varchar)
 LANGUAGE sql STABLE AS $$
-    SELECT v.numerotransaccion, v.fecha, round(v.monto * coalesce(v.tasacambio,1), 2), v.tipo, coalesce(v.autorizado,'')::varchar,
+    SELECT v.numerotransaccion, v.fecha, v.monto, v.tipo, coalesce(v.autorizado,'')::varchar,
            coalesce(v.entregado,'')::varchar, coalesce(v.numerocuenta,'')::varchar, coalesce(t.nombrecorto,'')::varchar,
            CASE WHEN v.tipo = 2 THEN v.monto ELSE 0 END, coalesce(v.cajaid,'')::varchar, v.tipo_vale, coalesce(tv.descripcion,'')::varchar
       FROM contabilidad.vales v

@@ -586,14 +586,15 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-        static int ValeProforma(frmIngresoCaja f, PgSqlConnection c, decimal monto)
+        static int ValeProforma(frmIngresoCaja f, PgSqlConnection c, decimal monto, int razon = 1)
         {
             Ctl<UltraCombo>(f, "cbxTipoVale").Value = (int)frmIngresoCaja.TiposDeVale.EfectivoCorteCaja;
             var cuenta = Ctl<UltraCombo>(f, "cmbNumeroCuenta");
             cuenta.Value = cuenta.Rows[0].Cells["codigobanco"].Value;
             Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtMonto").Value = monto;
-            Ctl<UltraCombo>(f, "cmbRazon").Value = 1;
+            Ctl<UltraCombo>(f, "cmbRazon").Value = razon;
             Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtTasaCambiaria").Value = 1m;
+            Entorno.Invocar(f, "cmbRazon_Leave", f, EventArgs.Empty);
             Entorno.Invocar(f, "ultraButton1_Click_1", f, EventArgs.Empty);
             int numero = Convert.ToInt32(Entorno.Escalar(c, "select max(numerotransaccion) from contabilidad.valesproforma where monto = :p0", monto));
             CajasAbiertas.Vales.Add(numero);
@@ -666,6 +667,30 @@ namespace Galnelin.CuentasxCobrar.Tests
                     Entorno.Invocar(f, "grVales_ClickCellButton", vales, new CellEventArgs(fila.Cells["anular"]));
                     Assert.Contains("Vale anulado exitosamente", Dialogos.Texto);
                     Assert.True(Convert.ToBoolean(Entorno.Escalar(c, "select nulo from contabilidad.vales where numerotransaccion = :p0", vale)));
+                }
+            });
+        }
+
+        [Fact] // 1.19: un vale en dolares se muestra convertido a la tasa del vale una sola vez
+        public void Vales_EnDolares_SeMuestranALaTasaDelVale()
+        {
+            Dialogos.Limpiar();
+            Entorno.UI(() =>
+            {
+                var c = Cx();
+                using (var f = Caja(c, Entorno.Login(c)))
+                {
+                    decimal monto = 10 + DateTime.Now.Millisecond;
+                    int proforma = ValeProforma(f, c, monto, 2);
+                    var g = Ctl<UltraGrid>(f, "grValesProcesados");
+                    g.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["numerotransaccion"].Value) == proforma).Cells["autorizar"].Value = true;
+                    Entorno.Invocar(f, "cmdGuardarVale_Click", f, EventArgs.Empty);
+                    int vale = Convert.ToInt32(Entorno.Escalar(c, "select numerotransaccion from contabilidad.vales where numerotransaccionproforma = :p0", proforma));
+                    var fila = Ctl<UltraGrid>(f, "grVales").Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["numerotransaccion"].Value) == vale);
+                    Assert.Equal(monto, Convert.ToDecimal(fila.Cells["montodolar"].Value));
+                    decimal tasa = Convert.ToDecimal(Entorno.Escalar(c, "select tasacambio from contabilidad.vales where numerotransaccion = :p0", vale));
+                    Assert.True(tasa > 1);
+                    Assert.Equal(monto * tasa, Convert.ToDecimal(fila.Cells["monto"].Value));
                 }
             });
         }

@@ -473,11 +473,14 @@ RETURNS varchar LANGUAGE sql STABLE AS $$
                       WHERE c.numerodocumento = p_numerodocumentocd AND c.sucursal = p_sucursal LIMIT 1), '')::varchar
 $$;
 
--- Cuantas transacciones de puntos tiene un documento (texto)
+-- Numero de documento de la siguiente transaccion de puntos del documento: el numero mismo la primera vez; despues,
+-- el numero y la cuenta de sus transacciones anteriores (F1, F1-1, F1-2, ...). p_tipodocumento (1 factura, 2 cambio/
+-- devolucion) no se compara: las transacciones guardan el tipo de MisPuntosLocal.
 CREATE OR REPLACE FUNCTION lealtad.sp_devuelve_conteo_transaccion_mis_puntos(p_numerodocumento varchar, p_sucursal varchar, p_tipodocumento integer)
 RETURNS varchar LANGUAGE sql STABLE AS $$
-    SELECT count(*)::varchar FROM lealtad.transacciones_puntos t
-     WHERE t.numerodocumento = p_numerodocumento AND t.sucursal = p_sucursal AND t.tipodocumento = p_tipodocumento
+    SELECT (p_numerodocumento || CASE WHEN count(*) > 0 THEN '-' || count(*) ELSE '' END)::varchar FROM lealtad.transacciones_puntos t
+     WHERE t.sucursal = p_sucursal AND (t.numerodocumento = p_numerodocumento OR (left(t.numerodocumento, length(p_numerodocumento)) = p_numerodocumento
+           AND substr(t.numerodocumento, length(p_numerodocumento) + 1) ~ '^-[0-9]+$'))
 $$;
 
 -- El cliente de lealtad recibio puntos por la factura

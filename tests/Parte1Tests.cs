@@ -180,7 +180,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             Entorno.UI(() =>
             {
                 var c = Cx();
-                string fac = Factura(c, 115);
+                string fac = Factura(c, 115, 1, "cliente_exclusivo_id = 1001");
                 Dialogos.Al<frmSeleccioneFormaPago>(fp => Despues(fp, x => PagarEnEfectivo(x, 115m)));
                 using (var f = Caja(c, Entorno.Login(c)))
                 {
@@ -192,6 +192,8 @@ namespace Galnelin.CuentasxCobrar.Tests
                     Assert.Equal(115m, Convert.ToDecimal(Entorno.Escalar(c, "select sum(d.monto) from public.pagodetalle d join public.pagodetalledocumentos x on x.numerotransaccion = d.numerotransaccion where x.numerodocumento = :p0", fac)));
                     Assert.False(Convert.ToBoolean(Entorno.Escalar(c, "select pendiente from public.facturas where numerofactura = :p0", fac)));
                     Assert.Null(Fila(g, fac));
+                    // Los puntos del cliente de lealtad quedan con el numero de la factura.
+                    Assert.Equal(115, Convert.ToInt32(Entorno.Escalar(c, "select sum(puntos) from lealtad.transacciones_puntos where numerodocumento = :p0 and clienteid = 1001", fac)));
                 }
             });
         }

@@ -99,11 +99,11 @@ ALTER TABLE public.b_depositos ADD COLUMN IF NOT EXISTS fechaprocesadocontableme
 ALTER TABLE public.b_depositos ADD COLUMN IF NOT EXISTS numeropartida integer;
 
 CREATE TABLE IF NOT EXISTS public.b_notacredito (numerotransaccion integer PRIMARY KEY);
-ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
-ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30);
+ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS codigobanco integer;
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS fecha date;
-ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS lugar varchar(5);
+ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS lugar varchar(5) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS monto numeric(18,2) DEFAULT 0;
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS estado integer DEFAULT 0;
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS procesadocontablemente boolean DEFAULT false;
@@ -111,16 +111,16 @@ ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS fechaprocesadocontable
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numeropartida integer;
 
 CREATE TABLE IF NOT EXISTS public.b_notadebito (numerotransaccion integer PRIMARY KEY);
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30);
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS codigobanco integer;
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS fecha date;
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS lugar varchar(5);
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS lugar varchar(5) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS monto numeric(18,2) DEFAULT 0;
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS estado integer DEFAULT 0;
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS procesadocontablemente boolean DEFAULT false;
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS fechaprocesadocontablemente date;
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numeropartida integer;
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numeropartida integer NOT NULL DEFAULT 0;
 
 -- ---------------------------------------------------------------- conciliaciones
 CREATE TABLE IF NOT EXISTS public.b_conciliacion (numeroconciliacion serial PRIMARY KEY);
@@ -291,7 +291,7 @@ BEGIN
                fechaprocesadocontablemente = CASE WHEN p_procesado THEN coalesce(fechaprocesadocontablemente, f) END
         WHERE numerotransaccion = p_numerotransaccion;
     ELSIF p_tipodocumento = 4 THEN
-        UPDATE public.b_notadebito SET procesadocontablemente = p_procesado, numeropartida = p_numeropartida,
+        UPDATE public.b_notadebito SET procesadocontablemente = p_procesado, numeropartida = coalesce(p_numeropartida, 0),
                fechaprocesadocontablemente = CASE WHEN p_procesado THEN coalesce(fechaprocesadocontablemente, f) END
         WHERE numerotransaccion = p_numerotransaccion;
     END IF;
@@ -444,29 +444,39 @@ BEGIN
 END $$;
 
 -- ---------------------------------------------------------------- libro de bancos
--- Cierre del banco a una fecha (el reporte pasa el codigo del banco): saldo inicial de todas sus cuentas
--- antes de la fecha y los totales del debe (entradas) y del haber (salidas) desde esa fecha. Las columnas 0-5
+-- Cierre del libro de bancos a una fecha (el reporte pasa la fecha inicial y el codigo del banco): saldo inicial
+-- antes de la fecha y los totales del debe (entradas) y del haber (salidas) del periodo del libro. La cuenta y el
+-- fin del periodo son los del libro que b_devuelve_libro_bancos acaba de dar en esta sesion (del mismo banco y
+-- desde la misma fecha); sin el, todas las cuentas del banco y el mes que empieza en la fecha. Las columnas 0-5
 -- siguen las del detalle del libro (numero, fecha, -, partida, conciliado, referencia).
 CREATE OR REPLACE FUNCTION public.b_cierrebancario(p_fecha date, p_codigobanco integer)
 RETURNS TABLE (numerodocumento varchar, fecha date, codigobanco integer, numeropartida varchar, conciliado varchar, referencia varchar,
                saldoinicial numeric, totaldebe numeric, totalhaber numeric)
 LANGUAGE sql STABLE AS $$
+    WITH libro AS (SELECT split_part(v, '|', 3) AS cuenta, split_part(v, '|', 4) AS hasta
+                   FROM coalesce(current_setting('galnelin.libro_bancos', true), '') v
+                   WHERE split_part(v, '|', 1) = p_codigobanco::text AND split_part(v, '|', 2) = p_fecha::text),
+         periodo AS (SELECT (SELECT cuenta FROM libro) AS cuenta,
+                            coalesce((SELECT hasta::date FROM libro), (p_fecha + interval '1 month')::date - 1) AS hasta)
     SELECT ''::varchar, (p_fecha - 1), p_codigobanco, ''::varchar, ''::varchar, b.bancodescripcion,
            coalesce(sum(CASE WHEN m.fecha < p_fecha THEN public.b_credito(m.codigotipodocumento, m.monto) - public.b_debito(m.codigotipodocumento, m.monto) END), 0),
-           coalesce(sum(CASE WHEN m.fecha >= p_fecha THEN public.b_credito(m.codigotipodocumento, m.monto) END), 0),
-           coalesce(sum(CASE WHEN m.fecha >= p_fecha THEN public.b_debito(m.codigotipodocumento, m.monto) END), 0)
-    FROM public.b_banco b LEFT JOIN public.b_movimientosbancos m ON m.codigobanco = b.codigobanco
+           coalesce(sum(CASE WHEN m.fecha BETWEEN p_fecha AND p.hasta THEN public.b_credito(m.codigotipodocumento, m.monto) END), 0),
+           coalesce(sum(CASE WHEN m.fecha BETWEEN p_fecha AND p.hasta THEN public.b_debito(m.codigotipodocumento, m.monto) END), 0)
+    FROM periodo p CROSS JOIN public.b_banco b
+    LEFT JOIN public.b_movimientosbancos m ON m.codigobanco = b.codigobanco AND m.numerocuenta = coalesce(p.cuenta, m.numerocuenta)
     WHERE b.codigobanco = p_codigobanco
     GROUP BY b.bancodescripcion;
 $$;
 
 -- Detalle del libro de bancos (rptLibroBancos): una primera fila "SALDO INICIAL" (que el reporte llena con
 -- b_cierrebancario) y los movimientos de la cuenta en el rango, con el debe (entradas) y el haber (salidas).
--- saldodeudor y saldoacreedor van vacios: el reporte los llena solo en la fila del saldo inicial.
+-- saldodeudor y saldoacreedor van vacios: el reporte los llena solo en la fila del saldo inicial. Deja el libro
+-- (banco, desde, cuenta, hasta) en la sesion para que b_cierrebancario de los totales de esos mismos movimientos.
 CREATE OR REPLACE FUNCTION public.b_devuelve_libro_bancos(p_desde date, p_hasta date, p_numerocuenta varchar, p_codigobanco integer)
 RETURNS TABLE (numerodocumento varchar, fecha date, tipo varchar, descripcion varchar, lugar varchar, numeropartida varchar,
                conciliado varchar, referencia varchar, debe numeric, haber numeric, saldodeudor varchar, saldoacreedor varchar)
-LANGUAGE sql STABLE AS $$
+LANGUAGE sql VOLATILE AS $$
+    SELECT set_config('galnelin.libro_bancos', concat_ws('|', p_codigobanco, p_desde, p_numerocuenta, p_hasta), false);
     SELECT * FROM (
         SELECT ''::varchar, (p_desde - 1), ''::varchar, 'SALDO INICIAL'::varchar, ''::varchar, ''::varchar, ''::varchar, ''::varchar,
                NULL::numeric, NULL::numeric, NULL::varchar, NULL::varchar

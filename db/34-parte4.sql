@@ -56,30 +56,30 @@ ALTER TABLE public.b_depositos ADD COLUMN IF NOT EXISTS estado integer DEFAULT 1
 ALTER TABLE public.b_depositos ADD COLUMN IF NOT EXISTS procesadocontablemente boolean DEFAULT false;
 
 CREATE TABLE IF NOT EXISTS public.b_notacredito (numerotransaccion integer PRIMARY KEY);
-ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
-ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30);
+ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS codigobanco integer;
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS fecha timestamp;
-ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS lugar varchar(4);
+ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS lugar varchar(4) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS monto numeric(14,2) DEFAULT 0;
-ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS razon varchar(100);
+ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS razon varchar(100) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS numeropartida integer;
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS estado integer DEFAULT 1;
 ALTER TABLE public.b_notacredito ADD COLUMN IF NOT EXISTS procesadocontablemente boolean DEFAULT false;
 
 CREATE TABLE IF NOT EXISTS public.b_notadebito (numerotransaccion integer PRIMARY KEY);
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30);
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30);
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerodocumento varchar(30) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numerocuenta varchar(30) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS codigobanco integer;
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS fecha timestamp;
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS lugar varchar(4);
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS lugar varchar(4) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS monto numeric(14,2) DEFAULT 0;
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS razon varchar(100);
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numeropartida integer;
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS pagado_a varchar(150) DEFAULT '';
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS concepto_pago varchar(250) DEFAULT '';
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS correlativo_notadebito varchar(30) DEFAULT '';
-ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS ref_numero varchar(50) DEFAULT '';
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS razon varchar(100) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS numeropartida integer NOT NULL DEFAULT 0;
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS pagado_a varchar(150) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS concepto_pago varchar(250) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS correlativo_notadebito varchar(30) NOT NULL DEFAULT '';
+ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS ref_numero varchar(50) NOT NULL DEFAULT '';
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS auditada boolean DEFAULT false;
 ALTER TABLE public.b_notadebito ADD COLUMN IF NOT EXISTS procesadocontablemente boolean DEFAULT false;
 
@@ -126,7 +126,7 @@ DECLARE v_id integer;
 BEGIN
     v_id := public.b_sp_insert_movimiento(p_numerodocumento, p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, coalesce(p_codigotipodocumento, 3));
     INSERT INTO public.b_notacredito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, razon, numeropartida, estado)
-    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, p_codigorazon, p_numeropartida, 1);
+    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, coalesce(p_lugar, ''), p_monto, coalesce(p_codigorazon, ''), p_numeropartida, 1);
     RETURN v_id;
 END $$ LANGUAGE plpgsql;
 
@@ -135,7 +135,7 @@ CREATE OR REPLACE FUNCTION public.b_update_nota_credito(p_numerodocumento varcha
     RETURNS integer AS $$
 BEGIN
     UPDATE public.b_notacredito SET numerodocumento = coalesce(p_numerodocumento, numerodocumento), numerocuenta = p_numerocuenta,
-        codigobanco = p_codigobanco, fecha = p_fecha, monto = p_monto, lugar = p_lugar, razon = p_codigorazon,
+        codigobanco = p_codigobanco, fecha = p_fecha, monto = p_monto, lugar = coalesce(p_lugar, ''), razon = coalesce(p_codigorazon, ''),
         estado = coalesce(p_estado, estado)
     WHERE numerotransaccion = p_numerotransaccion;
     UPDATE public.b_movimientosbancos SET numerocuenta = p_numerocuenta, codigobanco = p_codigobanco, fecha = p_fecha,
@@ -153,8 +153,8 @@ BEGIN
     v_id := public.b_sp_insert_movimiento(p_numerodocumento, p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, coalesce(p_codigotipodocumento, 4));
     INSERT INTO public.b_notadebito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, razon,
         numeropartida, pagado_a, concepto_pago, correlativo_notadebito, ref_numero)
-    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, p_lugar, p_monto, p_codigorazon,
-        p_numeropartida, coalesce(p_pagado_a, ''), coalesce(p_concepto_pago, ''), 'ND-' || v_id, coalesce(p_num_ref, ''));
+    VALUES (v_id, coalesce(p_numerodocumento, v_id::varchar), p_numerocuenta, p_codigobanco, p_fecha, coalesce(p_lugar, ''), p_monto, coalesce(p_codigorazon, ''),
+        coalesce(p_numeropartida, 0), coalesce(p_pagado_a, ''), coalesce(p_concepto_pago, ''), 'ND-' || v_id, coalesce(p_num_ref, ''));
     RETURN v_id;
 END $$ LANGUAGE plpgsql;
 
@@ -163,7 +163,7 @@ CREATE OR REPLACE FUNCTION public.b_update_nota_debitov3(p_numerodocumento varch
     p_concepto_pagado_a varchar, p_num_ref varchar) RETURNS integer AS $$
 BEGIN
     UPDATE public.b_notadebito SET numerodocumento = coalesce(p_numerodocumento, numerodocumento), numerocuenta = p_numerocuenta,
-        codigobanco = p_codigobanco, fecha = p_fecha, monto = p_monto, lugar = p_lugar, razon = p_codigorazon,
+        codigobanco = p_codigobanco, fecha = p_fecha, monto = p_monto, lugar = coalesce(p_lugar, ''), razon = coalesce(p_codigorazon, ''),
         pagado_a = coalesce(p_pagado_a, ''), concepto_pago = coalesce(p_concepto_pagado_a, ''), ref_numero = coalesce(p_num_ref, '')
     WHERE numerotransaccion = p_numerotransaccion;
     UPDATE public.b_movimientosbancos SET numerocuenta = p_numerocuenta, codigobanco = p_codigobanco, fecha = p_fecha,

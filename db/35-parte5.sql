@@ -157,17 +157,18 @@ RETURNS TABLE (codigoproveedor varchar, nombre varchar) LANGUAGE sql AS $$
      WHERE p.fecha = p_fecha ORDER BY 1;
 $$;
 
--- Egresos: lineas de gasto (cuentas 5 y 6) de partidas no anuladas pagadas con cheque.
+-- Egresos: gasto (cuentas 5 y 6) de partidas no anuladas pagadas con cheque, una fila por cuenta y cheque.
 CREATE OR REPLACE FUNCTION contabilidad.sp_detalle_cuentas_egresos(p_desde date, p_hasta date, p_texto varchar)
 RETURNS TABLE (codigocuenta varchar, fecha date, numerocheque varchar, beneficiario varchar, numeropartida integer, debe numeric,
     haber numeric, codigobanco integer, banco varchar) LANGUAGE sql AS $$
-    SELECT d.codigocuenta, p.fecha, ch.numerodocumento::varchar, ch.beneficiario, p.numeropartida, d.debe, d.haber,
+    SELECT d.codigocuenta, p.fecha, ch.numerodocumento::varchar, ch.beneficiario, p.numeropartida, sum(d.debe), sum(d.haber),
            ch.codigobanco, ch.numerocuenta
       FROM contabilidad.partida p
       JOIN contabilidad.partidadetalle d ON d.numeropartida = p.numeropartida
       JOIN public.b_cheques ch ON ch.numeropartida = p.numeropartida AND NOT coalesce(ch.nulo, false)
      WHERE p.fecha BETWEEN p_desde AND p_hasta AND NOT coalesce(p.nula, false) AND left(d.codigocuenta, 1) IN ('5', '6')
        AND (coalesce(p_texto, '') = '' OR d.codigocuenta = p_texto)
+     GROUP BY d.codigocuenta, p.fecha, ch.numerodocumento, ch.beneficiario, p.numeropartida, ch.codigobanco, ch.numerocuenta
      ORDER BY d.codigocuenta, p.fecha, ch.numerodocumento;
 $$;
 

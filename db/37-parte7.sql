@@ -147,14 +147,15 @@ RETURNS TABLE (codigocuenta varchar, nombrecliente varchar, incobrable boolean, 
      WHERE c.codigociudad = p_codigociudad ORDER BY c.cuentacredito;
 $$;
 
--- Movimientos de una cuenta en el periodo, con el saldo acumulado desde el saldo anterior.
+-- Movimientos de una cuenta en el periodo, con el saldo acumulado desde el saldo anterior y el numero de
+-- transaccion que distingue cada movimiento.
 CREATE OR REPLACE FUNCTION public.sp_devuelve_detalle_movimientos_cuenta_clientes_credito(p_cuenta varchar, p_desde date, p_hasta date)
 RETURNS TABLE (codigocuenta varchar, numerodocumento varchar, tipodocumento varchar, fechaemision timestamp, cargos numeric,
-               creditos numeric, saldo numeric, sucursal varchar) LANGUAGE sql AS $$
+               creditos numeric, saldo numeric, sucursal varchar, numerotransaccion integer) LANGUAGE sql AS $$
     SELECT m.cuentacredito, m.numerodocumento, m.tipodocumento, m.fechaemision, m.cargo, m.credito,
            public.ft_saldo_cuenta_credito(p_cuenta, p_desde::timestamp)
              + sum(m.cargo - m.credito) OVER (ORDER BY m.fechaemision, m.numerotransaccion),
-           m.sucursal
+           m.sucursal, m.numerotransaccion
       FROM public.movimientosclientes m
      WHERE m.cuentacredito = p_cuenta AND m.fechaemision >= p_desde AND m.fechaemision < p_hasta + 1
      ORDER BY m.fechaemision, m.numerotransaccion;

@@ -45,10 +45,12 @@ INSERT INTO public.b_depositos (numerotransaccion, numerodocumento, numerocuenta
     (1, 'D-0001', '11-001-0001', 1, '2026-10-01', '01', 10000, 0),
     (2, 'D-0002', '11-001-0001', 1, '2026-11-03', '01', 2000, 1)
 ON CONFLICT DO NOTHING;
-INSERT INTO public.b_notacredito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, estado)
-VALUES (4, 'NC-0001', '11-001-0001', 1, '2026-11-10', '01', 150, 0) ON CONFLICT DO NOTHING;
-INSERT INTO public.b_notadebito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, estado)
-VALUES (5, 'ND-0001', '11-001-0001', 1, '2026-11-12', '01', 25, 0) ON CONFLICT DO NOTHING;
+INSERT INTO public.b_notacredito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, estado, razon)
+VALUES (4, 'NC-0001', '11-001-0001', 1, '2026-11-10', '01', 150, 0, 'INTERESES GANADOS') ON CONFLICT DO NOTHING;
+INSERT INTO public.b_notadebito (numerotransaccion, numerodocumento, numerocuenta, codigobanco, fecha, lugar, monto, estado, razon,
+    pagado_a, concepto_pago, correlativo_notadebito)
+VALUES (5, 'ND-0001', '11-001-0001', 1, '2026-11-12', '01', 25, 0, 'COMISIONES BANCARIAS', 'BANCO ATLANTIDA', 'COMISION BANCARIA', 'ND-5')
+ON CONFLICT DO NOTHING;
 
 INSERT INTO public.b_movimientosbancos (numerotransaccion, numerocuenta, codigobanco, codigotipodocumento, numerodocumento, fecha, monto,
     descripcion, lugar, conciliado, procesadocontablemente, fechaprocesadocontablemente, numeropartida) VALUES

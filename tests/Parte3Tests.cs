@@ -227,6 +227,9 @@ namespace Galnelin.CuentasxCobrar.Tests
         {
             ConForma(cx => new frmRptLibroBancos(cx), (cx, f) =>
             {
+                // Otra cuenta del mismo banco se mueve en noviembre: no entra en el libro de 11-001-0001
+                Escalar(cx, "insert into b_movimientosbancos (numerocuenta, codigobanco, codigotipodocumento, numerodocumento, fecha, monto, lugar) " +
+                    "select '1100223344', 1, 1, 'LIBRO-OTRA', '2026-11-20', 700, '01' where not exists (select 1 from b_movimientosbancos where numerodocumento = 'LIBRO-OTRA')");
                 ElegirFila(C<UltraCombo>(f, "cmbNumeroCuenta"), "numerocuenta", "11-001-0001");
                 C<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmdDesde").Value = new DateTime(2026, 11, 1);
                 C<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbHasta").Value = new DateTime(2026, 11, 30);
@@ -235,10 +238,12 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Contains("11-001-0001", texto);
                 Assert.Contains("SALDO INICIAL", texto);
                 decimal inicial = Convert.ToDecimal(Escalar(cx, "select sum(case when codigotipodocumento in (2, 3) then monto else -monto end) " +
-                    "from b_movimientosbancos where codigobanco = 1 and fecha < '2026-11-01'"));
-                Assert.Contains(inicial.ToString("n2"), texto);        // saldo inicial del banco (b_cierrebancario)
+                    "from b_movimientosbancos where codigobanco = 1 and numerocuenta = '11-001-0001' and fecha < '2026-11-01'"));
+                Assert.Contains(inicial.ToString("n2"), texto);        // saldo inicial de la cuenta (b_cierrebancario)
                 Assert.Contains("PROVEEDOR DE PRUEBA", texto);
                 Assert.Contains((1625m).ToString("n2"), texto);        // saldo corrido: 2000 - 500 + 150 - 25
+                // Totales del pie: los de las filas del libro (ni la otra cuenta ni el cheque de diciembre)
+                Assert.Contains("TOTALES | " + (2150m).ToString("n2") + " | " + (525m).ToString("n2"), texto);
             });
         }
 
@@ -464,6 +469,24 @@ namespace Galnelin.CuentasxCobrar.Tests
                 grid.ActiveRow = Fila(grid, 2);
                 H(f, "grDetalle_DoubleClick");
                 Assert.Contains("frmPosteoDepositos", Dialogos.Texto);
+
+                // La nota de credito NC-0001 abre con su razon y se guarda tal como se muestra
+                string razon = null;
+                Dialogos.Al<frmPosteoNotasDebitoCredito>(n => { razon = C<UltraCombo>(n, "cmbRazones2").Text; n.BeginInvoke(new Action(() => H(n, "cmdModificar_Click"))); });
+                grid = C<UltraGrid>(f, "grDetalle");
+                grid.ActiveRow = Fila(grid, 4);
+                H(f, "grDetalle_DoubleClick");
+                Assert.Equal("INTERESES GANADOS", razon);
+                Assert.Contains("Nota de Credito Modificada Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(1, Numero(cx, "select count(*) from b_notacredito where numerotransaccion = 4 and razon = 'INTERESES GANADOS' and monto = 150 and lugar = '01'"));
+
+                // y la nota de debito ND-0001 abre con su razon y su correlativo
+                string correlativo = null;
+                Dialogos.Al<frmPosteoNotasDebitoCredito>(n => { razon = C<UltraCombo>(n, "cmbRazones2").Text; correlativo = C<Control>(n, "txtCorrelativoND").Text; n.Close(); });
+                grid = C<UltraGrid>(f, "grDetalle");
+                grid.ActiveRow = Fila(grid, 5);
+                H(f, "grDetalle_DoubleClick");
+                Assert.Equal("COMISIONES BANCARIAS ND-5", razon + " " + correlativo);
             });
         }
 

@@ -171,6 +171,13 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var cheques = datos.detalle.Rows.Cast<DataRow>().Where(r => r["codigocuenta"].ToString() == "6-010301-01").ToList();
                 Assert.Contains(cheques, r => r["beneficiario"].ToString() == "Empresa de Energia" && (decimal)r["debe"] == 750m);
                 Assert.Equal(cuenta.Cells["debe"].Value, cheques.Sum(r => (decimal)r["debe"]));
+                // Expandir otra vez la cuenta y el cheque no repite sus filas
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(cuenta));
+                Assert.Equal(cheques.Count, cuenta.ChildBands[0].Rows.Count);
+                var energia = cuenta.ChildBands[0].Rows.Cast<UltraGridRow>().First(r => r.Cells["beneficiario"].Value.ToString() == "Empresa de Energia");
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(energia));
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(energia));
+                Assert.Equal(2, energia.ChildBands[0].Rows.Count);
 
                 grid.ActiveRow = cuenta.ChildBands[0].Rows.Cast<UltraGridRow>().First(r => r.Cells["beneficiario"].Value.ToString() == "Empresa de Energia");
                 Dialogos.Al<frmMantenimientoPartidas>(m => m.DialogResult = DialogResult.Cancel);
@@ -267,6 +274,8 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(cheque));
                 var datos = Entorno.Campo<DataSets.dsConsultaEgresos>(f, "dsConsultaEgresos");
                 Assert.Contains(datos.partidadetalle1.Rows.Cast<DataRow>(), r => r["codigocuenta"].ToString() == "6-010301-01" && (decimal)r["debe"] == 750m);
+                Entorno.Invocar(f, "grDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(cheque));
+                Assert.Equal(2, datos.partidadetalle1.Select("numeropartida = 95001").Length);   // expandir otra vez no repite las lineas
 
                 Entorno.Campo<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "OpcionFiltro").Value = 3;
                 Entorno.Campo<Control>(f, "txtFiltro").Text = "Energia";
@@ -276,6 +285,42 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Dialogos.Al<frmAuditoriaDeBanco>(a => a.DialogResult = DialogResult.Cancel);
                 Entorno.Invocar(f, "grDetalle_DoubleClick", grid, Nada);
                 Assert.Contains("frmAuditoriaDeBanco", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact] // 5.04: Enter en un cheque abre su auditoria; guarda una compra y al abrirlo otra vez la carga
+        public void ConsultaDePagos_AuditaUnChequeConSusCompras()
+        {
+            Entorno.UI(() =>
+            {
+                var cx = Entorno.Conexion();
+                int numero = Numero(cx, "select min(numerodocumento) from b_cheques where numerocuenta = '11-001-0001' and codigobanco = 1 and numerotransaccion is null");
+                Escalar(cx, "select public.b_sp_insert_cheque('11-001-0001', 1, :p0, current_date, 'Cheque con compras', 230, '', 'CONCEPTO', '01', '6-010301-01')", numero);
+                var f = PagosDeHoy();
+                var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
+                Action enter = () =>
+                {
+                    grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["numerocheque"].Value.ToString() == numero.ToString());
+                    Entorno.Invocar(f, "grDetalle_KeyDown", grid, new KeyEventArgs(Keys.Return));
+                };
+                Dialogos.Al<frmAuditoriaDeBanco>(a => a.BeginInvoke(new Action(() =>
+                {
+                    CompraDe(200m, "000-001-01-00000904");
+                    Entorno.Campo<cDetalleCuentasPorPagar>(a, "cDetalleCuentasPorPagar1").cmdAgregarNuevo_Click(a, Nada);
+                    Entorno.Invocar(a, "cmdGuardar_Click", a, Nada);
+                    a.Close();
+                })));
+                enter();
+                Assert.Contains("Partida Modificada Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(200m, Valor("select d.montocompra from contabilidad.reembolso_detalle_cheque d join contabilidad.reembolso_cheque r on r.reembolsoid = d.reembolsoid " +
+                    "where r.numerodocumento = :p0 and r.numerocuentabancaria = '11-001-0001'", numero.ToString()));
+
+                int compras = -1;
+                Dialogos.Al<frmAuditoriaDeBanco>(a => { compras = Entorno.Campo<cDetalleCuentasPorPagar>(a, "cDetalleCuentasPorPagar1").grdDetalle.Rows.Count; a.Close(); });
+                enter();
+                Assert.Equal(1, compras);
+                Assert.DoesNotContain("cast", Dialogos.Texto);
                 f.Close();
             });
         }

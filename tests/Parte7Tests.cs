@@ -314,6 +314,9 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var datos = Entorno.Campo<DataSets.dsEstadoCuentaClientesCredito>(f, "dsEstadoCuentaClientesCredito1");
                 Entorno.Invocar(f, "grdDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(fila));
                 Assert.Contains(datos.detallecuenta.Rows.Cast<DataRow>(), r => r["numerodocumento"].ToString() == "R-2001");
+                int movimientos = fila.ChildBands[0].Rows.Count;
+                Entorno.Invocar(f, "grdDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(fila));
+                Assert.Equal(movimientos, fila.ChildBands[0].Rows.Count);   // expandir otra vez no repite los movimientos
 
                 grid.ActiveRow = fila;
                 var abiertos = Application.OpenForms.OfType<frmReporteador>().ToList();

@@ -25,6 +25,11 @@ namespace Galnelin.CuentasxCobrar.DataSets
         {
             DataSetName = "dsConsultaEgresos";
             foreach (DataTable t in new[] { cuentas, detalle, partidadetalle, detalle1, detalle_reembolso, partidadetalle1 }) Tables.Add(t);
+            // Las filas que el grid vuelve a llenar al expandir llevan llave, asi el llenado las refresca en vez de repetirlas:
+            // un cheque por cuenta de gasto, y las lineas de una partida por cuenta, sucursal, depto y montos.
+            detalle.PrimaryKey = Llave(detalle, "codigocuenta", "numerocheque", "codigobanco", "banco");
+            foreach (DataTable t in new[] { partidadetalle, partidadetalle1 })
+                t.PrimaryKey = Llave(t, "numeropartida", "codigocuenta", "sucursal", "depto", "debe", "haber");
             Relations.Add("cuentasdetalle", cuentas.Columns["codigocuenta"], detalle.Columns["codigocuenta"], false);
             Relations.Add("detallepartidadetalle", detalle.Columns["numeropartida"], partidadetalle.Columns["numeropartida"], false);
             Relations.Add(new DataRelation("FK_detalle1_detalle_reembolso",
@@ -32,6 +37,8 @@ namespace Galnelin.CuentasxCobrar.DataSets
                 new[] { detalle_reembolso.Columns["numerocheque"], detalle_reembolso.Columns["codigobanco"], detalle_reembolso.Columns["banco"] }, false));
             Relations.Add("FK_detalle1_partidadetalle1", detalle1.Columns["numeropartida"], partidadetalle1.Columns["numeropartida"], false);
         }
+
+        static DataColumn[] Llave(DataTable tabla, params string[] columnas) => Array.ConvertAll(columnas, c => tabla.Columns[c]);
 
         /// <summary>Tabla con columnas "nombre[:tipo]" (d decimal, i entero, f fecha, b logico; texto si no se indica).</summary>
         internal static DataTable Tabla(string nombre, params string[] columnas)

@@ -24,6 +24,9 @@ namespace Galnelin.CuentasxCobrar.DataSets
             foreach (string columna in new[] { "cargos", "creditos", "saldo" })
                 detallecuenta.Columns.Add(columna, typeof(decimal));
             detallecuenta.Columns.Add("sucursal", typeof(string));
+            // Cada movimiento una vez: al volver a expandir la cuenta, el llenado refresca sus filas en vez de repetirlas.
+            detallecuenta.Columns.Add("numerotransaccion", typeof(int));
+            detallecuenta.PrimaryKey = new[] { detallecuenta.Columns["numerotransaccion"] };
             Tables.Add(encabezados);
             Tables.Add(detallecuenta);
             Relations.Add("encabezados_detallecuenta", encabezados.Columns["codigocuenta"], detallecuenta.Columns["codigocuenta"]);

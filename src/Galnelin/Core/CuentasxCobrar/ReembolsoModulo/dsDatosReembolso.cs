@@ -138,7 +138,7 @@ namespace Galnelin.Core.CuentasxCobrar.ReembolsoModulo
                 Columns.Add("comprobanteid", typeof(decimal));
                 Columns.Add("formularioisv", typeof(object));
                 Columns.Add("montograntotal", typeof(decimal), "ISNULL(montosubtotal,0) + ISNULL(montoisv,0)");
-                Columns.Add("cxp", typeof(decimal));
+                Columns.Add("cxp", typeof(decimal)).DefaultValue = 0m;
             }
             protected override Type GetRowType() { return typeof(DetalleReembolsoChequeRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new DetalleReembolsoChequeRow(builder); }

@@ -227,22 +227,38 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Entorno.Invocar(f, "cmdAceptar_Click", f, Nada);
                 Assert.Equal(DialogResult.OK, f.DialogResult);
 
-                var g = Abrir(new frmReembolsoAuxiliarPosteo(Entorno.Conexion(), Entorno.Sucursal));
-                g.txtCodigoProveedor.Value = "P002";
-                Entorno.Invocar(g, "txtCodigoProveedor_Validating", g.txtCodigoProveedor, new CancelEventArgs());
-                g.cmbTipoDocumento.Value = "FACTURA";
-                g.txtNumeroDocumento.Value = "000-001-01-00000778";
-                g.txtSubTotal.Value = 1000m;
+                // La segunda compra, desde el menu principal (modal, de nivel superior)
+                DialogResult aceptada = DialogResult.None;
+                // Se llena cuando ya abrio modal (sus cuadros, el de la tasa del ISR incluido, se contestan luego)
+                Dialogos.Al<frmReembolsoAuxiliarPosteo>(g => g.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        g.txtCodigoProveedor.Value = "P002";
+                        Entorno.Invocar(g, "txtCodigoProveedor_Validating", g.txtCodigoProveedor, new CancelEventArgs());
+                        g.cmbTipoDocumento.Value = "FACTURA";
+                        g.txtNumeroDocumento.Value = "000-001-01-00000778";
+                        g.txtSubTotal.Value = 1000m;
+                        Entorno.Invocar(g, "cmdAceptar_Click", g, Nada);
+                        aceptada = g.DialogResult;
+                    }
+                    finally { g.Close(); }
+                })));
                 Dialogos.Al<Galnelin.CuentasxCobrar.RetencionISR.frmSeleccionarTasaImpuestoISR>(d => d.DialogResult = DialogResult.Yes);
-                Entorno.Invocar(g, "cmdAceptar_Click", g, Nada);
+                using (var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion())))
+                {
+                    principal.Show();
+                    principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Reembolsos y Egresos")
+                        .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Compra de un Reembolso").PerformClick();
+                }
                 Assert.Contains("se le debe retener el 1%", Dialogos.Texto);
-                Assert.NotEqual(DialogResult.OK, g.DialogResult);
+                Assert.Contains("Se ha creado el comprobante No.", Dialogos.Texto);
+                Assert.NotEqual(DialogResult.OK, aceptada);
                 Assert.Equal(10m, Valor("select monto from public.comprobante_isr where codigoproveedor = 'P002' and numerodocumento = '000-001-01-00000778'"));
                 var visor = Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Last();
                 Assert.Contains("Servicios Generales", Entorno.Campo<GrapeCity.ActiveReports.Viewer.Win.Viewer>(visor, "viewer1").DocumentText);
                 visor.Close();
                 f.Close();
-                g.Close();
             });
         }
             /// <summary>La consulta de pagos de hoy, cargada.</summary>

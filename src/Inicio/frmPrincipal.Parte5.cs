@@ -17,7 +17,13 @@ namespace Galnelin.CuentasxCobrar
             Opcion(menu, "Consulta de Egresos por Cuenta", () => new frmConsultaEgresos(conexion, sucursal, usuario));
             Opcion(menu, "Consulta de Pagos Autorizados", () => new frmConsultaPagosAutorizados(conexion, sucursal, usuario, login));
             Opcion(menu, "Auxiliar de Compras del Ultimo Cheque", AuxiliarComprasUltimoCheque);
-            Opcion(menu, "Compra de un Reembolso", () => new frmReembolsoAuxiliarPosteo(conexion, sucursal));
+            // La compra es un cuadro de dialogo (Aceptar la cierra con DialogResult) que da su MdiParent al cuadro de la tasa
+            // del ISR antes de su ShowDialog: abre modal, como ventana de nivel superior, no como hija MDI.
+            menu.DropDownItems.Add("Compra de un Reembolso", null, (s, e) =>
+            {
+                using (Form compra = new frmReembolsoAuxiliarPosteo(conexion, sucursal))
+                    compra.ShowDialog(this);
+            });
             Opcion(menu, "Eleccion de Documento", () => new frmEleccion());
             Opcion(menu, "Compras para Exportar al DET", () => new frmConsultaComprasParaExportarAlDET());
         }

@@ -475,7 +475,8 @@ namespace Galnelin.CuentasxCobrar
             this.txtConcepto.Text = pgDr.GetString(11);
 
             // Evaluated after the audit status, so for a voided cheque it leaves saving and
-            // voiding disabled whatever that block set. The grid's Enabled flag set here is what
+            // voiding disabled whatever that block set; any other cheque keeps the buttons as the
+            // audit status set them. The grid's Enabled flag set here is what
             // cmdGuardar_Click later checks to refuse edits.
             if(this.chkNulo.Checked)
             {
@@ -483,11 +484,6 @@ namespace Galnelin.CuentasxCobrar
                 this.cPartida_Detalle_Cheque.grDetalle.Text = "PARTIDA NULA";
                 this.cmdAnularCheque.Enabled = false;
                 this.cmdGuardar.Enabled = false;
-            }
-            else
-            {
-                this.cmdAnularCheque.Enabled = true;
-                this.cmdGuardar.Enabled = true;
             }
             // A result of 0 means the cheque has no reimbursement record. The account is trimmed
             // because the lookup compares it as text.

@@ -980,7 +980,7 @@ namespace Galnelin.CuentasxCobrar
                 drCuentaBancaria.Read();
 
                 txtCuentaNombre.Text = drCuentaBancaria.GetString(0);
-                txtCuentaAbiertaEn.Text = drCuentaBancaria.GetString(1);
+                txtCuentaAbiertaEn.Value = drCuentaBancaria.GetString(1);
                 cmbTipoCuenta.Value =  drCuentaBancaria.GetInt32(2);
                 cmbMoneda.Value = drCuentaBancaria.GetInt32(3);
                 cmbNivelSeguridad.Value = drCuentaBancaria.GetInt32(4);

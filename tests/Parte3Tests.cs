@@ -151,11 +151,12 @@ namespace Galnelin.CuentasxCobrar.Tests
                 UltraGrid grid = C<UltraGrid>(f, "grdCuentas");
                 grid.ActiveRow = FilaCuenta(grid, cuenta);
                 H(f, "grdCuentas_DoubleClick");
+                Assert.Equal("01", Convert.ToString(C<UltraCombo>(f, "txtCuentaAbiertaEn").Value));
                 C<UltraTextEditor>(f, "txtCuentaNombre").Text = "DESPUES";
                 C<UltraComboEditor>(f, "cmbNivelSeguridad").Value = (short)2;
                 H(f, "ultraButton1_Click");
                 Assert.Contains("Registro Modificado Satisfactoriamente!", Dialogos.Texto);
-                Assert.Equal(1, Numero(cx, "select count(*) from b_cuentasbancarias where numerocuenta = :p0 and dueniocuenta = 'DESPUES' and nivelseguridad = 2", cuenta));
+                Assert.Equal(1, Numero(cx, "select count(*) from b_cuentasbancarias where numerocuenta = :p0 and dueniocuenta = 'DESPUES' and nivelseguridad = 2 and abiertaen = '01'", cuenta));
             });
         }
 
@@ -561,7 +562,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             return a;
         }
 
-        [Fact] // 3.14 y 3.20: la auditoria abierta desde el estado de cuenta carga las compras de la partida del cheque
+        [Fact] // 3.14 y 3.20: la auditoria abierta desde el estado de cuenta carga las compras de la partida del cheque; auditado, no se anula
         public void AuditoriaCargaLasComprasDeLaPartida()
         {
             ConForma(Estado, (cx, f) =>
@@ -569,16 +570,20 @@ namespace Galnelin.CuentasxCobrar.Tests
                 int t = ChequeNuevo(cx, 115);
                 Escalar(cx, "insert into contabilidad.auxiliar_compra (codigoproveedor, correlativo, proveedor, tipo_documento, fecha, subtotal_15, isv_15, numeropartida) " +
                     "select 'P001', '000-001-01-00000077', 'Distribuidora del Norte S.A.', 'FACTURAS', '2026-12-01', 100, 15, numeropartida from b_cheques where numerotransaccion = :p0", t);
+                Escalar(cx, "update b_cheques set estadocheque = 4 where numerotransaccion = :p0", t);   // auditado
                 UltraGrid grid = Buscar(f, "11-001-0001", new DateTime(2026, 12, 1), new DateTime(2026, 12, 1));
                 int compras = -1;
+                bool anular = true;
                 Dialogos.Al<frmAuditoriaDeBanco>(a =>
                 {
                     compras = C<Galnelin.CuentasxCobrar.ModuloReembolso.cDetalleGastosCompras>(a, "cDetalleGastosCompras1").dsDatosReembolso1.DetalleReembolso.Rows.Count;
+                    anular = C<Infragistics.Win.Misc.UltraButton>(a, "cmdAnularCheque").Enabled;
                     a.Close();
                 });
                 grid.ActiveRow = Fila(grid, t);
                 H(f, "grDetalle_DoubleClick");
                 Assert.Equal(1, compras);
+                Assert.False(anular);
             });
         }
 

@@ -1254,6 +1254,7 @@ namespace Galnelin.CuentasXCobrar
                                             // The voucher report is looked up by NumeroFactura,
                                             // while the prompt shows NumeroDocumento.
                                             rptComisionMecanico rptComisionMecan            = new rptComisionMecanico(this.pscConnection,((ComisionMecanico)cmcop[i]).NumeroFactura,this.sSucursal.NumSucursal);
+                                            rptComisionMecan.Run();
                                             GrapeCity.ActiveReports.PrintExtension.Print(rptComisionMecan.Document,false,false);
                                         }
                                     }

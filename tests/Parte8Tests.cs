@@ -170,11 +170,17 @@ namespace Galnelin.CuentasxCobrar.Tests
             U(() =>
             {
                 Dialogos.Limpiar();
-                Dialogos.Responder(DialogResult.OK, DialogResult.No);
+                Dialogos.Responder(DialogResult.OK, DialogResult.Yes);
                 var c = Entorno.Conexion();
-                string cuenta = Cuenta(c, 800m);
+                string cuenta = Cuenta(c, 200m, 600m);   // la nota salda la primera factura, la del mecanico
+                Q(c, "insert into public.comisionmecanicos(numerodocumento, numerofactura, sucursal, codigomecanico, comision) values (:p0, :p1, :p2, '1003', 37.5)", "CM" + cuenta, cuenta + "-F0", Entorno.Sucursal);
+                int impresos = GrapeCity.ActiveReports.Document.SectionDocument.PrintJobs.Count;
                 RegistrarNotaV3(c, cuenta, "Nota Crédito", 200m);
                 Assert.Contains("Se ha creado la nota de Crédito No.", Dialogos.Texto);
+                string comprobante = GrapeCity.ActiveReports.Document.SectionDocument.PrintJobs.Skip(impresos).Select(t => t.Text).SingleOrDefault();
+                Assert.True(comprobante != null, Dialogos.Texto);
+                Assert.Contains("Comprobante No. CM" + cuenta, comprobante);
+                Assert.Contains("37.50", comprobante);
                 Assert.Equal(600m, Saldo(c, cuenta));
                 Assert.Equal(200m, D(c, "select sum(monto) from public.notascredito_detalle where cuentacredito = :p0", cuenta));
             });

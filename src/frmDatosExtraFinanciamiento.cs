@@ -49,9 +49,9 @@ namespace Galnelin.CuentasxCobrar
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(380, 230);
             cmbEmisor = new UltraCombo { Location = new Point(150, 12), Width = 215 };
-            txtComision = new UltraNumericEditor { Location = new Point(150, 44), Width = 215 };
-            txtDeposito = new UltraNumericEditor { Location = new Point(150, 76), Width = 215 };
-            txtImpuesto = new UltraNumericEditor { Location = new Point(150, 108), Width = 215 };
+            txtComision = new UltraNumericEditor { NumericType = NumericType.Decimal, MaskInput = "{double:9.2}", Location = new Point(150, 44), Width = 215 };
+            txtDeposito = new UltraNumericEditor { NumericType = NumericType.Decimal, MaskInput = "{double:9.2}", Location = new Point(150, 76), Width = 215 };
+            txtImpuesto = new UltraNumericEditor { NumericType = NumericType.Decimal, MaskInput = "{double:9.2}", Location = new Point(150, 108), Width = 215 };
             txtIdentidad = new UltraTextEditor { Location = new Point(150, 140), Width = 215 };
             cmdAceptar = new Button { Text = "Aceptar", Location = new Point(209, 190), Width = 75 };
             cmdCancelar = new Button { Text = "Cancelar", Location = new Point(290, 190), Width = 75, DialogResult = DialogResult.Cancel };

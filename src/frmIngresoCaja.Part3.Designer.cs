@@ -34,6 +34,8 @@ namespace Galnelin.CuentasxCobrar
             this.txtMonto.Location = new Point(90, 116);
             this.txtMonto.Name = "txtMonto";
             this.txtMonto.Size = new Size(132, 21);
+            this.txtMonto.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
+            this.txtMonto.MaskInput = "{double:9.2}";
             this.txtMonto.TabIndex = 3;
             this.txtMonto.KeyDown += new KeyEventHandler(this.txtMonto_KeyDown);
             EtiquetaVale(this.ultraLabel14, "Monto:", 118);
@@ -49,6 +51,8 @@ namespace Galnelin.CuentasxCobrar
             this.txtTasaCambiaria.Location = new Point(90, 180);
             this.txtTasaCambiaria.Name = "txtTasaCambiaria";
             this.txtTasaCambiaria.Size = new Size(132, 21);
+            this.txtTasaCambiaria.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
+            this.txtTasaCambiaria.MaskInput = "{double:9.2}";
             this.txtTasaCambiaria.TabIndex = 5;
             this.txtTasaCambiaria.ValueChanged += new EventHandler(this.txtTasaCambiaria_ValueChanged);
             this.txtTasaCambiaria.KeyDown += new KeyEventHandler(this.txtTasaCambiaria_KeyDown);
@@ -143,6 +147,8 @@ namespace Galnelin.CuentasxCobrar
             this.txtMontoCheque.Location = new Point(150, 58);
             this.txtMontoCheque.Name = "txtMontoCheque";
             this.txtMontoCheque.Size = new Size(200, 21);
+            this.txtMontoCheque.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
+            this.txtMontoCheque.MaskInput = "{double:9.2}";
             this.txtMontoCheque.TabIndex = 1;
             this.txtMontoCheque.ValueChanged += new EventHandler(this.txtMontoCheque_ValueChanged);
             this.txtMontoCheque.KeyDown += new KeyEventHandler(this.txtMontoCheque_KeyDown);

@@ -41,8 +41,8 @@ namespace Galnelin.CuentasxCobrar
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(380, 230);
             cmbEmisorTarjetaCredito = new UltraCombo { Location = new Point(150, 12), Width = 215 };
-            txtMontoCreditoGravado = new UltraNumericEditor { Location = new Point(150, 44), Width = 215 };
-            txtISVTarjeta = new UltraNumericEditor { Location = new Point(150, 76), Width = 215 };
+            txtMontoCreditoGravado = new UltraNumericEditor { NumericType = NumericType.Decimal, MaskInput = "{double:9.2}", Location = new Point(150, 44), Width = 215 };
+            txtISVTarjeta = new UltraNumericEditor { NumericType = NumericType.Decimal, MaskInput = "{double:9.2}", Location = new Point(150, 76), Width = 215 };
             txtNumeroIdentidad = new UltraTextEditor { Location = new Point(150, 108), Width = 215 };
             txttarjetaUltimos4Digitos = new UltraTextEditor { Location = new Point(150, 140), Width = 80 };
             cmdAceptar = new Button { Text = "Aceptar", Location = new Point(209, 190), Width = 75 };

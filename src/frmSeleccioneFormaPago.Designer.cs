@@ -80,10 +80,12 @@ namespace Galnelin.CuentasxCobrar
             this.txtMontoACancelar.Location = new Point(130, 60);
             this.txtMontoACancelar.Size = new Size(120, 21);
             this.txtMontoACancelar.ReadOnly = true;
+            this.txtMontoACancelar.NumericType = NumericType.Decimal;
             Etiqueta(this.ultraLabel9, "Valor Inicial:", 270, 62);
             this.txtValorInicial.Location = new Point(370, 60);
             this.txtValorInicial.Size = new Size(120, 21);
             this.txtValorInicial.ReadOnly = true;
+            this.txtValorInicial.NumericType = NumericType.Decimal;
             Etiqueta(this.ultraLabel8, "Forma Negociada:", 10, 88);
             this.lblFormaNegociado.Location = new Point(130, 88);
             this.lblFormaNegociado.Size = new Size(260, 18);
@@ -109,6 +111,7 @@ namespace Galnelin.CuentasxCobrar
             this.txtSinDescuentoBanpais.Location = new Point(270, 140);
             this.txtSinDescuentoBanpais.Size = new Size(120, 21);
             this.txtSinDescuentoBanpais.Visible = false;
+            this.txtSinDescuentoBanpais.NumericType = NumericType.Decimal;
             this.lblDescuentoAplicado.Location = new Point(400, 142);
             this.lblDescuentoAplicado.Size = new Size(230, 18);
             this.lblDescuentoAplicado.Visible = false;
@@ -163,6 +166,7 @@ namespace Galnelin.CuentasxCobrar
             this.txtCambio.Location = new Point(130, 8);
             this.txtCambio.Size = new Size(120, 21);
             this.txtCambio.ReadOnly = true;
+            this.txtCambio.NumericType = NumericType.Decimal;
             this.chkPostearPuntos.Location = new Point(270, 8);
             this.chkPostearPuntos.Size = new Size(180, 20);
             this.chkPostearPuntos.Text = "Acreditar puntos al cliente";

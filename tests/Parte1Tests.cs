@@ -593,7 +593,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             cuenta.Value = cuenta.Rows[0].Cells["codigobanco"].Value;
             Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtMonto").Value = monto;
             Ctl<UltraCombo>(f, "cmbRazon").Value = 1;
-            Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtTasaCambiaria").Value = 1m;
+            Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtTasaCambiaria").Value = 24.5m;
             Entorno.Invocar(f, "ultraButton1_Click_1", f, EventArgs.Empty);
             int numero = Convert.ToInt32(Entorno.Escalar(c, "select max(numerotransaccion) from contabilidad.valesproforma where monto = :p0", monto));
             CajasAbiertas.Vales.Add(numero);
@@ -646,14 +646,15 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var c = Cx();
                 using (var f = Caja(c, Entorno.Login(c)))
                 {
-                    decimal monto = 200 + DateTime.Now.Millisecond;
+                    decimal monto = 200.75m + DateTime.Now.Millisecond;
                     int proforma = ValeProforma(f, c, monto);
                     var g = Ctl<UltraGrid>(f, "grValesProcesados");
                     g.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["numerotransaccion"].Value) == proforma).Cells["autorizar"].Value = true;
                     int antes = GrapeCity.ActiveReports.Document.SectionDocument.PrintJobs.Count;
                     Entorno.Invocar(f, "cmdGuardarVale_Click", f, EventArgs.Empty);
                     int vale = Convert.ToInt32(Entorno.Escalar(c, "select numerotransaccion from contabilidad.vales where numerotransaccionproforma = :p0", proforma));
-                    Assert.Contains(GrapeCity.ActiveReports.Document.SectionDocument.PrintJobs.Skip(antes), t => t.DocumentName.Contains(vale.ToString()));
+                    Assert.Contains(GrapeCity.ActiveReports.Document.SectionDocument.PrintJobs.Skip(antes), t => t.DocumentName.Contains(vale.ToString()) && t.Text.Contains(monto.ToString("#,##0.00")));
+                    Assert.Equal(24.5m, Convert.ToDecimal(Entorno.Escalar(c, "select tasacambio from contabilidad.vales where numerotransaccion = :p0 and monto = :p1", vale, monto)));
                     Assert.Equal(1, Convert.ToInt32(Entorno.Escalar(c, "select cantidadimpresiones from contabilidad.vales where numerotransaccion = :p0", vale)));
 
                     var vales = Ctl<UltraGrid>(f, "grVales");
@@ -678,15 +679,15 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 var c = Cx();
                 string cheque = Unico("CH");
-                Dialogos.Al<frmSeleccioneFormaPago>(fp => Despues(fp, x => PagarEnEfectivo(x, 350m)));
+                Dialogos.Al<frmSeleccioneFormaPago>(fp => Despues(fp, x => PagarEnEfectivo(x, 350.50m)));
                 using (var f = Caja(c, Entorno.Login(c)))
                 {
                     Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtNumeroCheque").Text = cheque;
-                    Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtMontoCheque").Value = 350m;
-                    Assert.NotEqual("", Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtMontoEnLetras").Text);
+                    Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtMontoCheque").Value = 350.50m;
+                    Assert.Contains("CON 50/100", Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtMontoEnLetras").Text);
                     Entorno.Invocar(f, "cmdGuardarCheque_Click", f, EventArgs.Empty);
                     Assert.True(Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtNumeroCheque").Text == "", Dialogos.Texto);
-                    Assert.Equal(350m, Convert.ToDecimal(Entorno.Escalar(c, "select p.montototal from public.pagos p join public.pagodetalledocumentos d on d.numerotransaccion = p.numerotransaccion where d.numerodocumento = :p0", cheque)));
+                    Assert.Equal(350.50m, Convert.ToDecimal(Entorno.Escalar(c, "select p.montototal from public.pagos p join public.pagodetalledocumentos d on d.numerotransaccion = p.numerotransaccion where d.numerodocumento = :p0", cheque)));
                     Ctl<DateTimePicker>(f, "dtFechaConsultaCheques").Value = Fecha(c);
                     Entorno.Invocar(f, "button1_Click", f, EventArgs.Empty);
                     var cheques = Ctl<UltraGrid>(f, "ultraGrid1");
@@ -876,9 +877,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                 }));
                 using (var fp = FormaPago(c, fac, 300))
                 {
-                    Tender(fp, 1).Cells["DetallePago"].Value = 200m;
+                    Tender(fp, 1).Cells["DetallePago"].Value = 200.25m;
                     Tender(fp, 2).Cells["DetallePago"].Value = 120m;
-                    Assert.Equal(20m, Convert.ToDecimal(Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(fp, "txtCambio").Value));
+                    Assert.Equal(200.25m, Convert.ToDecimal(Tender(fp, 1).Cells["DetallePago"].Value));
+                    Assert.Equal(20.25m, Convert.ToDecimal(Ctl<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(fp, "txtCambio").Value));
                     Assert.Equal(1, Ctl<DataTable>(fp, "dtTarjetas").Rows.Count);
                     Assert.Equal(1, Ctl<DataTable>(fp, "dtCheques").Rows.Count);
                     Entorno.Invocar(fp, "cmdAceptar_Click", fp, EventArgs.Empty);

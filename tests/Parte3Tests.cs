@@ -149,7 +149,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                 C<UltraTextEditor>(f, "txtBuscar").Text = cuenta;
                 H(f, "ultraButton4_Click");
                 UltraGrid grid = C<UltraGrid>(f, "grdCuentas");
-                grid.ActiveRow = FilaCuenta(grid, cuenta);
+                // Un clic en la cuenta, la primera fila de la vista de las cuentas del banco, y doble clic
+                DataGridView cuentas = (DataGridView)((SplitContainer)grid.Controls[0]).Panel2.Controls[0];
+                Assert.True(Esperar(() => cuentas.RowCount > 0));
+                Invocar(cuentas, "OnCellClick", new DataGridViewCellEventArgs(0, 0));
                 H(f, "grdCuentas_DoubleClick");
                 Assert.Equal("01", Convert.ToString(C<UltraCombo>(f, "txtCuentaAbiertaEn").Value));
                 C<UltraTextEditor>(f, "txtCuentaNombre").Text = "DESPUES";

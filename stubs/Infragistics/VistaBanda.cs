@@ -99,7 +99,14 @@ namespace Infragistics.Win.UltraWinGrid
                 if (e.ColumnIndex >= 0) g.DesdeVistaEvento(GridEventIds.DoubleClickCell, new DoubleClickCellEventArgs(c));
                 g.DesdeVistaEvento(GridEventIds.DoubleClickRow, new DoubleClickRowEventArgs(c.Row));
             };
-            Dgv.CellClick += (s, e) => { var c = Celda(e.RowIndex, e.ColumnIndex); if (c != null) g.DesdeVistaEvento(GridEventIds.ClickCell, new ClickCellEventArgs(c)); };
+            Dgv.CellClick += (s, e) =>
+            {
+                var c = Celda(e.RowIndex, e.ColumnIndex);
+                if (c == null) return;
+                // Un clic en la fila que ya es la actual de esta vista (la primera fila hija) la activa en la rejilla.
+                if (g.ActiveRow != c.Row) g.DesdeVistaCeldaActual(c, this);
+                g.DesdeVistaEvento(GridEventIds.ClickCell, new ClickCellEventArgs(c));
+            };
             Dgv.SelectionChanged += (s, e) =>
             {
                 if (sincronizando) return;

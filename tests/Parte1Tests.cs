@@ -707,14 +707,12 @@ namespace Galnelin.CuentasxCobrar.Tests
                 {
                     var fecha = Ctl<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbFechadePosteo");
                     fecha.Value = hoy.AddDays(-1);
-                    Entorno.Invocar(f, "cmbFechadePosteo_ValueChanged", fecha, EventArgs.Empty);
                     Assert.Equal(hoy.AddDays(-1), Ctl<DateTime>(f, "dtFechaPosteo"));
                 }
                 using (var f = Caja(c, Entorno.Login(c, "0002")))
                 {
                     var fecha = Ctl<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(f, "cmbFechadePosteo");
                     fecha.Value = hoy.AddDays(-1);
-                    Entorno.Invocar(f, "cmbFechadePosteo_ValueChanged", fecha, EventArgs.Empty);
                     Assert.Contains("No tiene permiso para cambiar la fecha de Posteo", Dialogos.Texto);
                     Assert.Equal(hoy, Convert.ToDateTime(fecha.Value).Date);
                 }

@@ -69,6 +69,8 @@ namespace Galnelin.CuentasxCobrar.Tests
             Entorno.UI(() =>
             {
                 var f = Abrir(new frmPosteoReembolso(Entorno.Conexion(), Entorno.Sucursal));
+                Assert.False((bool)Entorno.Invocar(f, "ValidarDatos"));
+                Assert.Contains("Debe ingresar a nombre del beneficiario", Dialogos.Texto);
                 Entorno.Campo<Control>(f, "txtbeneficiario").Text = "Ana";
                 Assert.False((bool)Entorno.Invocar(f, "ValidarDatos"));
                 Assert.Contains("mayor a cero", Dialogos.Texto);
@@ -116,7 +118,15 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-        [Fact]
+        /// <summary>Teclea el texto en la celda: la activa, entra en edicion y escribe en el editor de la cuadricula.</summary>
+        static void Teclear(UltraGrid grid, UltraGridCell celda, string texto)
+        {
+            grid.ActiveCell = celda;
+            grid.PerformAction(UltraGridAction.EnterEditMode);
+            grid.VistaInterna.EditingControl.Text = texto;
+        }
+
+        [Fact] // 5.19: dos proveedores tecleados en la fila de agregar; los montos tecleados reparten el cheque de 750
         public void AuxiliarDeCompras_RepartaLasCuentasDelChequeYGuarda()
         {
             Entorno.UI(() =>
@@ -125,12 +135,27 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion()));
                 var f = Abrir((frmIngresoAuxiliarCompras)Entorno.Invocar(principal, "AuxiliarComprasUltimoCheque"));
                 var proveedores = Entorno.Campo<UltraGrid>(f, "grdProveedores");
-                var datos = Entorno.Campo<DataSets.dsProveedores>(f, "dsProveedores1");
-                datos.Proveedores.Rows.Add("P001", "Distribuidora del Norte S.A.");
-                Entorno.Invocar(f, "grdProveedores_AfterRowUpdate", proveedores, new RowEventArgs(proveedores.Rows[0]));
-                Assert.Equal(2, datos.detallegrid.Rows.Count);
+                var detalle = Entorno.Campo<UltraGrid>(f, "grdDetalle");
+                proveedores.Focus();
+                foreach (string codigo in new[] { "P001", "P002" })
+                {
+                    Entorno.Esperar(() => false, 100);
+                    Teclear(proveedores, proveedores.Rows.TemplateAddRow.Cells["codigoproveedor"], codigo);
+                    Entorno.Invocar(f, "grdProveedores_KeyDown", proveedores, new KeyEventArgs(Keys.Return));
+                }
+                Assert.Equal("Distribuidora del Norte S.A.", proveedores.Rows[0].Cells["nombre"].Value);
+                detalle.Focus();
+                Assert.Equal(4, detalle.Rows.Count);
+                Entorno.Esperar(() => false, 100);
+                string[] montos = { "500", "500", "250", "250" };
+                for (int i = 0; i < 4; i++)
+                {
+                    Teclear(detalle, detalle.Rows[i].Cells[i % 2 == 0 ? "debe" : "haber"], montos[i]);
+                    Entorno.Invocar(f, "grdDetalle_KeyDown", detalle, new KeyEventArgs(Keys.Return));
+                }
                 Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
-                Assert.Equal(2L, Valor("select count(*) from public.b_auxiliar_compras where codigoproveedor = 'P001' and numerodocumento = '95001'"));
+                Assert.Equal("P001 500.00 0.00,P001 0.00 500.00,P002 250.00 0.00,P002 0.00 250.00",
+                    Valor("select string_agg(codigoproveedor || ' ' || debe || ' ' || haber, ',' order by codigoproveedor, haber) from public.b_auxiliar_compras where numerodocumento = '95001'"));
                 f.Close();
                 principal.Dispose();
             });
@@ -216,6 +241,10 @@ namespace Galnelin.CuentasxCobrar.Tests
             Entorno.UI(() =>
             {
                 var f = Abrir(new frmReembolsoAuxiliarPosteo(Entorno.Conexion(), Entorno.Sucursal));
+                var vacio = new CancelEventArgs();
+                Entorno.Invocar(f, "txtCodigoProveedor_Validating", f.txtCodigoProveedor, vacio);
+                Assert.True(vacio.Cancel);
+                Assert.Contains("Codigo de Proveedor esta vacio", Dialogos.Texto);
                 f.txtCodigoProveedor.Value = "P001";
                 Entorno.Invocar(f, "txtCodigoProveedor_Validating", f.txtCodigoProveedor, new CancelEventArgs());
                 Assert.Equal("Distribuidora del Norte S.A.", f.txtNombreProveedor.Text);

@@ -131,6 +131,23 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void ComprobanteISR_SinProveedorNoSeGuarda()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoComprobantesISR(Entorno.Conexion(), Entorno.Sucursal));
+                Entorno.Invocar(f, "cmdNuevo_Click", f, Nada);
+                object antes = Valor("select count(*) from public.comprobante_isr");
+                C<UltraCombo>(f, "cbxPorcentaje").Value = 1.00m;
+                C<UltraNumericEditor>(f, "txtMontoBaseRetencion").Value = 2000m;
+                Entorno.Invocar(f, "cmdGuardar_Click", f, Nada);
+                Assert.Contains("Ingrese el Codigo de Proveedor.", Dialogos.Texto);
+                Assert.Equal(antes, Valor("select count(*) from public.comprobante_isr"));
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void RetencionesMultiples_SeCompletanYSeGuardan()
         {
             Entorno.UI(() =>
@@ -147,7 +164,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.NotEqual("NOEXISTE", Convert.ToString(filas[1].Cells["codigoproveedor"].Value));
                 filas[1].Cells["codigoproveedor"].Value = "08019007654321";
                 Assert.Equal("P002", filas[1].Cells["codigoproveedor"].Value);
-                filas[1].Cells["nombre"].Value = "Servicios Generales S. de R.L.";
+                Assert.Equal("Servicios Generales S. de R.L.", filas[1].Cells["nombre"].Value);
                 filas[0].Cells["numerodocumento"].Value = "MULT-1";
                 filas[1].Cells["numerodocumento"].Value = "MULT-2";
                 filas[0].Cells["tipodocumento"].Value = "FACTURA";

@@ -58,7 +58,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-        [Fact]
+        [Fact] // 7.05: tecleada campo por campo; F9 con una fila de contacto en blanco al final
         public void IngresoDeCuentaDeCredito_ConCiudadYContacto()
         {
             Entorno.UI(() =>
@@ -66,27 +66,35 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var f = Abrir(new frmIngresoClientesCredito(Entorno.Conexion(), Entorno.Sucursal));
                 var clientes = Entorno.Campo<UltraCombo>(f, "cbxCodigoCliente");
                 Assert.Contains(((DataSet)clientes.DataSource).Tables["Clientes"].Rows.Cast<DataRow>(), r => r[0].ToString() == "C002");
+                clientes.Focus();
                 clientes.Value = "C002";
-                Entorno.Invocar(f, "cbxCodigoCliente_Leave", f, Nada);
+                var cuenta = Entorno.Campo<Control>(f, "txtCuentaCredito");
+                cuenta.Focus();
                 Assert.Contains("Jose", Entorno.Campo<Control>(f, "txtNombreCliente").Text);
 
-                Texto(f, "txtCuentaCredito", "0100001");
+                cuenta.Text = "0100001";
                 Entorno.Invocar(f, "txtCuentaCredito_Leave", f, Nada);
                 Assert.Contains("ya fue asignada a otro registro", Dialogos.Texto);
 
-                Texto(f, "txtCuentaCredito", "0100702");
-                Entorno.Invocar(f, "txtCuentaCredito_Leave", f, Nada);
+                cuenta.Text = "0100702";
+                var nombre = Entorno.Campo<Control>(f, "txtNombreCuenta");
+                nombre.Focus();
                 Assert.True(Entorno.Campo<Control>(f, "cmdRegistrar").Enabled);
-                Texto(f, "txtNombreCuenta", "Repuestos Martinez");
+                nombre.Text = "Repuestos Martinez";
                 Entorno.Campo<UltraCombo>(f, "cbxCiudad").Value = 1;
                 var contactos = Entorno.Campo<UltraGrid>(f, "grdContactos");
+                contactos.Focus();
                 contactos.DisplayLayout.Bands[0].AddNew();
                 contactos.Rows[0].Cells["nombre"].Value = "Luis";
+                contactos.ActiveCell = contactos.Rows[0].Cells["tipocontacto"];
                 contactos.Rows[0].Cells["tipocontacto"].Value = 2;
-                Entorno.Invocar(f, "cmdRegistrar_Click", f, Nada);
+                Entorno.Invocar(f, "grdContactos_KeyDown", contactos, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(2, contactos.Rows.Count);
+                Entorno.Invocar(f, "frmIngresoClientesCredito_KeyDown", f, new KeyEventArgs(Keys.F9));
                 Assert.True(Dialogos.Mensajes.Count == 1, Dialogos.Texto);
                 Assert.Equal("Repuestos Martinez", Valor("select nombre from clientescredito where cuentacredito = :p0", "0100702"));
                 Assert.Equal("Luis", Valor("select nombre from contactosclientes where cuentacredito = :p0 and tipocontacto = 2", "0100702"));
+                Assert.Equal(1L, Valor("select count(*) from contactosclientes where cuentacredito = :p0", "0100702"));
                 f.Close();
             });
         }

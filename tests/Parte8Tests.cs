@@ -91,8 +91,6 @@ namespace Galnelin.CuentasxCobrar.Tests
                     grid.Rows[0].Cells["credito"].Value = 1200m;   // mayor que el restante: la celda se ajusta a 300
                     Assert.Contains("mayor al monto restante", Dialogos.Texto);
                     Assert.Equal(300m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
-                    grid.Rows[0].Cells["credito"].Value = 0m;
-                    grid.Rows[0].Cells["credito"].Value = 300m;
                     Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
 
                     H(f, "cmdRegistrar_Click");
@@ -101,6 +99,38 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(950m, Saldo(c, cuenta));
                 Assert.Equal(300m, D(c, "select k.monto from public.conceptos k join public.movimientosclientes m on m.numerotransaccion = k.numerotransaccion "
                                         + "where m.cuentacredito = :p0 and m.tipodocumento = 'N/C'", cuenta));
+            });
+        }
+
+        [Fact] // 8.02 tecleada: el segundo monto aun en edicion se registra cuando F9 pasa el foco a Registrar
+        public void Notas_F9RegistraLaNotaRepartidaEnDosFacturas()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 1000m, 1000m);
+                using (var f = new frmIngresoNotas(c, Entorno.Sucursal, Entorno.Usuario, Entorno.Login(c)))
+                {
+                    f.Show();
+                    CargarCuenta(f, cuenta);
+                    Entorno.Esperar(() => false, 200);
+                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 500m;
+                    Entorno.Invocar(f, "txtMontoTotal_KeyDown", f, new KeyEventArgs(Keys.Return));
+                    C<UltraTextEditor>(f, "txtConcepto").Text = "Devolucion";
+                    Entorno.Esperar(() => false, 200);
+                    Entorno.Invocar(f, "txtConcepto_KeyDown", f, new KeyEventArgs(Keys.Return));
+                    var grid = C<UltraGrid>(f, "grdSaldos");
+                    grid.VistaInterna.EditingControl.Text = "300";
+                    Entorno.Invocar(f, "grdSaldos_KeyDown", grid, new KeyEventArgs(Keys.Return));
+                    grid.ActiveCell = grid.Rows[1].Cells["credito"];
+                    grid.PerformAction(UltraGridAction.EnterEditMode);
+                    grid.VistaInterna.EditingControl.Text = "200";
+                    Entorno.Invocar(f, "frmIngresoNotas_KeyDown", f, new KeyEventArgs(Keys.F9));
+                    Assert.Contains("¡Notas de Credito Creadas con Exito!", Dialogos.Texto);
+                }
+                Assert.Equal(1500m, Saldo(c, cuenta));
+                Assert.Equal(2m, D(c, "select count(*) from public.movimientosclientes where cuentacredito = :p0 and tipodocumento = 'N/C'", cuenta));
             });
         }
 

@@ -65,10 +65,10 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraTextEditor : UltraTextEditorBase
     {
         public string NullText { get; set; }
-        /// <summary>The text; DBNull/null clear it.</summary>
+        /// <summary>The text, or null when there is none (as the real editor gives by default); DBNull/null clear it.</summary>
         public object Value
         {
-            get { return Text; }
+            get { return Text.Length == 0 ? null : Text; }
             set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); }
         }
     }
@@ -554,7 +554,8 @@ namespace Infragistics.Win.UltraWinSchedule
         bool interno;
         string formato;
         public DateEditorBase() { base.Value = DateTime.Today; Format = DateTimePickerFormat.Short; }
-        protected bool EventosActivos = true;
+        /// <summary>Whether a Value set from code raises ValueChanged (read at each set).</summary>
+        protected virtual bool EventosActivos { get { return true; } }
         public new object Value
         {
             get { return nulo ? null : (object)base.Value; }
@@ -629,7 +630,8 @@ namespace Infragistics.Win.UltraWinSchedule
         public event EventHandler AfterDropDown, AfterCloseUp;
         protected override void OnDropDown(EventArgs eventargs) { if (EventManager.AllEventsEnabled) BeforeDropDown?.Invoke(this, new CancelEventArgs()); base.OnDropDown(eventargs); if (EventManager.AllEventsEnabled) AfterDropDown?.Invoke(this, eventargs); }
         protected override void OnCloseUp(EventArgs eventargs) { base.OnCloseUp(eventargs); if (EventManager.AllEventsEnabled) AfterCloseUp?.Invoke(this, eventargs); }
-        protected override void OnValueChanged(EventArgs eventargs) { EventosActivos = EventManager.AllEventsEnabled; if (!EventManager.AllEventsEnabled) return; base.OnValueChanged(eventargs); }
+        protected override bool EventosActivos { get { return EventManager.AllEventsEnabled; } }
+        protected override void OnValueChanged(EventArgs eventargs) { if (!EventManager.AllEventsEnabled) return; base.OnValueChanged(eventargs); }
         public object CalendarInfo { get; set; }
         public object CalendarLook { get; set; }
         public DefaultableBoolean AllowNull2 { get; set; }

@@ -98,7 +98,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
         protected virtual void OnInitializeRow(InitializeRowEventArgs e) { InitializeRow?.Invoke(this, e); }
         readonly HashSet<object> enCurso = new HashSet<object>();
-        /// <summary>An event about a row or cell is not raised again for the same row or cell while its handler runs.</summary>
+        /// <summary>InitializeRow is not raised again for the same row while its handler runs.</summary>
         internal bool Entrar(object sujeto) { return enCurso.Add(sujeto); }
         internal void Salir(object sujeto) { enCurso.Remove(sujeto); }
         internal void DispararInitializeRow(UltraGridRow r, bool re)
@@ -307,12 +307,15 @@ namespace Infragistics.Win.UltraWinGrid
                 CeldaReemplazada(vieja, cell);
             }
             object conv = cell.Column.Convertir(value);
+            // as in the real grid: the value the cell already holds raises nothing; any other raises the events,
+            // also when set from inside a handler of the same cell's update
+            var actual = cell.Value;
+            if (Valores.Iguales(conv, actual) && !(conv is string && actual is string && (string)conv != (string)actual)) return true;
             var be = new BeforeCellUpdateEventArgs(cell, conv);
-            var kb = Tuple.Create("BeforeCellUpdate", (object)cell);
-            if (Entrar(kb)) try { Evento(GridEventIds.BeforeCellUpdate, be); } finally { Salir(kb); }
+            Evento(GridEventIds.BeforeCellUpdate, be);
             if (be.Cancel) return false;
             var row = cell.Row;
-            var anterior = cell.Value;
+            var anterior = actual;
             cell.Escribir(value);
             if (row.Originales == null) row.Originales = new Dictionary<UltraGridColumn, object>();
             if (!row.Originales.ContainsKey(cell.Column)) row.Originales[cell.Column] = anterior;
@@ -320,8 +323,7 @@ namespace Infragistics.Win.UltraWinGrid
             // a combo used as the column's editor shows the row of the value just chosen
             var combo = cell.Column.EditorComponent as UltraCombo;
             if (combo != null) combo.MostrarValor(cell.Value);
-            var ka = Tuple.Create("AfterCellUpdate", (object)cell);
-            if (Entrar(ka)) try { Evento(GridEventIds.AfterCellUpdate, new CellEventArgs(cell)); } finally { Salir(ka); }
+            Evento(GridEventIds.AfterCellUpdate, new CellEventArgs(cell));
             DispararInitializeRow(row, true);
             RefrescarVista();
             return true;

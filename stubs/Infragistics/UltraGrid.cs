@@ -233,6 +233,14 @@ namespace Infragistics.Win.UltraWinGrid
             SalirEdicion(true);
             base.UpdateData();
         }
+        /// <summary>Leaving the grid ends the edit and, with UpdateMode ...OrLostFocus, commits the active row.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            SalirEdicion(true);
+            var r = FilaActivaInterna;
+            if (r != null && !r.Eliminada && (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)) ConfirmarFila(r);
+            base.OnLeave(e);
+        }
 
         // ---- edit mode ----
         internal UltraGridCell CeldaEnEdicion;

@@ -102,7 +102,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-        [Fact] // 8.02 tecleada: el segundo monto aun en edicion se registra cuando F9 pasa el foco a Registrar
+        [Fact] // 8.02 tecleada: el segundo monto aun en edicion se registra con F9 pulsado en la celda (KeyPreview del formulario)
         public void Notas_F9RegistraLaNotaRepartidaEnDosFacturas()
         {
             U(() =>
@@ -126,7 +126,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                     grid.ActiveCell = grid.Rows[1].Cells["credito"];
                     grid.PerformAction(UltraGridAction.EnterEditMode);
                     grid.VistaInterna.EditingControl.Text = "200";
-                    Entorno.Invocar(f, "frmIngresoNotas_KeyDown", f, new KeyEventArgs(Keys.F9));
+                    Entorno.Invocar(grid.VistaInterna.EditingControl, "OnKeyDown", new KeyEventArgs(Keys.F9));
                     Assert.Contains("¡Notas de Credito Creadas con Exito!", Dialogos.Texto);
                 }
                 Assert.Equal(1500m, Saldo(c, cuenta));

@@ -138,7 +138,14 @@ namespace Infragistics.Win.UltraWinGrid
         public bool EnEdicion { get { return Dgv.IsCurrentCellInEditMode; } }
 
         // keys typed in a cell editor reach the grid's key events, as they do in the grid
-        void Editor_KeyDown(object sender, KeyEventArgs e) { g.Teclado(e, 0); }
+        static readonly System.Reflection.MethodInfo teclaDelFormulario = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        void Editor_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Con KeyPreview el formulario ve primero la tecla del editor de la celda (F9, F8, ...), como con la rejilla real.
+            Form f = g.FindForm();
+            if (f != null && f.KeyPreview) { teclaDelFormulario.Invoke(f, new object[] { e }); if (e.Handled) return; }
+            g.Teclado(e, 0);
+        }
         void Editor_KeyUp(object sender, KeyEventArgs e) { g.Teclado(e, 1); }
         void Editor_KeyPress(object sender, KeyPressEventArgs e) { g.TecladoPress(e); }
         bool enTecla;

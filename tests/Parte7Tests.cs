@@ -320,10 +320,15 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(1000m, fila.Cells["saldoactual"].Value);
 
                 var datos = Entorno.Campo<DataSets.dsEstadoCuentaClientesCredito>(f, "dsEstadoCuentaClientesCredito1");
-                Entorno.Invocar(f, "grdDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(fila));
+                // la cuenta se expande con un clic en el encabezado de su fila (otro clic la contrae)
+                Entorno.Esperar(() => grid.VistaInterna.RowCount > fila.Index);
+                var celda = grid.VistaInterna.GetRowDisplayRectangle(fila.Index, false);
+                Action clic = () => Entorno.Invocar(grid.VistaInterna, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, celda.Y + celda.Height / 2, 0));
+                clic();
                 Assert.Contains(datos.detallecuenta.Rows.Cast<DataRow>(), r => r["numerodocumento"].ToString() == "R-2001");
                 int movimientos = fila.ChildBands[0].Rows.Count;
-                Entorno.Invocar(f, "grdDetalle_BeforeRowExpanded", grid, new CancelableRowEventArgs(fila));
+                clic(); clic();
+                Assert.True(fila.Expanded);
                 Assert.Equal(movimientos, fila.ChildBands[0].Rows.Count);   // expandir otra vez no repite los movimientos
 
                 grid.ActiveRow = fila;

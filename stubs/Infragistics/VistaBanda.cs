@@ -124,6 +124,13 @@ namespace Infragistics.Win.UltraWinGrid
                 var c = Celda(e.RowIndex, e.ColumnIndex);
                 if (c != null) g.DesdeVistaEvento(GridEventIds.MouseEnterElement, new UIElementEventArgs(g.Elemento(c)));
             };
+            // Un clic en el encabezado de una fila con banda hija la expande o la contrae, como su indicador en la rejilla real.
+            Dgv.MouseClick += (s, e) =>
+            {
+                var h = Dgv.HitTest(e.X, e.Y);
+                if (banda == null || banda.Hijas.Count == 0 || h.Type != DataGridViewHitTestType.RowHeader || h.RowIndex < 0 || h.RowIndex >= Visibles.Count || Visibles[h.RowIndex].EsPlantilla) return;
+                Visibles[h.RowIndex].Expanded = !Visibles[h.RowIndex].Expanded;
+            };
             Dgv.ColumnHeaderMouseClick += (s, e) => { if (banda != null && e.ColumnIndex >= 0 && e.ColumnIndex < cols.Count) g.DesdeVistaOrden(banda, cols[e.ColumnIndex]); };
             Dgv.KeyDown += (s, e) => g.Teclado(e, 0);
             Dgv.KeyUp += (s, e) => g.Teclado(e, 1);

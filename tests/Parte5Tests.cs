@@ -346,8 +346,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var grid = Entorno.Campo<UltraGrid>(f, "grDetalle");
                 Action enter = () =>
                 {
-                    grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["numerocheque"].Value.ToString() == numero.ToString());
-                    Entorno.Invocar(f, "grDetalle_KeyDown", grid, new KeyEventArgs(Keys.Return));
+                    // Enter en el editor de la celda del cheque, como lo teclea el usuario
+                    Entorno.Esperar(() => grid.VistaInterna.RowCount > 0);
+                    Teclear(grid, grid.Rows.Cast<UltraGridRow>().First(r => r.Cells["numerocheque"].Value.ToString() == numero.ToString()).Cells["numerocheque"], numero.ToString());
+                    Entorno.Invocar(grid.VistaInterna.EditingControl, "ProcessDialogKey", Keys.Return);
                 };
                 Dialogos.Al<frmAuditoriaDeBanco>(a => a.BeginInvoke(new Action(() =>
                 {

@@ -487,7 +487,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             programado = false;
             if (IsDisposed) return;
-            if (vista.EnEdicion || detalle.EnEdicion) { programado = true; BeginInvoke((MethodInvoker)Reconstruir); return; }
+            if (vista.EnEdicion || detalle.EnEdicion) { programado = true; return; }   // la reconstruye el fin de la edicion (DesdeVistaFinEdicion)
             var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
             vista.Reconstruir(band, band == null ? null : Rows, band != null && ConPlantilla(band) && ListaRaiz != null);
             UltraGridBand hija = null;
@@ -544,6 +544,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         internal void DesdeVistaFinEdicion()
         {
+            if (programado) { programado = false; RefrescarVista(); }
             if (CeldaEnEdicion == null) return;
             CeldaEnEdicion = null; TextoEnEdicion = null;
             Evento(GridEventIds.AfterExitEditMode, EventArgs.Empty);

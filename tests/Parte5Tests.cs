@@ -133,14 +133,18 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 Dialogos.Limpiar();
                 var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion()));
-                var f = Abrir((frmIngresoAuxiliarCompras)Entorno.Invocar(principal, "AuxiliarComprasUltimoCheque"));
+                principal.Show();   // como hijo MDI, abierto por su menu
+                principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Reembolsos y Egresos")
+                    .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Auxiliar de Compras del Ultimo Cheque").PerformClick();
+                var f = principal.MdiChildren.OfType<frmIngresoAuxiliarCompras>().Single();
                 var proveedores = Entorno.Campo<UltraGrid>(f, "grdProveedores");
                 var detalle = Entorno.Campo<UltraGrid>(f, "grdDetalle");
                 proveedores.Focus();
                 foreach (string codigo in new[] { "P001", "P002" })
                 {
                     Entorno.Esperar(() => false, 100);
-                    Teclear(proveedores, proveedores.Rows.TemplateAddRow.Cells["codigoproveedor"], codigo);
+                    // el primero en la fila que la forma agrega al activarse, el segundo en la fila de agregar
+                    Teclear(proveedores, (codigo == "P001" ? proveedores.ActiveRow : proveedores.Rows.TemplateAddRow).Cells["codigoproveedor"], codigo);
                     Entorno.Invocar(f, "grdProveedores_KeyDown", proveedores, new KeyEventArgs(Keys.Return));
                 }
                 Assert.Equal("Distribuidora del Norte S.A.", proveedores.Rows[0].Cells["nombre"].Value);

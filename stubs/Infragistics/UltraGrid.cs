@@ -233,12 +233,13 @@ namespace Infragistics.Win.UltraWinGrid
             SalirEdicion(true);
             base.UpdateData();
         }
-        /// <summary>Leaving the grid ends the edit and, with UpdateMode ...OrLostFocus, commits the active row.</summary>
+        /// <summary>Leaving the grid ends the edit and, with UpdateMode ...OrLostFocus, commits the active row when it has changes
+        /// (Mono also raises Leave when an MDI child is activated: a row just added and left untouched stays pending).</summary>
         protected override void OnLeave(EventArgs e)
         {
             SalirEdicion(true);
             var r = FilaActivaInterna;
-            if (r != null && !r.Eliminada && (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)) ConfirmarFila(r);
+            if (r != null && !r.Eliminada && r.DataChanged && (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)) ConfirmarFila(r);
             base.OnLeave(e);
         }
 

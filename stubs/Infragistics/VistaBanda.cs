@@ -71,6 +71,8 @@ namespace Infragistics.Win.UltraWinGrid
                 editor.KeyDown += Editor_KeyDown; editor.KeyUp += Editor_KeyUp; editor.KeyPress += Editor_KeyPress;
                 var tb = e.Control as TextBox;
                 var c = g.CeldaEnEdicion;
+                // como el combo de la cuadricula real, la celda con lista de valores deja teclear el valor
+                if (e.Control is ComboBox) { ((ComboBox)e.Control).DropDownStyle = ComboBoxStyle.DropDown; ((ComboBox)e.Control).SelectAll(); }
                 if (tb != null && c != null)
                 {
                     tb.CharacterCasing = c.Column.CharacterCasing;

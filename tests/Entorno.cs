@@ -161,6 +161,14 @@ namespace Galnelin.CuentasxCobrar.Tests
             throw new MissingMethodException(objeto.GetType().Name, metodo);
         }
 
+        /// <summary>Teclea el texto en el editor de la celda, como una persona que entra a la celda y escribe.</summary>
+        public static void Teclear(Infragistics.Win.UltraWinGrid.UltraGrid grid, Infragistics.Win.UltraWinGrid.UltraGridCell celda, string texto)
+        {
+            grid.ActiveCell = celda;
+            grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
+            grid.VistaInterna.EditingControl.Text = texto;
+        }
+
         /// <summary>Procesa mensajes pendientes (trabajos en segundo plano, temporizadores) hasta que se cumpla la condicion.</summary>
         public static bool Esperar(Func<bool> condicion, int milisegundos = 10000)
         {

@@ -119,13 +119,6 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         /// <summary>Teclea el texto en la celda: la activa, entra en edicion y escribe en el editor de la cuadricula.</summary>
-        static void Teclear(UltraGrid grid, UltraGridCell celda, string texto)
-        {
-            grid.ActiveCell = celda;
-            grid.PerformAction(UltraGridAction.EnterEditMode);
-            grid.VistaInterna.EditingControl.Text = texto;
-        }
-
         [Fact] // 5.19: dos proveedores tecleados en la fila de agregar; los montos tecleados reparten el cheque de 750
         public void AuxiliarDeCompras_RepartaLasCuentasDelChequeYGuarda()
         {

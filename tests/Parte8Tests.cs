@@ -123,9 +123,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                     var grid = C<UltraGrid>(f, "grdSaldos");
                     grid.VistaInterna.EditingControl.Text = "300";
                     Entorno.Invocar(f, "grdSaldos_KeyDown", grid, new KeyEventArgs(Keys.Return));
-                    grid.ActiveCell = grid.Rows[1].Cells["credito"];
-                    grid.PerformAction(UltraGridAction.EnterEditMode);
-                    grid.VistaInterna.EditingControl.Text = "200";
+                    Entorno.Teclear(grid, grid.Rows[1].Cells["credito"], "200");
                     Entorno.Invocar(grid.VistaInterna.EditingControl, "OnKeyDown", new KeyEventArgs(Keys.F9));
                     Assert.Contains("¡Notas de Credito Creadas con Exito!", Dialogos.Texto);
                 }

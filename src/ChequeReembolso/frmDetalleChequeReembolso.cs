@@ -386,15 +386,16 @@ namespace Galnelin.CuentasxCobrar.ChequeReembolso
                     // Tax is the subtotal times the branch rate as a percentage, rounded to 2
                     // places. For example, a subtotal of 1000.00 at a rate of 15 gives 150.00, and
                     // the total becomes 1150.00.
-                    e.Cell.Row.Cells["montototalisv"].Value = Math.Round(Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value) * (soSucursal.Impuesto / 100), 2);
-                    e.Cell.Row.Cells["montograntotal"].Value = Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value) + Convert.ToDecimal(e.Cell.Row.Cells["montototalisv"].Value);
+                    Decimal dCompra = (e.Cell.Row.Cells["montototalcompra"].Value == DBNull.Value) ? 0m : Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value);
+                    e.Cell.Row.Cells["montototalisv"].Value = Math.Round(dCompra * (soSucursal.Impuesto / 100), 2);
+                    e.Cell.Row.Cells["montograntotal"].Value = dCompra + Convert.ToDecimal(e.Cell.Row.Cells["montototalisv"].Value);
                     break;
 
 
                 case "montototalisv":
                     // A hand-edited tax only recomputes the total; the subtotal is left as typed.
                     // For example, subtotal 1000.00 with tax changed to 140.00 gives 1140.00.
-                    e.Cell.Row.Cells["montograntotal"].Value = Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value) + Convert.ToDecimal(e.Cell.Row.Cells["montototalisv"].Value);
+                    e.Cell.Row.Cells["montograntotal"].Value = ((e.Cell.Row.Cells["montototalcompra"].Value == DBNull.Value) ? 0m : Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value)) + Convert.ToDecimal(e.Cell.Row.Cells["montototalisv"].Value);
                     break;
             }
         }

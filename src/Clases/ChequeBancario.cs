@@ -49,6 +49,8 @@ namespace Galnelin.CuentasxCobrar.Clases
 			comm.Parameters.Add("codigobanco",PgSqlType.Int).Value=pCodigoBanco;
 			comm.Parameters.Add("numerodocumento",PgSqlType.VarChar).Value=pNumeroChque;
 			PgSqlDataReader dr = comm.ExecuteReader();
+			try
+			{
 			if (dr.Read())
 			{
 				bRecuperado = true;
@@ -79,7 +81,11 @@ namespace Galnelin.CuentasxCobrar.Clases
 				sMontoenLetras="";
 				iNumeroPartida=0;
 			}
-			dr.Close();
+			}
+			finally
+			{
+				dr.Close();
+			}
 		}	
 		public int NumeroPartida{get{return this.iNumeroPartida;}}
 		public string MontoEnLetras{get{return this.sMontoenLetras;}}

@@ -69,6 +69,8 @@ namespace Galnelin.CuentasxCobrar.Clases
 			// The reader holds the connection until Close, so no other command can run on it
 			// before then.
 			PgSqlDataReader dr = comm.ExecuteReader();
+			try
+			{
 			// Only the first matching row is read.
 			if (dr.Read())
 			{
@@ -97,7 +99,11 @@ namespace Galnelin.CuentasxCobrar.Clases
 				this.bRecuperado = false;
 				System.Windows.Forms.MessageBox.Show("No se pudo recuperar la cuenta bancaria!!!");
 			}
-			dr.Close();
+			}
+			finally
+			{
+				dr.Close();
+			}
 
 
 		}

@@ -138,8 +138,8 @@ namespace Galnelin.CuentasxCobrar.Clases
                 sClave = psDatos.GetString(18);
                 tHoraSalida=psDatos.GetString(19);
                 sModoPago=psDatos.GetString(20).Trim();
-                tInicioAlmuerzo=psDatos.GetString(21);
-                tFinAlmuerzo=psDatos.GetString(22);
+                tInicioAlmuerzo=psDatos.GetValue(21).ToString();
+                tFinAlmuerzo=psDatos.GetValue(22).ToString();
                 sPais=psDatos.GetString(23);
                 sDepartamento=psDatos.GetString(24);
                 sCodigoPublico=psDatos.GetString(25);
@@ -149,8 +149,8 @@ namespace Galnelin.CuentasxCobrar.Clases
                 tHoraSalidaSabado=psDatos.GetString(29);
                 iHorasOrdinariasSabado = psDatos.GetDecimal(30);
                 iHorasExtrasSabado = psDatos.GetDecimal(31);
-                tHoraInicioAlmuerzoSabado=psDatos.GetString(32);
-                tHoraFinAlmuerzoSabado=psDatos.GetString(33);
+                tHoraInicioAlmuerzoSabado=psDatos.GetValue(32).ToString();
+                tHoraFinAlmuerzoSabado=psDatos.GetValue(33).ToString();
                 iToleranciaRegresoAlmuerzoTemprano=psDatos.GetInt32(34);
                 sNumeroIdentidad=psDatos.GetString(35);
                 fFechaNacimiento=psDatos.GetDateTime(36);

@@ -144,7 +144,7 @@ namespace Galnelin.CuentasxCobrar.Clases
 			sqlComando.Parameters.Add("fecha", PgSqlType.Date).Value = fFechaLiquidacion;
 			sqlComando.Parameters.Add("sucursal", PgSqlType.NVarChar).Value = sSucursal;
 			sqlComando.Parameters.Add("efectivo", PgSqlType.Decimal).Value = Efectivo;
-            sqlComando.Parameters.Add("cajaid", PgSqlType.Decimal).Value = cajaid;
+            sqlComando.Parameters.Add("cajaid", PgSqlType.NVarChar).Value = cajaid;
 			PgSqlDataAdapter daComando = new PgSqlDataAdapter(sqlComando);
 			// Clearing first makes Fill load a fresh result instead of adding rows to, or merging
 			// rows into, what the caller's table already holds.

@@ -45,7 +45,8 @@ namespace Galnelin.CuentasxCobrar.Consulta_Cuentas_Credito.Clases
                 PgSqlCommand cmd = new PgSqlCommand("select * from public.ft_recuperar_registro_consulta_cuenta_credito(:p_codigo_cuenta);", psConnection);
                 cmd.Parameters.Add("p_codigo_cuenta",PgSqlType.VarChar).Value = pCodigoCuentaCredito;
 
-                PgSqlDataReader dr = cmd.ExecuteReader();
+                using (PgSqlDataReader dr = cmd.ExecuteReader())
+                {
                 if (dr.Read())
                 {
                     this.CodigoClienteCtaMadre = dr.GetString(0);
@@ -56,9 +57,9 @@ namespace Galnelin.CuentasxCobrar.Consulta_Cuentas_Credito.Clases
                     // The ID is kept private and only used to look up the representative's name
                     // below.
                     this.RepresentanteLegalID = dr.GetInt32(5);
-                    this.FechaFundacion = dr.GetString(6);
-                    // GetString does not return null for a database null, so this fallback applies
-                    // only when the column holds an empty string.
+                    this.FechaFundacion = dr.IsDBNull(6) ? null : dr.GetString(6);
+                    // A database null is read as null, so this fallback applies to a null or an
+                    // empty string.
                     if (string.IsNullOrEmpty(this.FechaFundacion))
                     {
                         this.FechaFundacion = "No Definido";
@@ -72,6 +73,7 @@ namespace Galnelin.CuentasxCobrar.Consulta_Cuentas_Credito.Clases
                     this.DireccionFacturacionPredeterminadaID = dr.GetInt32(13);
                     this.DireccionEnvioPredeterminadaID = dr.GetInt32(14);
                     this.LimiteCreditoSolicitado = dr.GetDecimal(15);
+                    dr.Close();
 
                     // Both addresses go through the same lookup, keyed only by the address ID.
                     this.DireccionEnvioPredeterminada = ObtenerDireccionFatEnvioPredeterminada(DireccionEnvioPredeterminadaID);
@@ -80,6 +82,7 @@ namespace Galnelin.CuentasxCobrar.Consulta_Cuentas_Credito.Clases
                     // lookup still lets the record count as recovered.
                     this.RepresentanteLegal= ObtenerNombreRepresentanteLegal(RepresentanteLegalID);
                     recuperado = ObjetoRecuperado = true;
+                }
                 }
             }
             catch(Exception e)

@@ -93,8 +93,8 @@ namespace Galnelin.CuentasxCobrar.Contabilidad
 		{
 			this.dsConsultaIngresos1.cuentas.Clear();
 			PgSqlDataAdapter da = new PgSqlDataAdapter("select codigocuenta,descripcion,debe,haber from contabilidad.sp_devuelve_cuentas_ajustes(:desde,:hasta)",psConnection);
-			da.SelectCommand.Parameters.Add("desde",PgSqlType.Date).Value = ((DateTime)cmbFechaDesde.Value).ToShortDateString();
-			da.SelectCommand.Parameters.Add("hasta",PgSqlType.Date).Value = ((DateTime)cmbFechaHasta.Value).ToShortDateString();
+			da.SelectCommand.Parameters.Add("desde",PgSqlType.Date).Value = ((DateTime)cmbFechaDesde.Value).Date;
+			da.SelectCommand.Parameters.Add("hasta",PgSqlType.Date).Value = ((DateTime)cmbFechaHasta.Value).Date;
 			da.Fill(dsConsultaIngresos1.cuentas);
 
 		}

@@ -173,8 +173,9 @@ namespace Galnelin.CuentasxCobrar.Contabilidad
             {
                 da.Fill(dsConsultaAjustes1.detalle1);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -292,7 +292,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             PgSqlCommand lobjComando = new PgSqlCommand(" select iddeduccion                         \r\n                            from planilla.deducciones ch\r\n                            where reembolsoid = :reembolsoid", psConnection);
             lobjComando.Parameters.Add("reembolsoid", PgSqlType.Integer).Value = pReembolsoID;
             PgSqlDataReader lobjReader = lobjComando.ExecuteReader();
-            this.dsDatosReembolso1.DetalleReembolso.Clear();
+            this.dsDatosReembolso1.DetalleDeducciones.Clear();
             int lintIdTemporal;
 
             while (lobjReader.Read())

@@ -71,6 +71,8 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
 
             cmd.Parameters.Add("detalleid", PgSqlType.Integer).Value = pDetalleID;
             PgSqlDataReader pDr = cmd.ExecuteReader();
+            try
+            {
             // If no row matches the id, every field keeps its designer default.
             if (pDr.Read())
             {
@@ -100,7 +102,11 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
                 cmbListadoComprobantesISRPendientes.Value = pDr.GetInt32(8);
                  
             }
-            pDr.Close();
+            }
+            finally
+            {
+                pDr.Close();
+            }
         }
 
         private void CargarComboComprobantesPendientesAsociarProveedor( String pCodigoProveedor, int pComprobanteID)

@@ -469,7 +469,7 @@ namespace Galnelin.CuentasxCobrar.Reporte
             this.barcode1.QuietZoneLeft = 0F;
             this.barcode1.QuietZoneRight = 0F;
             this.barcode1.QuietZoneTop = 0F;
-            this.barcode1.Style = GrapeCity.ActiveReports.SectionReportModel.BarCodeStyle.PostNet;
+            this.barcode1.Style = GrapeCity.ActiveReports.SectionReportModel.BarCodeStyle.QRCode;
             this.barcode1.Text = "barcode1";
             this.barcode1.Top = 3.615F;
             this.barcode1.Width = 1.5F;

@@ -121,7 +121,7 @@ namespace Galnelin.CuentasxCobrar.Reportes
                 PgSqlCommand Comando = new PgSqlCommand("select * from contabilidad.ft_cargar_elaborado_por_auditado_por_en_liquidacion (:p_liquidacion_id );", psConnection);
                 Comando.Parameters.Add("p_liquidacion_id", PgSqlType.Int).Value = pLiqID;
 
-                PgSqlDataReader ldr = Comando.ExecuteReader();
+                using (PgSqlDataReader ldr = Comando.ExecuteReader())
                 // Only the first row is read. A NULL in either column throws, so the first name
                 // can be filled while the second stays blank.
                 if (ldr.Read())
@@ -1198,7 +1198,7 @@ namespace Galnelin.CuentasxCobrar.Reportes
                 Comando.Parameters.Add("p_fecha", PgSqlType.Date).Value = pFecha;
                 Comando.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = pSucursal;
 
-                PgSqlDataReader ldr = Comando.ExecuteReader();
+                using (PgSqlDataReader ldr = Comando.ExecuteReader())
                 // Only the first row is used. The columns come as invoices, debit notes, credit
                 // notes, total, so debit (1) and credit (2) are swapped relative to their printed
                 // order.

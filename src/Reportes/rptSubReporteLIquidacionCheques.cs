@@ -272,6 +272,7 @@ namespace Galnelin.CuentasxCobrar.Reportes
 			{
 				string a=Convert.ToString(ex.Source)+Convert.ToString(ex.Message);
 				string b=Convert.ToString(ex.StackTrace);
+				MessageBox.Show(a);
 			}
 		}
 

@@ -208,7 +208,7 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
         }
 
         /// <summary>
-        /// Saves a new receipt. Checks run in order: provider, amount, date. The first failure
+        /// Saves a new receipt. Checks run in order: provider, amount, date, invoice date. The first failure
         /// focuses its field and stops the save. An amount of zero is refused like an empty one.
         /// </summary>
         private void cmdGuardar_Click(object sender, EventArgs e)
@@ -221,6 +221,12 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
                     {
                         if (cmbFechaEmision.Value != DBNull.Value && cmbFechaEmision.Value != null)
                         {
+                            if (dtFechaEmisionFactura.Value == DBNull.Value || dtFechaEmisionFactura.Value == null)
+                            {
+                                AlertasSistema.Exclamation("Elija la Fecha de Emisión de la Factura.");
+                                dtFechaEmisionFactura.Focus();
+                                return;
+                            }
                             	
                         }
                         else
@@ -614,7 +620,8 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
         /// </summary>
         private void txtMontoBaseRetencion_ValueChanged(object sender, EventArgs e)
         {
-            txtMonto.Value = Convert.ToDecimal(txtMontoBaseRetencion.Value) * (Convert.ToDecimal(cbxPorcentaje.Value) / 100);
+            if (cbxPorcentaje.Value != null && cbxPorcentaje.Value != DBNull.Value)
+                txtMonto.Value = Convert.ToDecimal(txtMontoBaseRetencion.Value) * (Convert.ToDecimal(cbxPorcentaje.Value) / 100);
 
         }
 
@@ -747,7 +754,8 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
         /// </summary>
         private void cbxPorcentaje_ValueChanged(object sender, EventArgs e)
         {
-            txtMonto.Value = Convert.ToDecimal(txtMontoBaseRetencion.Value) * (Convert.ToDecimal(cbxPorcentaje.Value) / 100);
+            if (cbxPorcentaje.Value != null && cbxPorcentaje.Value != DBNull.Value)
+                txtMonto.Value = Convert.ToDecimal(txtMontoBaseRetencion.Value) * (Convert.ToDecimal(cbxPorcentaje.Value) / 100);
 
             if (cbxPorcentaje.Value != null && cbxPorcentaje.Value != DBNull.Value)
             {//obtener observaciones

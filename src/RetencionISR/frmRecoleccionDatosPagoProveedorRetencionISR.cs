@@ -210,8 +210,8 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
 			{
 				
 				txtTotalGravado.Value = Convert.ToDecimal(txtMontoTotalCompra.Value) - vdMontoISV;
-				// The percentage goes through the same two-decimal fraction rounding.
-				txtMontoRetenidoISR.Value = Math.Round((Convert.ToDecimal(txtTotalGravado.Value) * (Math.Round(Convert.ToDecimal(txtPorcentajeRetencionISR.Value) / (Convert.ToDecimal(100)), 2))), 2);
+				// The percentage is applied as an unrounded fraction; only the result is rounded.
+				txtMontoRetenidoISR.Value = Math.Round((Convert.ToDecimal(txtTotalGravado.Value) * (Convert.ToDecimal(txtPorcentajeRetencionISR.Value) / (Convert.ToDecimal(100)))), 2);
 				txtMontoTotalCheque.Value = Convert.ToDecimal(txtMontoTotalCompra.Value) - Convert.ToDecimal(txtMontoRetenidoISR.Value);
 				
 			}

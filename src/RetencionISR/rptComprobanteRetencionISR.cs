@@ -128,9 +128,9 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
 
             if (comprobanteISR.RecuperarRegistro(this.iComprobanteID))
             {
-                // An empty remarks box gets text built from the retention percentage. Once filled,
-                // later headers print the stored Observaciones.
-                if (string.IsNullOrEmpty(this.txtObservaciones.Text))
+                // Empty stored remarks get text built from the retention percentage. Otherwise the
+                // stored Observaciones are printed.
+                if (string.IsNullOrEmpty(comprobanteISR.Observaciones))
                 {
                     
                     this.txtObservaciones.Value = comprobanteISR.ObtenerTextoObservaciones(comprobanteISR.Porcentaje);

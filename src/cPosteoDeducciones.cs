@@ -517,7 +517,7 @@ namespace Galnelin.CuentasxCobrar
         /// </summary>
         private void cmbCodigoEmpleado_Leave(object sender, EventArgs e)
         {
-            PgSqlCommand pgSqlCommand = new PgSqlCommand("select primernombre || ' ' || segundonombre || ' ' || primerapellido || ' ' || segundoapellido as nombre from planilla.empleados where inhabilitado = false and " +
+            PgSqlCommand pgSqlCommand = new PgSqlCommand("select primernombre || ' ' || coalesce(segundonombre, '') || ' ' || primerapellido || ' ' || coalesce(segundoapellido, '') as nombre from planilla.empleados where inhabilitado = false and " +
                                                          "		 sucursal = :sucursal and " +
                                                          "		 codigoempleado = :codigoempleado ",this.psConnection);
             
@@ -661,8 +661,8 @@ namespace Galnelin.CuentasxCobrar
         /// <summary>
         /// Keeps at most one "seleccionada" box checked across the grid. CellChange is switched off
         /// while every row is reset to false, because those writes would otherwise raise CellChange
-        /// again for each row. The clicked cell is then set from its Text, which still holds the
-        /// value shown before the click, so the new value is its negation. It must be re-enabled at
+        /// again for each row. The clicked cell is then set from its Text, which already holds the
+        /// new state from the click. It must be re-enabled at
         /// the end, or later clicks raise no event.
         /// </summary>
         private void grDetalle_CellChange(object sender, CellEventArgs e)
@@ -681,7 +681,7 @@ namespace Galnelin.CuentasxCobrar
 
                 //set the cell value to reflect the change
                 // in state 
-                e.Cell.Value = !Convert.ToBoolean(e.Cell.Text);
+                e.Cell.Value = Convert.ToBoolean(e.Cell.Text);
 
                 
                 //re-enable the CellChange event 

@@ -624,12 +624,14 @@ namespace Galnelin.CuentasxCobrar
 					"  :p_numero_notacredito, :p_sucursal)", psConnection);
 				cmdFactura.Parameters.Add("p_numero_notacredito", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = numeroNotaCredito;
 				cmdFactura.Parameters.Add("p_sucursal", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = this.sSucursal;
-				Devart.Data.PostgreSql.PgSqlDataReader dtReader = cmdFactura.ExecuteReader();
-				if (dtReader.Read())
+				using (Devart.Data.PostgreSql.PgSqlDataReader dtReader = cmdFactura.ExecuteReader())
 				{
-					numeroFactura = dtReader.GetString(0);
-					identificacion = dtReader.GetString(1);
-					codigoCliente = dtReader.GetString(2);
+					if (dtReader.Read())
+					{
+						numeroFactura = dtReader.GetString(0);
+						identificacion = dtReader.GetString(1);
+						codigoCliente = dtReader.GetString(2);
+					}
 				}
 
 				if (!string.IsNullOrEmpty(identificacion))

@@ -350,9 +350,10 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception ex)
             {
-               // Errors are reported here and not rethrown, so the caller's transaction still
-               // commits the settlement.
+               // Errors are reported here and rethrown, so the caller's transaction rolls back
+               // the settlement.
                CajaDialogo.Error("No se pudo guardar los datos de la proforma en los documentos relacionados a ella!",ex);
+               throw;
             }
         }
 

@@ -412,17 +412,22 @@ namespace Galnelin.CuentasxCobrar
                             if (MessageBox.Show("Esta seguro de querer postear este deposito!!", "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                             {
                                 Devart.Data.PostgreSql.PgSqlTransaction transaction = psConnection.BeginTransaction();
+                                bool posteado = false;
                                 try
                                 {
                                     PostearNuevoDeposito(e.Row.ParentRow.Cells["numerocuenta"].Value, e.Row.ParentRow.Cells["codigobanco"].Value, e.Row.Cells["fecha"].Value, e.Row.Cells["monto"].Value);
                                     transaction.Commit();
+                                    posteado = true;
                                     MessageBox.Show("Deposito Posteado Satisfactoriamente!!!!");
                                     CargarDepositosNCProForma();
                                 }
                                 catch (Exception ex)
                                 {
-                                    e.Cancel = true;
-                                    transaction.Rollback();
+                                    if (!posteado)
+                                    {
+                                        e.Cancel = true;
+                                        transaction.Rollback();
+                                    }
                                     MessageBox.Show("Error Ocurrio!!!," + ex.Message + ex.Source + ex.StackTrace);
                                 }
                             }

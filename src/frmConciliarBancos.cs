@@ -1509,21 +1509,23 @@ namespace Galnelin.CuentasxCobrar
                 PgSqlCommand cmd = new PgSqlCommand("select bancodescripcion,r,g,b, (directorio|| archivologo) as directorio from public.b_banco bco,public.b_configuracionbancos con where sucursal = :sucursal and codigobanco = :codigobanco", psConnection);
                 cmd.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
                 cmd.Parameters.Add("codigobanco", PgSqlType.Int).Value = codigobanco;
-                PgSqlDataReader dr = cmd.ExecuteReader();
-                dr.Read();
+                using (PgSqlDataReader dr = cmd.ExecuteReader())
+                {
+                    dr.Read();
 
-                // Cargar nombre del banco
-                lblNombreBanco.Text = dr.GetString(0);
+                    // Cargar nombre del banco
+                    lblNombreBanco.Text = dr.GetString(0);
 
-                 // escoger el color del banco
-                Color c = Color.FromArgb(dr.GetInt32(1),dr.GetInt32(2),dr.GetInt32(3));
-                // The colour is applied before the bitmap is loaded, so the header colour still
-                // changes when the logo file cannot be read.
-                panelarriba.BackColor = c;
-                Bitmap bmp = new Bitmap(dr.GetString(4));
-                logobanco.Image = bmp;
-                panelarriba.Refresh();
-                dr.Close();
+                     // escoger el color del banco
+                    Color c = Color.FromArgb(dr.GetInt32(1),dr.GetInt32(2),dr.GetInt32(3));
+                    // The colour is applied before the bitmap is loaded, so the header colour still
+                    // changes when the logo file cannot be read.
+                    panelarriba.BackColor = c;
+                    Bitmap bmp = new Bitmap(dr.GetString(4));
+                    logobanco.Image = bmp;
+                    panelarriba.Refresh();
+                    dr.Close();
+                }
             }
             catch (Exception)
             {
@@ -1685,12 +1687,14 @@ namespace Galnelin.CuentasxCobrar
                 cmdx.Parameters.Add("numerocuenta", PgSqlType.VarChar).Value = pNumeroCuenta;
                 cmdx.Parameters.Add("codigobanco", PgSqlType.Int).Value = pCodigoBanco;
               
-                PgSqlDataReader drx = cmdx.ExecuteReader();
-                drx.Read();
-                txtSaldoNormalAnterior.Value = drx.GetDecimal(0);
-                txtSaldoAnteriorLibros.Value = drx.GetDecimal(1);
-                txtSaldoAnteriorConciliado.Value = drx.GetDecimal(2);
-                drx.Close();
+                using (PgSqlDataReader drx = cmdx.ExecuteReader())
+                {
+                    drx.Read();
+                    txtSaldoNormalAnterior.Value = drx.GetDecimal(0);
+                    txtSaldoAnteriorLibros.Value = drx.GetDecimal(1);
+                    txtSaldoAnteriorConciliado.Value = drx.GetDecimal(2);
+                    drx.Close();
+                }
 
             }
             catch (Exception ex)

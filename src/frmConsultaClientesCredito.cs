@@ -187,9 +187,11 @@ namespace Galnelin.CuentasXCobrar
             pCta = new PgSqlCommand(lsSQLClientes, pscConnection);
             pCnt = new PgSqlCommand(lsSQLContactos, pscConnection);
 
+            PgSqlDataReader pDr = null;
+
             try
             {
-                PgSqlDataReader pDr = pCta.ExecuteReader();
+                pDr = pCta.ExecuteReader();
 
                 while (pDr.Read())
                 {
@@ -239,6 +241,11 @@ namespace Galnelin.CuentasXCobrar
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (pDr != null)
+                    pDr.Close();
             }
         }
 

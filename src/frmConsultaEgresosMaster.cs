@@ -1018,8 +1018,10 @@ namespace Galnelin.CuentasxCobrar
 			{
 				da1.Fill(dsConsultaEgresos.detalle1);
 			}
-			catch (Exception )
-			{ }
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		private void grDetalle_BeforeRowExpanded(object sender, CancelableRowEventArgs e)
@@ -1073,7 +1075,8 @@ namespace Galnelin.CuentasxCobrar
 				// payment are removed before the refill. That keeps the lines from doubling up.
 				// Delete(false) removes them without a confirmation prompt.
 				while (e.Row.ChildBands[0].Rows.Count > 0)
-					e.Row.ChildBands[0].Rows[0].Delete(false);
+					if (!e.Row.ChildBands[0].Rows[0].Delete(false))
+						break;
 				 
 				try
 				{

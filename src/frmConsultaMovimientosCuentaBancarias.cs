@@ -1501,6 +1501,7 @@ namespace Galnelin.CuentasxCobrar
             // Any failure is swallowed: no matching row, a colour out of range, or a logo path
             // that cannot be opened. Steps already done stay applied, so the bank name may change
             // while the previous logo and colour remain.
+            PgSqlDataReader dr = null;
             try
             {
                 //cargo el logo del banco
@@ -1508,7 +1509,7 @@ namespace Galnelin.CuentasxCobrar
                 PgSqlCommand cmd = new PgSqlCommand(MyConString, psConnection);
                 cmd.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
                 cmd.Parameters.Add("codigobanco", PgSqlType.Integer).Value = codigobanco;
-                PgSqlDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 // The result of Read is not checked. With no row, the next Get call throws and
                 // lands in the empty catch.
                 dr.Read();
@@ -1527,6 +1528,13 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception)
             {               
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
             }
         }
 
@@ -2141,7 +2149,7 @@ namespace Galnelin.CuentasxCobrar
                     string sNumeroCuenta = grDetalle.ActiveRow.Cells["numerocuenta"].Value.ToString();
                     int CodigoBanco = Convert.ToInt32(grDetalle.ActiveRow.Cells["codigobanco"].Value);
                     string NumeroCheque = grDetalle.ActiveRow.Cells["numerodocumento"].Value.ToString();
-                    ImprimirComprobante(sNumeroCuenta, CodigoBanco, NumeroCheque,(int)Globals.EnumTipoDocumento.Cheque);
+                    ImprimirComprobante(sNumeroCuenta, CodigoBanco, NumeroCheque,iMonedaCuenta(sNumeroCuenta, CodigoBanco));
                 }
                 else
                     MessageBox.Show("Lo sentimos mucho por el momento solo podemos imprimir CHEQUES\nContacte al depto. de sistemas para mas informacion!","GALNELIN",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);

@@ -149,9 +149,10 @@ namespace Galnelin.CuentasxCobrar
 			decimal sumaefectivo = 0;
 			foreach (UltraGridRow ug in grDesgloseEfectivo.Rows)
 			{
-				// Convert.ToDecimal turns a DBNull or null cell into 0, so blank denominations add
+				// A DBNull or null cell counts as 0, so blank denominations add
 				// nothing.
-				sumaefectivo +=  Convert.ToDecimal(ug.Cells["total"].Value);
+				if (!(ug.Cells["total"].Value is DBNull))
+					sumaefectivo +=  Convert.ToDecimal(ug.Cells["total"].Value);
 			}
 			txTotaltMontoEfectivo.Value = sumaefectivo;
 			
@@ -696,7 +697,8 @@ namespace Galnelin.CuentasxCobrar
 			
 			foreach (UltraGridRow row in grDesgloseEfectivo.Rows)
 			{
-				total += Convert.ToDecimal(row.Cells["total"].Value);
+				if (!(row.Cells["total"].Value is DBNull))
+					total += Convert.ToDecimal(row.Cells["total"].Value);
 			}
 			
 			if (total != 0)

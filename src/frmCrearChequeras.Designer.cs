@@ -509,23 +509,25 @@ namespace Galnelin.CuentasxCobrar
                 Devart.Data.PostgreSql.PgSqlCommand cmd = new PgSqlCommand("select bancodescripcion,r,g,b, (directorio|| archivologo) as directorio from public.b_banco bco,public.b_configuracionbancos con where sucursal = :sucursal and codigobanco = :codigobanco", psConnection);
                 cmd.Parameters.Add("sucursal", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = sSucursal;
                 cmd.Parameters.Add("codigobanco", Devart.Data.PostgreSql.PgSqlType.Int).Value = codigobanco;
-                Devart.Data.PostgreSql.PgSqlDataReader dr = cmd.ExecuteReader();
-                dr.Read();
+                using (Devart.Data.PostgreSql.PgSqlDataReader dr = cmd.ExecuteReader())
+                {
+                    dr.Read();
 
-                lblNombreBanco.Text = dr.GetString(0);
+                    lblNombreBanco.Text = dr.GetString(0);
 
-                Color color = Color.FromArgb(dr.GetInt32(1), dr.GetInt32(2), dr.GetInt32(3));
-                panelarriba.BackColor = color;
+                    Color color = Color.FromArgb(dr.GetInt32(1), dr.GetInt32(2), dr.GetInt32(3));
+                    panelarriba.BackColor = color;
 
-                panelabajo.BackColor = color;
+                    panelabajo.BackColor = color;
 
 
-                Bitmap bmp = new Bitmap(dr.GetString(4));
-                logobanco.Image = bmp;
+                    Bitmap bmp = new Bitmap(dr.GetString(4));
+                    logobanco.Image = bmp;
 
-                panelabajo.Refresh();
-                panelarriba.Refresh();
-               dr.Close();
+                    panelabajo.Refresh();
+                    panelarriba.Refresh();
+                    dr.Close();
+                }
             }
             catch (Exception) {
                 

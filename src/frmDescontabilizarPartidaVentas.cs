@@ -27,6 +27,8 @@ namespace Galnelin.CuentasxCobrar
         private Infragistics.Win.Misc.UltraButton cmdNuevo;
         private Infragistics.Win.Misc.UltraButton cmdSalir;
         private Devart.Data.PostgreSql.PgSqlConnection psConnection;
+        private object sucursalCargada;
+        private object fechaCargada;
 
 		public frmDescontabilizarPartidaVentas(Devart.Data.PostgreSql.PgSqlConnection pConnection)
 		{
@@ -461,6 +463,8 @@ namespace Galnelin.CuentasxCobrar
                 // catch below and keeps the reversal button disabled.
                 txtNumeroPartida.Text = SacarNumeroPartida();
                 Cargar_Documentos_a_Contabilizar();
+                sucursalCargada = cmbSucursal.Value;
+                fechaCargada = cmbFechaContabilizacion.Value;
                 cmdDescontabilizar.Enabled = true;
             }
             catch (Exception ex)
@@ -544,10 +548,10 @@ namespace Galnelin.CuentasxCobrar
             Devart.Data.PostgreSql.PgSqlCommand pdc = new Devart.Data.PostgreSql.PgSqlCommand("select * from contabilidad.sp_descontabilizar_dia (:sucursal, :fecha, :numeropartida)"
                     , psConnection);
 
-            // The branch, date and number are read again from the controls at this point, not from
-            // what was loaded. Reversal therefore uses whatever the controls hold now.
-            pdc.Parameters.Add("sucursal",Devart.Data.PostgreSql.PgSqlType.VarChar).Value = cmbSucursal.Value;
-            pdc.Parameters.Add("fecha",Devart.Data.PostgreSql.PgSqlType.Date).Value = cmbFechaContabilizacion.Value;
+            // The branch and date are the ones used for the last successful load, together with
+            // the number loaded for them.
+            pdc.Parameters.Add("sucursal",Devart.Data.PostgreSql.PgSqlType.VarChar).Value = sucursalCargada;
+            pdc.Parameters.Add("fecha",Devart.Data.PostgreSql.PgSqlType.Date).Value = fechaCargada;
             // An empty or non-numeric number throws here before the function runs, and the caller
             // rolls back.
             pdc.Parameters.Add("numeropartida",Devart.Data.PostgreSql.PgSqlType.Int).Value = Convert.ToInt32(txtNumeroPartida.Text);

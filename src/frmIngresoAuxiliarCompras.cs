@@ -735,7 +735,13 @@ namespace Galnelin.CuentasxCobrar
 
         private void grdProveedores_BeforeCellUpdate(object sender, BeforeCellUpdateEventArgs e)
         {
-            
+            if (e.Cell.Column.Key == "codigoproveedor" && !Object.Equals(e.Cell.Value, e.NewValue))
+            {
+                for (int i = dsProveedores1.detallegrid.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (Object.Equals(dsProveedores1.detallegrid.Rows[i]["codigoproveedor"], e.Cell.Value)) { dsProveedores1.detallegrid.Rows.RemoveAt(i); }
+                }
+            }
         }
 
         private void grdProveedores_AfterCellUpdate(object sender, CellEventArgs e)
@@ -761,7 +767,12 @@ namespace Galnelin.CuentasxCobrar
 
         private void grdProveedores_AfterRowUpdate(object sender, RowEventArgs e)
         {
-            CargarFilas(e.Row.Cells["codigoproveedor"].Value);
+            Object codigo = e.Row.Cells["codigoproveedor"].Value;
+            foreach (System.Data.DataRow d in dsProveedores1.detallegrid.Rows)
+            {
+                if (Object.Equals(d["codigoproveedor"], codigo)) { return; }
+            }
+            CargarFilas(codigo);
         }
 
         /// <summary>
@@ -863,6 +874,7 @@ namespace Galnelin.CuentasxCobrar
             // Clears both the supplier list and the detail lines, since both tables live in this
             // dataset.
             dsProveedores1.Clear();
+            cmdGuardar.Enabled = false;
         }
         /// <summary>
         /// Keeps Save enabled only while total debe equals total haber and both equal the cheque
@@ -875,15 +887,15 @@ namespace Galnelin.CuentasxCobrar
             {
                 // A row carries an amount in only one column, so entering debe zeroes haber, and
                 // the reverse.
-                grdDetalle.EventManager.SetEnabled(GridEventIds.CellChange, false);
+                grdDetalle.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, false);
                 grdDetalle.ActiveRow.Cells["haber"].Value = 0;
-                grdDetalle.EventManager.SetEnabled(GridEventIds.CellChange, true);
+                grdDetalle.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, true);
             }
             else if (e.Cell.Column.Key == "haber")
             {
-                grdDetalle.EventManager.SetEnabled(GridEventIds.CellChange, false);
+                grdDetalle.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, false);
                 grdDetalle.ActiveRow.Cells["debe"].Value = 0;
-                grdDetalle.EventManager.SetEnabled(GridEventIds.CellChange, true);
+                grdDetalle.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, true);
             }
             decimal debe, haber;
             debe = 0;

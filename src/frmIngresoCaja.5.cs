@@ -86,6 +86,7 @@ namespace Galnelin.CuentasxCobrar
               // voucher rolls back all of them; the commit happens only after the last checked row
               // is posted.
               PgSqlTransaction trans = psConnection.BeginTransaction();
+              bool transaccionConfirmada = false;
             try
             {
                 foreach (UltraGridRow row in grValesProcesados.Rows)
@@ -141,6 +142,7 @@ namespace Galnelin.CuentasxCobrar
                 // Printing starts only after the commit, so a printer failure is reported on its
                 // own and never undoes vouchers that are already posted.
                 trans.Commit();
+                transaccionConfirmada = true;
                 MessageBox.Show("Documento Guardado Satisfactoriamente!!");
 
                 {
@@ -269,7 +271,7 @@ namespace Galnelin.CuentasxCobrar
             catch (Exception error)
             {
                 // Any failure while posting rolls back every voucher in the batch.
-                trans.Rollback();
+                if (!transaccionConfirmada) trans.Rollback();
                 MessageBox.Show(error.Message + error.Source + error.StackTrace);
             }
 

@@ -46,6 +46,7 @@ namespace Galnelin.CuentasxCobrar
                     // Both mechanic code fields take the card's client id; obtenerDatosMecanico
                     // later converts it with Convert.ToInt32, so the id must be numeric.
                     CodigoMecanicoComision = CodigoMecanico = Convert.ToString(FrmLealtad.ClienteID_Encontrado);
+                    this.comisionesmecanicos1.Clear();
 
                     ValidarClienteTieneSaldosVencidos();
                     // Two rules exist: when Pro_ValidacionCCP is set, any pending short-term
@@ -103,7 +104,7 @@ namespace Galnelin.CuentasxCobrar
                     sumatoria_comisiones();
                 }
             }
-            catch (GalnelinException)
+            catch (Exception)
             {
                 this.cmbFechadePosteo.Value = dtFechaPosteo;
                 AlertasSistema.Error("No se pudo recuperar la información de las comisiones.");
@@ -466,9 +467,8 @@ namespace Galnelin.CuentasxCobrar
             //aqui habra de borrar si ingreso un vale errroneamente
             string sql = "DELETE FROM contabilidad.valesproforma WHERE numerotransaccion = :numerotransaccion";
             PgSqlCommand com = new PgSqlCommand(sql, this.psConnection);
-            // The row deleted is the grid's active row, not necessarily the row whose button was
-            // clicked.
-            com.Parameters.Add("numerotransaccion", PgSqlType.Int).Value = Convert.ToInt32(this.grValesProcesados.ActiveRow.Cells["numerotransaccion"].Value);
+            // The row deleted is the row whose button was clicked.
+            com.Parameters.Add("numerotransaccion", PgSqlType.Int).Value = Convert.ToInt32(e.Cell.Row.Cells["numerotransaccion"].Value);
             try
             {
                 com.ExecuteScalar();
@@ -656,6 +656,7 @@ namespace Galnelin.CuentasxCobrar
                 // The void runs in a transaction committed only when v2_sp_anular_vale returns
                 // true; a false result or exception rolls it back.
                 PgSqlTransaction Transaccion = psConnection.BeginTransaction();
+                bool transaccionConfirmada = false;
                 try
                 {
                     #region "Anulacion de caja" 
@@ -668,6 +669,7 @@ namespace Galnelin.CuentasxCobrar
                         if (Convert.ToBoolean(comanularcaja.ExecuteScalar()))
                         {
                             Transaccion.Commit();
+                            transaccionConfirmada = true;
                             System.Windows.Forms.MessageBox.Show("Vale anulado exitosamente");
                             // Data is reloaded here and again after the if-else, so a successful
                             // void reloads twice.
@@ -688,7 +690,7 @@ namespace Galnelin.CuentasxCobrar
                 }
                 catch (Exception error)
                 {
-                    Transaccion.Rollback();
+                    if (!transaccionConfirmada) Transaccion.Rollback();
                     MessageBox.Show("¡Ocurrió un error durante la anulacoin del vale!, No se anuló el vale" + error.Message + error.Source + error.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }

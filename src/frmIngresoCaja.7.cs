@@ -266,6 +266,7 @@ namespace Galnelin.CuentasxCobrar
                             // The invoice cancellation and its commission cancellation run in one
                             // transaction. Either both are applied or, after Rollback, neither is.
                             trans = psConnection.BeginTransaction();
+                            bool confirmada = false;
 
                             try
                             {
@@ -295,6 +296,7 @@ namespace Galnelin.CuentasxCobrar
                                 }
 
                                 trans.Commit();
+                                confirmada = true;
                                 AlertasSistema.Saved();
                                 // The grids are reloaded after a successful commit so the marked
                                 // document shows its new state.
@@ -305,7 +307,7 @@ namespace Galnelin.CuentasxCobrar
                             }
                             catch (Exception er_nov)
                             {
-                                trans.Rollback();
+                                if (!confirmada) trans.Rollback();
                                 AlertasSistema.Warning("No se pudo marcar para Anular el documento...\n\nMotivo: \n" + er_nov.Message);
                             }
                             #endregion
@@ -357,11 +359,13 @@ namespace Galnelin.CuentasxCobrar
                             }
 
                             trn = psConnection.BeginTransaction();
+                            bool confirmada = false;
 
                             try
                             {
                                 comm.ExecuteNonQuery();
                                 trn.Commit();
+                                confirmada = true;
                                 AlertasSistema.Saved();
                                 CargarFacturas();
                                 return;
@@ -369,7 +373,7 @@ namespace Galnelin.CuentasxCobrar
                             }
                             catch (Exception)
                             {
-                                trn.Rollback();
+                                if (!confirmada) trn.Rollback();
                                 MessageBox.Show("¡No se pudo anular el Cambio/Devolución ni la Comisión!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             #endregion
@@ -417,6 +421,7 @@ namespace Galnelin.CuentasxCobrar
                             }
 
                             PgSqlTransaction trans1 = psConnection.BeginTransaction();
+                            bool confirmada1 = false;
 
                             try
                             {
@@ -425,16 +430,17 @@ namespace Galnelin.CuentasxCobrar
                                 commPagoMulti.Parameters.Add("p_doc", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = grDocumentosCancelados.ActiveRow.Cells["numerofactura"].Value.ToString();
                                 commPagoMulti.ExecuteNonQuery();
                                 trans1.Commit();
+                                confirmada1 = true;
                                 CargarFacturas();
                                 return;
                             }
                             catch (Exception Err)
                             {
-                                trans1.Rollback();
-                                // After a failed multi-payment marking, control falls through to
-                                // the single-document path below. That path then runs its own
-                                // check and prompt for the same row.
+                                if (!confirmada1) trans1.Rollback();
+                                // After a failed multi-payment marking, the method returns and
+                                // does not go on to the single-document path below.
                                 CajaDialogo.Error("¡No se pudo marcar para anular el Pago Multiple!", Err);
+                                return;
                             }
 
                         }
@@ -482,6 +488,7 @@ namespace Galnelin.CuentasxCobrar
                         // the document at this branch. Cancellation and payment removal either
                         // commit together or roll back together.
                         PgSqlTransaction trans = psConnection.BeginTransaction();
+                        bool confirmada = false;
 
                         try
                         {
@@ -522,6 +529,7 @@ namespace Galnelin.CuentasxCobrar
 
 
                             trans.Commit();
+                            confirmada = true;
                             AlertasSistema.Saved();
                             CargarFacturas();
                             return;
@@ -529,7 +537,7 @@ namespace Galnelin.CuentasxCobrar
                         }
                         catch (Exception er_nov)
                         {
-                            trans.Rollback();
+                            if (!confirmada) trans.Rollback();
                             AlertasSistema.Error("Se produjo un error al actualizar los datos! \n" + er_nov.Message);
                         }
                     }
@@ -571,17 +579,19 @@ namespace Galnelin.CuentasxCobrar
                         }
 
                         PgSqlTransaction trans = psConnection.BeginTransaction();
+                        bool confirmada = false;
 
                         try
                         {
                             comm.ExecuteNonQuery();
                             trans.Commit();
+                            confirmada = true;
                             AlertasSistema.Saved();
                             CargarFacturas();
                         }
                         catch (Exception Err)
                         {
-                            trans.Rollback();
+                            if (!confirmada) trans.Rollback();
                             MessageBox.Show("¡No se pudo anular el Cambio/Devolución ni la Comisión!\n" + Err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }

@@ -246,16 +246,22 @@ namespace Galnelin.CuentasxCobrar
                            FROM public.facturas_banners
                            order by id_banner asc;", pConnection);
 
-            // This reader is not closed here. On the same connection, any later command can fail
-            // while it stays open.
+            // The banner ids are read and the reader closed before any client list is loaded, so
+            // the connection is free for the later commands.
             PgSqlDataReader drBannersActivos = cmdBannersActivos.ExecuteReader();
-
+            ArrayList listaIdBanners = new ArrayList();
             while (drBannersActivos.Read())
+            {
+                listaIdBanners.Add(drBannersActivos.GetInt32(0));
+            }
+            drBannersActivos.Close();
+
+            foreach (int idBanner in listaIdBanners)
             {
                 // Each banner client list loads through psConnection, which is not the pConnection
                 // parameter used for the banner query.
                 var BClientes = new Bodega.V2.Facturacion.Clases.BannerClientes(psConnection);
-                if(BClientes.CargarListaClientesBanner(drBannersActivos.GetInt32(0)))
+                if(BClientes.CargarListaClientesBanner(idBanner))
                 {
                     ListaDeBannerActivosConClientes.Add(BClientes);
                 }

@@ -418,11 +418,12 @@ namespace Galnelin.CuentasxCobrar
         private void cmdValesTaller_Click(object sender, EventArgs e)
         {
             string consulta = "select * from area_servicio.ft_proc_devuelve_datos_vale_taller(:p_sucursal)";
+            PgSqlDataReader resultado = null;
             try
             {
                 PgSqlCommand consultaVale = new PgSqlCommand(consulta, psConnection);
                 consultaVale.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = sSucursal;
-                PgSqlDataReader resultado = consultaVale.ExecuteReader();
+                resultado = consultaVale.ExecuteReader();
 
                 while (resultado.Read())
                 {
@@ -445,6 +446,7 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception e2)
             {
+                if (resultado != null && !resultado.IsClosed) { resultado.Close(); }
                 global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error al intentar imprimir el vale de compra para el taller", e2);
                 // After any error the voucher timer is stopped and stays stopped. Vouchers already
                 // sent remain printed.

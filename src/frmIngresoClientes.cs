@@ -625,6 +625,9 @@ namespace Galnelin.CuentasXCobrar
 		{
 			// The shortcuts check Enabled so F9 and F8 cannot skip the code check done in
 			// txtCodigo_Leave. F12 always closes.
+			// F9 pressed inside the code field runs that check first, because Leave has not fired.
+			if((e.KeyCode==Keys.F9) && txtCodigo.ContainsFocus)
+			{txtCodigo_Leave(sender,e);}
 			if((e.KeyCode==Keys.F9) && cmdRegistrar.Enabled==true)
 			{cmdRegistrar_Click(sender,e); return;}
 			if((e.KeyCode==Keys.F8) && cmdCancelar.Enabled==true)

@@ -1275,18 +1275,26 @@ namespace Galnelin.CuentasXCobrar
 
 		private void grdContactos_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e)
 		{
-			// Only the first row of the deleted selection is removed from the contact collection.
+			// Every row of the deleted selection is removed from the contact collection, highest
+			// index first so the remaining indexes stay valid.
 			IEnumerator thisEnum = e.Rows.GetEnumerator();
-			thisEnum.MoveNext();
-			UltraGridRow row = (UltraGridRow) thisEnum.Current;
-			cccContactos.RemoveContacto(row.Index);
+			ArrayList indices = new ArrayList();
+			while (thisEnum.MoveNext())
+			{
+				UltraGridRow row = (UltraGridRow) thisEnum.Current;
+				indices.Add(row.Index);
+			}
+			indices.Sort();
+			for (int i = indices.Count - 1; i >= 0; i--)
+				cccContactos.RemoveContacto((int) indices[i]);
 		}
 
 		private void grdContactos_BeforeRowCancelUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e)
 		{
 			// Cancelling a row still being added discards the contact that AfterRowInsert created
 			// for it, which keeps indexes aligned.
-			cccContactos.RemoveContacto(e.Row.Index);
+			if (e.Row.IsAddRow)
+				cccContactos.RemoveContacto(e.Row.Index);
 		}
 
 		private void cbxCodigoCliente_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -1028,7 +1028,7 @@ namespace Galnelin.CuentasXCobrar
 				MovimientoCliente1                  = (Galnelin.Core.MovimientoCliente)this.mccSaldos[e.Cell.Row.Index];
 
 				//Se comprueba que el monto aplicado sea menor o igual que el monto restante para aplicar
-				if((decimal)e.Cell.Value <= this.txtMontoRestante.Value)
+				if((decimal)e.Cell.Value <= this.txtMontoRestante.Value + MovimientoCliente1.Credito)
 				{
 					//Si la ND esta siendo aplicada a una factura continuo con la transacción
 					if(MovimientoCliente1.TipoDocumento != "N/D")
@@ -1053,6 +1053,11 @@ namespace Galnelin.CuentasXCobrar
 						}
 					}
 					//Hacer esto exclusivo para Notas de Credito
+					else if((decimal)e.Cell.Value == 0)
+					{
+						MovimientoCliente1.Credito          = 0;
+						this.txtMontoRestante.Value         = this.txtMontoTotal.Value - this.mccSaldos.CalcularTotalCreditos();
+					}
 					else if((decimal)e.Cell.Value > 0)
 					{
 						if(this.cbxTipoNota.Text == "Nota Crédito")
@@ -1071,9 +1076,8 @@ namespace Galnelin.CuentasXCobrar
 						else
 						{
 							MessageBox.Show("Error: No puede realizar una nota de debito de otra nota de debito.","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
-							// Resetting to zero re-enters this handler. Zero is not greater than
-							// 0, so that pass takes no branch and MovimientoCliente1.Credito keeps
-							// its previous value.
+							// Resetting to zero re-enters this handler, and that pass sets
+							// MovimientoCliente1.Credito to zero.
 							e.Cell.Value = (decimal)0;
 						}
 					}

@@ -858,10 +858,11 @@ namespace Galnelin.CuentasXCobrar
 		{
 			// Clearing the text inside this handler raises TextChanged again. On that pass the
 			// empty check short-circuits, so the lookup never runs with an empty code.
-			if ((this.cbxCodigo.Text == "") || (!this.cCliente.RecuperarRegistro(this.cbxCodigo.Text.Trim())))
+			if ((this.cbxCodigo.Text == "") || (!CodigoEnLista(this.cbxCodigo.Text.Trim())) || (!this.cCliente.RecuperarRegistro(this.cbxCodigo.Text.Trim())))
 			{
 				this.txtFechaIngreso.Value = Galnelin.Core.Tools.Now(pscConnection);
-				this.cbxCodigo.Text = "";
+				if (CodigoEnLista(this.cbxCodigo.Text.Trim()))
+					this.cbxCodigo.Text = "";
 				this.txtPrimerNombre.Text = "";
 				this.txtSegundoNombre.Text = "";
 				this.txtPrimerApellido.Text = "";
@@ -880,6 +881,14 @@ namespace Galnelin.CuentasXCobrar
 			}
 			else
 				cbxCodigo_Leave(sender, e);
+		}
+
+		private bool CodigoEnLista(string sCodigo)
+		{
+			foreach (System.Data.DataRow drFila in ((DataSet) this.cbxCodigo.DataSource).Tables["Clientes"].Rows)
+				if (drFila["Código"].ToString() == sCodigo)
+					return true;
+			return false;
 		}
 
 		private void cbxCodigo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

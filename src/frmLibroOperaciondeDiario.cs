@@ -188,8 +188,10 @@ namespace Galnelin.CuentasxCobrar
 
         private void cmdImprimir_Click(object sender, System.EventArgs e)
         {
-            // Both combo values are cast straight to DateTime. The report opens as a non-modal MDI
-            // child, so this form stays open for another range.
+            // An emptied date combo opens no report; otherwise both values are cast to DateTime.
+            // The report opens as a non-modal MDI child, so this form stays open for another range.
+            if (!(cmbDesde.Value is DateTime) || !(cmbHasta.Value is DateTime))
+                return;
             new Galnelin.Reportes.frmReporteador(new rptOperacionesdeDiario(psConnection, (DateTime)cmbDesde.Value, (DateTime)cmbHasta.Value)) { MdiParent = this.MdiParent }.Show();
         }
     }

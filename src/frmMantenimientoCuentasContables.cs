@@ -438,15 +438,19 @@ namespace Galnelin.CuentasxCobrar
             scmd.Parameters.Add("codigocuenta", PgSqlType.VarChar).Value = sNumeroCuenta;
 
             PgSqlDataReader drd = scmd.ExecuteReader();
-            drd.Read();
-            txtDescripcion.Value= drd.GetString(0);
-            chkHabilitada.Checked = drd.GetBoolean(1);
-            chkDepto.Checked = drd.GetBoolean(2);
-            // The code is locked once loaded, so an update always targets the account that was
-            // read.
-            txtCodigoCuenta.Enabled = false;
-            // The reader is closed before any other command is run on the same connection.
-            drd.Close();
+            // The reader is closed, even when a read fails, before any other command is run on
+            // the same connection.
+            try {
+                drd.Read();
+                txtDescripcion.Value= drd.GetString(0);
+                chkHabilitada.Checked = drd.GetBoolean(1);
+                chkDepto.Checked = drd.GetBoolean(2);
+                // The code is locked once loaded, so an update always targets the account that
+                // was read.
+                txtCodigoCuenta.Enabled = false;
+            } finally {
+                drd.Close();
+            }
         }
     }
 }

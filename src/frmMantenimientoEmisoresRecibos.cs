@@ -327,8 +327,9 @@ namespace Galnelin.CuentasxCobrar
                 cmd_PgSQL.Parameters.Add("codigo", PgSqlType.VarChar).Value = cmbCodigoCajero.Text.Trim();
                 cmd_PgSQL.Parameters.Add("user", PgSqlType.VarChar).Value = txtUsuario.Text.Trim().ToLower();
                 cmd_PgSQL.Parameters.Add("pwd", PgSqlType.VarChar).Value = txtClave.Text.Trim();
-                cmd_PgSQL.ExecuteScalar() ;
-                MessageBox.Show("Modificado Satisfactorio!!!!");
+                int filas = cmd_PgSQL.ExecuteNonQuery();
+                if (filas > 0) { MessageBox.Show("Modificado Satisfactorio!!!!"); }
+                else { MessageBox.Show("No existe el cajero " + cmbCodigoCajero.Text.Trim() + "; no se modificó nada."); }
                 cmdNuevo_Click(sender,e);
             }
         }

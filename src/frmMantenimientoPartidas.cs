@@ -592,12 +592,13 @@ namespace Galnelin.CuentasxCobrar
                 return;
             }
 
-            // Non-blank text must parse as Int32, because Convert.ToInt32 throws on anything else.
+            // Non-blank text that does not parse as Int32 is treated like an unknown number.
             // An unknown number resets the form to a blank entry and gives focus back to the
             // number box.
-            if (NumeroPartidaExiste(Convert.ToInt32(txtNumeroPartida.Text)))
+            Int32 numero;
+            if (Int32.TryParse(txtNumeroPartida.Text, out numero) && NumeroPartidaExiste(numero))
             {
-                CargarPartida(Convert.ToInt32(txtNumeroPartida.Text));
+                CargarPartida(numero);
             }
             else
             {
@@ -803,10 +804,12 @@ namespace Galnelin.CuentasxCobrar
             // transaction. A failing line therefore also rolls back the header and the number it
             // produced.
             PgSqlTransaction Trans = psConnection.BeginTransaction();
+            Boolean committed = false;
             try
             {
                 Int32 NumeroPartida = GuardarPartidaContable();
                 Trans.Commit();
+                committed = true;
                 MessageBox.Show("Transaccion Realizada Satisfactoriamente!\nSe ha credo la Partida No." + NumeroPartida);
                 // Printing happens after Commit, so the report reads the saved rows.
                 ImprimirPartida(NumeroPartida);
@@ -821,8 +824,15 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Un error ocurrio al salvar! " + ex.Message + ex.Source + ex.StackTrace);
-                Trans.Rollback();
+                if (!committed)
+                {
+                    MessageBox.Show("Un error ocurrio al salvar! " + ex.Message + ex.Source + ex.StackTrace);
+                    Trans.Rollback();
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message + ex.Source + ex.StackTrace);
+                }
             }
         }
         private Int32 GuardarPartidaContable()
@@ -861,6 +871,7 @@ namespace Galnelin.CuentasxCobrar
             // reinserted line fails, the old lines come back with the rollback. The delete has to
             // precede the reinsert so lines are replaced rather than duplicated.
             PgSqlTransaction Trans = psConnection.BeginTransaction();
+            Boolean committed = false;
             try
             {
                 ActualizarEncabezado();
@@ -870,6 +881,7 @@ namespace Galnelin.CuentasxCobrar
                 GuardarNuevoDetallePartida();
 
                 Trans.Commit();
+                committed = true;
                 MessageBox.Show("Partida Modificada Satisfactoriamente!");
                 ImprimirPartida(txtNumeroPartida.Value);
 
@@ -881,7 +893,7 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception ex)
             {
-                Trans.Rollback();
+                if (!committed) Trans.Rollback();
                 MessageBox.Show(ex.Message + ex.Source + ex.StackTrace);
             }
         }
@@ -1010,6 +1022,7 @@ namespace Galnelin.CuentasxCobrar
                 }
                 catch (Exception ex)
                 {
+                    Trans.Rollback();
                     MessageBox.Show(ex.Message + ex.Source);
                 }
             }

@@ -490,9 +490,8 @@ namespace Galnelin.CuentasxCobrar
 
 		private void GuardarRegistro()
 		{
-			// The flag is switched first, so any later commit of this same row is sent as an
-			// update.
-			this.grdDetalle.ActiveRow.Cells["bandera"].Value = "MODIFICAR";
+			// The flag is switched once the insert succeeds, so any later commit of this same row
+			// is sent as an update.
 			PgSqlCommand cmd = new PgSqlCommand("select * from public.b_sp_insert_retencion(:numerocuenta, :codigobanco , :fecha, :monto)",psConnection);
 			cmd.Parameters.Add("numerocuenta", PgSqlType.VarChar).Value = this.grdDetalle.ActiveRow.Cells["numerocuenta"].Text.Trim();
 			cmd.Parameters.Add("codigobanco", PgSqlType.Int).Value = Convert.ToInt32(this.grdDetalle.ActiveRow.Cells["codigobanco"].Value);
@@ -500,6 +499,7 @@ namespace Galnelin.CuentasxCobrar
 			cmd.Parameters.Add("monto",PgSqlType.Numeric).Value = Convert.ToDecimal(this.grdDetalle.ActiveRow.Cells["monto"].Value);
 			
 			cmd.ExecuteNonQuery();
+			this.grdDetalle.ActiveRow.Cells["bandera"].Value = "MODIFICAR";
 			MessageBox.Show("Registro Guardado","GALNELIN");
 		}
 
@@ -572,7 +572,7 @@ namespace Galnelin.CuentasxCobrar
 
 		private void grdDetalle_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
-			if(e.Cell.Column.Key == "numerocuenta")
+			if(e.Cell.Column.Key == "numerocuenta" && this.cmbNumeroCuenta.SelectedRow != null)
 			{
 				// Cells[1] is codigobanco because of the column order in the CargarCuentaBancarias
 				// query; reordering that select changes which value lands here.

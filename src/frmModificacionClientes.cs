@@ -1219,6 +1219,10 @@ namespace Galnelin.CuentasXCobrar
 						this.txtTelefono1.Text = "(504) -";
 						this.txtSegundoNombre.Text = "";
 						this.txtSegundoApellido.Text = "";
+						this.txtDireccion.Text = "";
+						this.txtRtn.Text = "";
+						this.txtFechaIngreso.Value = Tools.Now (this.pscConnection);
+						this.cbxGenero.Value = "Masculino";
 					}
 				}
 				catch (Exception exe)

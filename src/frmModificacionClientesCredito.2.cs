@@ -262,6 +262,7 @@ namespace Galnelin.CuentasXCobrar {
 
 		private void GuardarDetalleConfiguracionPrecio(Galnelin.Core.Tools.OperacionSql osOperacionSql) {
 			PgSqlCommand pgCommand;
+			object oCuentaCredito = osOperacionSql == Galnelin.Core.Tools.OperacionSql.Agregar ? (object) this.txtCuentaCredito.Text.Trim() : this.cbxCuentaCredito.Value;
 
 			// Each of the five blocks below runs only when its list holds rows and the operation
 			// is Editar or Agregar, so an empty list leaves that level's stored authorizations
@@ -271,9 +272,9 @@ namespace Galnelin.CuentasXCobrar {
 					/// Procedemos a eliminar los datos ingresados anteriormente con la cuenta de credito...
 					pgCommand = new PgSqlCommand("delete from autorizaciones_precio.familia " + 
 					                              "where cuentacredito = :cuentacredito", this.pscConnection);
-					// The account key comes from cbxCuentaCredito, for the family delete and for
-					// every insert and delete below.
-					pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value = this.cbxCuentaCredito.Value;
+					// The account key is the typed account code when adding and cbxCuentaCredito
+					// otherwise, for the family delete and for every insert and delete below.
+					pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value = oCuentaCredito;
 					pgCommand.ExecuteNonQuery();
 
 					/// Comenzamos a hacer el ciclo de databasetable para odtener las lineas...
@@ -297,7 +298,7 @@ namespace Galnelin.CuentasXCobrar {
 							pgCommand.Parameters.Add("tipoprecio", PgSqlType.Int).Value				= oRegistro[1];
 						}
 						pgCommand.Parameters.Add("descuento", PgSqlType.Numeric).Value		= oRegistro[2];
-						pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+						pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 						pgCommand.ExecuteNonQuery();
 					}
 				}
@@ -324,7 +325,7 @@ namespace Galnelin.CuentasXCobrar {
                                                                 "codigofamilia = :codigofamilia", this.pscConnection);
 
                             pgCommand.Parameters.Add("codigofamilia", PgSqlType.VarChar).Value = oRegistro[0];
-                            pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value = this.cbxCuentaCredito.Value;
+                            pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value = oCuentaCredito;
                             pgCommand.ExecuteNonQuery();
 
                             sCuenta = oRegistro[0].ToString();
@@ -347,7 +348,7 @@ namespace Galnelin.CuentasXCobrar {
 							pgCommand.Parameters.Add("codigocategoria", PgSqlType.VarChar).Value	= oRegistro[1];
 							pgCommand.Parameters.Add("tipoprecio", PgSqlType.Int).Value				= oRegistro[2];
 							pgCommand.Parameters.Add("descuento", PgSqlType.Numeric).Value		= oRegistro[3];
-							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 							pgCommand.ExecuteNonQuery();
 						}
 					}
@@ -371,7 +372,7 @@ namespace Galnelin.CuentasXCobrar {
 							                              "      codigocategoria = :codigocategoria", this.pscConnection);
 							pgCommand.Parameters.Add("codigofamilia", PgSqlType.VarChar).Value		= oRegistro[0];
 							pgCommand.Parameters.Add("codigocategoria", PgSqlType.VarChar).Value	= oRegistro[1];
-							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 							pgCommand.ExecuteNonQuery();
 
 							sCuenta		= oRegistro[0].ToString();
@@ -398,7 +399,7 @@ namespace Galnelin.CuentasXCobrar {
 							pgCommand.Parameters.Add("codigoclase", PgSqlType.VarChar).Value		= oRegistro[2];
 							pgCommand.Parameters.Add("tipoprecio", PgSqlType.Int).Value				= oRegistro[3];
 							pgCommand.Parameters.Add("descuento", PgSqlType.Numeric).Value		= oRegistro[4];
-							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 							pgCommand.ExecuteNonQuery();
 						}
 					}
@@ -424,7 +425,7 @@ namespace Galnelin.CuentasXCobrar {
 							pgCommand.Parameters.Add("codigofamilia", PgSqlType.VarChar).Value		= oRegistro[0];
 							pgCommand.Parameters.Add("codigocategoria", PgSqlType.VarChar).Value	= oRegistro[1];
 							pgCommand.Parameters.Add("codigoclase", PgSqlType.VarChar).Value		= oRegistro[2];
-							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 							pgCommand.ExecuteNonQuery();
 
 							sCuenta		= oRegistro[0].ToString();
@@ -455,7 +456,7 @@ namespace Galnelin.CuentasXCobrar {
 							pgCommand.Parameters.Add("codigosubclase", PgSqlType.VarChar).Value		= oRegistro[3];
 							pgCommand.Parameters.Add("tipoprecio", PgSqlType.Int).Value				= oRegistro[4];
 							pgCommand.Parameters.Add("descuento", PgSqlType.Numeric).Value		= oRegistro[5];
-							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 							pgCommand.ExecuteNonQuery();
 						}
 					}
@@ -471,7 +472,7 @@ namespace Galnelin.CuentasXCobrar {
 						pgCommand = new PgSqlCommand("delete from autorizaciones_precio.producto " + 
 						                              "where cuentacredito = :cuentacredito and\r\n" +
 						                              "      codigoproducto = :codigoproducto", this.pscConnection);
-						pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+						pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 						pgCommand.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value		= oRegistro[0];
 						pgCommand.ExecuteNonQuery();
 
@@ -489,7 +490,7 @@ namespace Galnelin.CuentasXCobrar {
 							pgCommand.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value		= oRegistro[0];
 							pgCommand.Parameters.Add("tipoprecio", PgSqlType.Int).Value				= oRegistro[1];
 							pgCommand.Parameters.Add("descuento", PgSqlType.Numeric).Value		= oRegistro[2];
-							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= this.cbxCuentaCredito.Value;
+							pgCommand.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value		= oCuentaCredito;
 							pgCommand.ExecuteNonQuery();
 						}
 					}

@@ -497,7 +497,7 @@ namespace Galnelin.CuentasXCobrar
 
                     // Ctrl+Enter leaves the grid; a last row whose name is blank counts as an
                     // unused new row and is discarded.
-                    if (this.grdContactos.Rows[this.grdContactos.Rows.Count - 1].Cells["nombre"].Value.ToString().Trim() == "")
+                    if ((this.grdContactos.Rows.Count > 0) && (this.grdContactos.Rows[this.grdContactos.Rows.Count - 1].Cells["nombre"].Value.ToString().Trim() == ""))
                     {
                         // The trailing row is removed from both the collection and the bound
                         // table, with the same index for each, to keep them aligned.

@@ -388,19 +388,19 @@ namespace Galnelin.CuentasXCobrar
             {
                 object[] datos = new object[3];
                 datos[0] = row.Cells["codigofamilia"].Value;
-                // A price type of 0 is stored as 1 in the pending family entry. For example, a row
-                // with price type 0 and discount 5 is kept as { code, 1, 5 }.
+                // A price type of 0 is stored as 0 in the pending family entry. For example, a row
+                // with price type 0 and discount 5 is kept as { code, 0, 5 }.
                 if (Convert.ToInt32(row.Cells["tipoprecio"].Value) == 0)
                 {
-                    datos[1] = 1;
+                    datos[1] = 0;
                 }
                 else
                 {
                     datos[1] = Convert.ToInt32(row.Cells["tipoprecio"].Value);
                 }
-                // Discount is kept in the entry as an Int32 and read back with Convert.ToDecimal
+                // Discount is kept in the entry as a Decimal and read back with Convert.ToDecimal
                 // when a tab reloads.
-                datos[2] = Convert.ToInt32(row.Cells["descuento"].Value);
+                datos[2] = Convert.ToDecimal(row.Cells["descuento"].Value);
                 int pos = -1; int sel=-1;
                 // This is a linear search. pos ends as the index of the first entry with the same
                 // code, or -1 if there is none.
@@ -429,7 +429,7 @@ namespace Galnelin.CuentasXCobrar
                 datos[0] = row.Cells["codigofamilia"].Value;
                 datos[1] = row.Cells["codigocategoria"].Value;
                 datos[2] = Convert.ToInt32(row.Cells["tipoprecio"].Value);
-                datos[3] = Convert.ToInt32(row.Cells["descuento"].Value);
+                datos[3] = Convert.ToDecimal(row.Cells["descuento"].Value);
                 int pos = -1; int sel = -1;
                 foreach (object[] fila in DatosCategoria)
                 {
@@ -457,7 +457,7 @@ namespace Galnelin.CuentasXCobrar
                 datos[1] = row.Cells["codigocategoria"].Value;
                 datos[2] = row.Cells["codigoclase"].Value;
                 datos[3] = Convert.ToInt32(row.Cells["tipoprecio"].Value);
-                datos[4] = Convert.ToInt32(row.Cells["descuento"].Value);
+                datos[4] = Convert.ToDecimal(row.Cells["descuento"].Value);
                 int pos = -1; int sel = -1;
                 foreach (object[] fila in DatosClase)
                 {
@@ -486,7 +486,7 @@ namespace Galnelin.CuentasXCobrar
                 datos[2] = row.Cells["codigoclase"].Value;
                 datos[3] = row.Cells["codigosubclase"].Value;
                 datos[4] = Convert.ToInt32(row.Cells["tipoprecio"].Value);
-                datos[5] = Convert.ToInt32(row.Cells["descuento"].Value);
+                datos[5] = Convert.ToDecimal(row.Cells["descuento"].Value);
                 int pos = -1; int sel = -1;
                 foreach (object[] fila in DatosSubClase)
                 {
@@ -512,7 +512,7 @@ namespace Galnelin.CuentasXCobrar
                 object[] datos = new object[3];
                 datos[0] = row.Cells["codigoproducto"].Value;
                 datos[1] = Convert.ToInt32(row.Cells["tipoprecio"].Value);
-                datos[2] = Convert.ToInt32(row.Cells["descuento"].Value);
+                datos[2] = Convert.ToDecimal(row.Cells["descuento"].Value);
                 int pos = -1; int sel = -1;
                 foreach (object[] fila in DatosProducto)
                 {

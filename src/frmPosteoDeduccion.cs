@@ -958,9 +958,10 @@ namespace Galnelin.CuentasxCobrar
         {
             if (this.cmbCodigoEmpleado.Text.Trim() != "")
             {
-                // In PostgreSQL, || yields NULL if any name part is NULL, and ExecuteScalar
-                // returns null when no row matches. Either way the name box ends up empty.
-                PgSqlCommand CmdNombreEmpleado = new PgSqlCommand("select primernombre || ' ' || segundonombre || ' ' || primerapellido || ' ' || segundoapellido as nombre from planilla.empleados where inhabilitado = false and " +
+                // The second name and second surname are coalesced, so a missing one does not
+                // null the whole name. ExecuteScalar returns null when no row matches, which
+                // leaves the name box empty.
+                PgSqlCommand CmdNombreEmpleado = new PgSqlCommand("select primernombre || ' ' || coalesce(segundonombre, '') || ' ' || primerapellido || ' ' || coalesce(segundoapellido, '') as nombre from planilla.empleados where inhabilitado = false and " +
                     "sucursal = :sucursal and " +
                     "codigoempleado = :codigoempleado ", psConnection);
                 CmdNombreEmpleado.Parameters.Add("codigoempleado", PgSqlType.VarChar).Value = cmbCodigoEmpleado.Text.Trim();
@@ -1173,7 +1174,8 @@ namespace Galnelin.CuentasxCobrar
         private void cmdPasarAbajo_Click(object sender, EventArgs e)
         {
             //agregar a cuadricula de abajo
-            if (this.cmbCodigoEmpleado.Text != "" && this.txtNombreEmpleado.Text != "" && Convert.ToDecimal(txtMontoTotal.Value) > 0)
+            if (this.cmbCodigoEmpleado.Text != "" && this.txtNombreEmpleado.Text != "" && Convert.ToDecimal(txtMontoTotal.Value) > 0 &&
+                Convert.ToInt32(this.OpTipoDeduccion.Value) > 0 && Convert.ToInt32(this.OpcionDeducirPor.Value) > 0)
             {
                 // The per-period amount may be zero only for type 7. For example, total 1000 with
                 // period 0 is rejected for type 1 and accepted for type 7.

@@ -1437,16 +1437,22 @@ namespace Galnelin.CuentasxCobrar
 				// If no row matches, Read returns false and GetString throws. The empty catch then
 				// leaves the header as it was. Color.FromArgb also throws for a component outside
 				// 0..255, after the label has already changed.
-				drd.Read();
-				lblnombrebanco2.Text = drd.GetString(0);
-				Color clr = Color.FromArgb(drd.GetInt32(1),drd.GetInt32(2),drd.GetInt32(3));
-				panelarriba2.BackColor = clr;
-				panelabajo2.BackColor = clr;
-				Bitmap imatge = new Bitmap(drd.GetString(4));
-				logobanco2.Image = imatge;	
-				panelabajo2.Refresh();
-				panelarriba2.Refresh();
-				drd.Close();
+				try
+				{
+					drd.Read();
+					lblnombrebanco2.Text = drd.GetString(0);
+					Color clr = Color.FromArgb(drd.GetInt32(1),drd.GetInt32(2),drd.GetInt32(3));
+					panelarriba2.BackColor = clr;
+					panelabajo2.BackColor = clr;
+					Bitmap imatge = new Bitmap(drd.GetString(4));
+					logobanco2.Image = imatge;	
+					panelabajo2.Refresh();
+					panelarriba2.Refresh();
+				}
+				finally
+				{
+					drd.Close();
+				}
 			}
 			catch(Exception)
 			{
@@ -1476,16 +1482,22 @@ namespace Galnelin.CuentasxCobrar
 				comando.Parameters.Add("codigobanco", PgSqlType.Int).Value = codigobanco;
 				PgSqlDataReader drd;
 				drd = comando.ExecuteReader();
-				drd.Read();
-				lblNombreBanco.Text = drd.GetString(0);
-				Color clr = Color.FromArgb(drd.GetInt32(1),drd.GetInt32(2),drd.GetInt32(3));
-				panelcolorcheque.BackColor = clr;
-				panelabajo.BackColor = clr;
-				Bitmap imatge = new Bitmap(drd.GetString(4));
-				logobanco.Image = imatge;	
-				panelabajo.Refresh();
-				panelcolorcheque.Refresh();
-				drd.Close();
+				try
+				{
+					drd.Read();
+					lblNombreBanco.Text = drd.GetString(0);
+					Color clr = Color.FromArgb(drd.GetInt32(1),drd.GetInt32(2),drd.GetInt32(3));
+					panelcolorcheque.BackColor = clr;
+					panelabajo.BackColor = clr;
+					Bitmap imatge = new Bitmap(drd.GetString(4));
+					logobanco.Image = imatge;	
+					panelabajo.Refresh();
+					panelcolorcheque.Refresh();
+				}
+				finally
+				{
+					drd.Close();
+				}
 			}
 			catch(Exception)
 			{

@@ -53,13 +53,19 @@ namespace Galnelin.CuentasxCobrar
                 comando.Parameters.Add("codigobanco", PgSqlType.Int).Value = this.cmbBanco.Value;
 
                 PgSqlDataReader reader = comando.ExecuteReader();
-                reader.Read();
-
-                this.txtaNombreDe.Value = reader.GetString(0);
-                this.cmbMonedas.Value = reader.GetInt32(1);
-                this.txtCambioPXE.Value = reader.GetDecimal(2);
-
-                reader.Close();
+                try
+                {
+                    if (reader.Read())
+                    {
+                        this.txtaNombreDe.Value = reader.GetValue(0);
+                        this.cmbMonedas.Value = reader.GetInt32(1);
+                        this.txtCambioPXE.Value = reader.GetDecimal(2);
+                    }
+                }
+                finally
+                {
+                    reader.Close();
+                }
             }
             else
             { 
@@ -191,6 +197,8 @@ namespace Galnelin.CuentasxCobrar
                 comando.Parameters.Add("codigobanco", PgSqlType.Int).Value = codigobanco;
 
                 PgSqlDataReader reader = comando.ExecuteReader();
+                try
+                {
                 reader.Read();
                 this.lblNombreBanco.Text = reader.GetString(0);
                 // Each of r, g and b must be in 0-255, or FromArgb throws.
@@ -204,8 +212,11 @@ namespace Galnelin.CuentasxCobrar
 
                 panelabajo.Refresh();
                 panelcolorcheque.Refresh();
-
-                reader.Close();
+                }
+                finally
+                {
+                    reader.Close();
+                }
 
             }
             catch (Exception)
@@ -277,9 +288,10 @@ namespace Galnelin.CuentasxCobrar
                             // The debit note and everything tied to it (journal entry, payroll or
                             // supplier payments, employee receipts, reimbursement, deductions,
                             // purchase detail and auxiliaries) is written on psConnection while
-                            // this transaction is open, so any exception rolls all of it back
-                            // together.
+                            // this transaction is open, so any exception before the commit rolls
+                            // all of it back together.
                             PgSqlTransaction trans = psConnection.BeginTransaction();
+                            bool confirmada = false;
                             try
                             {
                                 int numeropartida = GuardarPartidaContable();
@@ -381,6 +393,7 @@ namespace Galnelin.CuentasxCobrar
                                             {
                                                 foreach (UltraGridRow r in (((cPartida_Detalle)mrow.Cells["mini_partida"].Value).grDetalle.Rows))
                                                 {
+                                                    if (r.Cells["codigocuenta"].Value == null || r.Cells["codigocuenta"].Value == DBNull.Value) { continue; }
                                                     Galnelin.Core.AuxiliarCompra.Auxiliar_Mini_Partida mini_part = new Core.AuxiliarCompra.Auxiliar_Mini_Partida(psConnection);
 
                                                     mini_part.id_auxiliar_posteo = auxiliar_id; 
@@ -416,6 +429,7 @@ namespace Galnelin.CuentasxCobrar
                                 // Commit comes before printing, so both reports read rows that are
                                 // already saved.
                                 trans.Commit();
+                                confirmada = true;
                                 System.Windows.Forms.MessageBox.Show("Transaccion Realizada Satisfactoriamente!\nSe ha credo la Partida No." + numeropartida);
 
                                 this.ImprimirAsientoContable(Convert.ToInt32(numeropartida));
@@ -426,8 +440,16 @@ namespace Galnelin.CuentasxCobrar
                             }
                             catch (Exception ex)
                             {
-                                trans.Rollback();
+                                if (!confirmada)
+                                {
+                                    trans.Rollback();
+                                }
                                 MessageBox.Show(ex.Message + ex.Source + ex.StackTrace);
+                                // A note already saved is cleared, so it cannot be saved twice.
+                                if (confirmada)
+                                {
+                                    cmdNuevo_Click(sender, e);
+                                }
                             }
                             break;
                     }

@@ -262,6 +262,8 @@ namespace Galnelin.CuentasxCobrar
                     commandupdatenotadebito.Parameters.Add("num_ref", PgSqlType.VarChar).Value = txtREFBanco2.Text;
 
                     PgSqlTransaction transactioncomisioncredito = psConnection.BeginTransaction();
+                    int reembolsoanterior = this.ReembolsoID;
+                    bool confirmada = false;
                     try
                     {
                         commandupdatenotadebito.ExecuteNonQuery();
@@ -343,12 +345,13 @@ namespace Galnelin.CuentasxCobrar
                                     {
                                         foreach (UltraGridRow row2 in ((cPartida_Detalle)(row.Cells["mini_partida"].Value)).grDetalle.Rows)
                                         {
+                                            // Empty rows, with no account code, are skipped.
+                                            if (row2.Cells["codigocuenta"].Value == null || row2.Cells["codigocuenta"].Value == DBNull.Value) { continue; }
                                             Auxiliar_Mini_Partida minipartida2 = new Auxiliar_Mini_Partida(this.psConnection);
 
                                             minipartida2.id_auxiliar_posteo = idauxiliarposteo;
-                                            // Account code, description and branch are read with
-                                            // ToString, so a null cell throws here and rolls back
-                                            // the whole edit.
+                                            // Description and branch are read with ToString, so a
+                                            // null cell there throws and rolls back the whole edit.
                                             minipartida2.codigocuenta = row2.Cells["codigocuenta"].Value.ToString().Trim();
                                             minipartida2.descripcion = row2.Cells["descripcion"].Value.ToString().Trim();
                                             minipartida2.debe = Convert.ToDecimal(row2.Cells["debe"].Value);
@@ -376,6 +379,7 @@ namespace Galnelin.CuentasxCobrar
                         // voucher are printed from saved data. The voucher is looked up by
                         // transaction number.
                         transactioncomisioncredito.Commit();
+                        confirmada = true;
                         MessageBox.Show("Nota de Debito y Partida Contable modificada Satisfactoriamente!");
 
                         this.ImprimirAsientoContable(this.iNumeroPartida);
@@ -384,7 +388,11 @@ namespace Galnelin.CuentasxCobrar
                     }
                     catch (Exception ex)
                     {
-                        transactioncomisioncredito.Rollback();
+                        if (!confirmada)
+                        {
+                            transactioncomisioncredito.Rollback();
+                            this.ReembolsoID = reembolsoanterior;
+                        }
                         MessageBox.Show(ex.Message + ex.Source + ex.StackTrace);
                     }
                     break;

@@ -36,12 +36,12 @@ namespace Galnelin.CuentasxCobrar
 
         /// <summary>
         /// Same procedure as above, but it takes the account and bank from the edit tab. The date
-        /// still comes from cmbFecha.
+        /// comes from cmbFecha2.
         /// </summary>
         private int InsertNuevoReembolso(string pCorrelativo)
         {
             var pgsqlcmd_tasa = new PgSqlCommand("select * from contabilidad.sp_insert_reembolso ( :numerodocumento, :fecha, :numerocuentabancaria, :codigobanco ) ", psConnection);
-            pgsqlcmd_tasa.Parameters.Add("fecha", PgSqlType.Date).Value = cmbFecha.Value;
+            pgsqlcmd_tasa.Parameters.Add("fecha", PgSqlType.Date).Value = cmbFecha2.Value;
             pgsqlcmd_tasa.Parameters.Add("numerodocumento", PgSqlType.Varchar).Value = pCorrelativo;
             pgsqlcmd_tasa.Parameters.Add("numerocuentabancaria", PgSqlType.Varchar).Value = txtNumeroCuenta2.Text.Trim();
             pgsqlcmd_tasa.Parameters.Add("codigobanco", PgSqlType.Integer).Value = cmbBanco2.Value;
@@ -155,21 +155,23 @@ namespace Galnelin.CuentasxCobrar
                 pgSqlCmd_colorbanco.Parameters.Add("sucursal", PgSqlType.Varchar).Value = sSucursal;
                 pgSqlCmd_colorbanco.Parameters.Add("codigobanco", PgSqlType.Integer).Value = codigobanco;
 
-                var pgSqlreader = pgSqlCmd_colorbanco.ExecuteReader();
-                // Only the first row returned is used.
-                pgSqlreader.Read();
+                using (var pgSqlreader = pgSqlCmd_colorbanco.ExecuteReader())
+                {
+                    // Only the first row returned is used.
+                    pgSqlreader.Read();
 
-                lblnombrebanco2.Text = pgSqlreader.GetString(0);
-                var colorbanco = Color.FromArgb(pgSqlreader.GetInt32(1), pgSqlreader.GetInt32(2), pgSqlreader.GetInt32(3));
-                panelarriba2.BackColor = colorbanco;
-                panelabajo2.BackColor = colorbanco;
-                Bitmap logo = new Bitmap(pgSqlreader.GetString(4));
-                logobanco2.Image = logo;
+                    lblnombrebanco2.Text = pgSqlreader.GetString(0);
+                    var colorbanco = Color.FromArgb(pgSqlreader.GetInt32(1), pgSqlreader.GetInt32(2), pgSqlreader.GetInt32(3));
+                    panelarriba2.BackColor = colorbanco;
+                    panelabajo2.BackColor = colorbanco;
+                    Bitmap logo = new Bitmap(pgSqlreader.GetString(4));
+                    logobanco2.Image = logo;
 
-                panelabajo2.Refresh();
-                panelarriba2.Refresh();
+                    panelabajo2.Refresh();
+                    panelarriba2.Refresh();
 
-                pgSqlreader.Close();
+                    pgSqlreader.Close();
+                }
 
             }
             catch (Exception)

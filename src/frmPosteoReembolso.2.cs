@@ -133,9 +133,10 @@ namespace Galnelin.CuentasxCobrar
             if (global::Core.Clases.CajaDialogo.CajaDialogo.Question("¿Desea registrar este reembolso?") == System.Windows.Forms.DialogResult.Yes)
             {
                 // One transaction covers every write in the save: the accounting entry, the
-                // reimbursement, its detail, the deductions and the auxiliaries. Any exception in
-                // the block goes to the catch, which rolls all of them back together.
+                // reimbursement, its detail, the deductions and the auxiliaries. Any exception
+                // before the commit goes to the catch, which rolls all of them back together.
                 PgSqlTransaction T = this.psConnection.BeginTransaction();
+                bool Confirmado = false;
                 try
                 {
                     // The accounting entry is saved first because its number is stored on the
@@ -183,7 +184,7 @@ namespace Galnelin.CuentasxCobrar
                                 {
                                     foreach (UltraGridRow Miniparti in ((cPartida_Detalle)Fila.Cells["mini_partida"].Value).grDetalle.Rows)
                                     {
-
+                                        if (Miniparti.Cells["codigocuenta"].Value == null || Miniparti.Cells["codigocuenta"].Value == DBNull.Value) { continue; }
                                         Galnelin.Core.AuxiliarCompra.Auxiliar_Mini_Partida Mini = new Galnelin.Core.AuxiliarCompra.Auxiliar_Mini_Partida(psConnection);
                                         Mini.id_auxiliar_posteo = IdauxiliarifCuentasPagar;
                                         Mini.codigocuenta = Miniparti.Cells["codigocuenta"].Value.ToString().Trim();
@@ -210,6 +211,7 @@ namespace Galnelin.CuentasxCobrar
                         // The commit comes before the message and the printing, so the voucher and
                         // the deductions report read committed data.
                         T.Commit();
+                        Confirmado = true;
                         
                         global::Core.Clases.CajaDialogo.CajaDialogo.Information("Operación realizada satisfactoriamente: Se creó el Reembolso No." + Reembolso.ReembolsoID_Para_Modulo_Reembolso);
 
@@ -240,8 +242,16 @@ namespace Galnelin.CuentasxCobrar
                 }
                 catch (Exception ex)
                 {
-                    T.Rollback();
-                    global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error en la operación.\n" + ex.Message);
+                    if (Confirmado)
+                    {
+                        global::Core.Clases.CajaDialogo.CajaDialogo.Error("El reembolso fue guardado, pero ocurrió un error posterior.\n" + ex.Message);
+                        LimpiarPantalla();
+                    }
+                    else
+                    {
+                        T.Rollback();
+                        global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error en la operación.\n" + ex.Message);
+                    }
                 }
             }
         }

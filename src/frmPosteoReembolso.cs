@@ -370,7 +370,7 @@ namespace Galnelin.CuentasxCobrar {
 
 
                 // A voided reimbursement is not shown at all: the message appears, the form closes
-                // and the return skips every detail load and button setup below.
+                // as soon as it loads and the return skips every detail load and button setup below.
                 if (!oRemb.Nulo)
                 {
                     cmdAnularReembolso.Visible= cmdAnularReembolso.Enabled = true;
@@ -378,7 +378,7 @@ namespace Galnelin.CuentasxCobrar {
                 else
                 {
                     global::Core.Clases.CajaDialogo.CajaDialogo.Error("Este reembolso fue ANULADO Completamente");
-                    this.Close();
+                    this.Load += delegate { this.Close(); };
                     return;
                 }
 
@@ -447,7 +447,7 @@ namespace Galnelin.CuentasxCobrar {
             else
             {
                 global::Core.Clases.CajaDialogo.CajaDialogo.Error("No se pudo cargar el reembolso...");
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
         }
 

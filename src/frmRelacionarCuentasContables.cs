@@ -622,6 +622,7 @@ namespace Galnelin.CuentasxCobrar
 			}
 			
 			//Verificar si ya existe!
+			try{
 
 			
 			var cmd= new PgSqlCommand("select * from public.b_conf_bancos_contabilidad where numerocuenta = :numerocuenta and codigobanco = :codigobanco and tipotransaccion = :tipotransaccion and codigocuenta = :codigocuenta",psConnection);
@@ -635,6 +636,12 @@ namespace Galnelin.CuentasxCobrar
 			if (cmd.ExecuteScalar()!=null)
 			{
 				MessageBox.Show("Ya existe esta configuracion de cuenta!");
+				return;
+			}
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message+ex.Source+ex.StackTrace);
 				return;
 			}
 

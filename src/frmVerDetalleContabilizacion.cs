@@ -135,6 +135,7 @@ namespace Galnelin.CuentasxCobrar
 		private void CargarLogo(int codigobanco)
 		{
 			//Carga el logo del banco
+			PgSqlDataReader drLogo = null;
 			try
 			{
 				// The logo path is directorio joined directly to archivologo, so directorio must
@@ -142,7 +143,7 @@ namespace Galnelin.CuentasxCobrar
 				PgSqlCommand dtsLogo = new PgSqlCommand("select bancodescripcion,r,g,b, (directorio|| archivologo) as directorio from public.b_banco bco,public.b_configuracionbancos con where sucursal = :sucursal and codigobanco = :codigobanco", psConnection);
 				dtsLogo.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
 				dtsLogo.Parameters.Add("codigobanco", PgSqlType.Int).Value = codigobanco;
-				PgSqlDataReader drLogo = dtsLogo.ExecuteReader();
+				drLogo = dtsLogo.ExecuteReader();
 				drLogo.Read();
 				// This replaces the bank name that the constructor put in the label.
 				lblNombreBanco.Text = drLogo.GetString(0);
@@ -158,6 +159,13 @@ namespace Galnelin.CuentasxCobrar
 			}
 			catch(Exception)
 			{
+			}
+			finally
+			{
+				if(drLogo != null)
+				{
+					drLogo.Close();
+				}
 			}
 		}
 

@@ -1273,23 +1273,25 @@ namespace Galnelin.CuentasxCobrar
               PgSqlCommand cmdBanco = new PgSqlCommand("select bancodescripcion,r,g,b, (directorio|| archivologo) as directorio from public.b_banco bco,public.b_configuracionbancos con where sucursal = :sucursal and codigobanco = :codigobanco", psConnection);
                  cmdBanco.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
                     cmdBanco.Parameters.Add("codigobanco", PgSqlType.Int).Value = codigobanco;
-                    PgSqlDataReader drbanco = cmdBanco.ExecuteReader();
-                    drbanco.Read();
+                    using (PgSqlDataReader drbanco = cmdBanco.ExecuteReader())
+                    {
+                        drbanco.Read();
 
-                    lblNombreBanco.Text = drbanco.GetString(0);
-                    // Each of r, g and b must be in 0 to 255, or FromArgb throws and the rest is
-                    // skipped.
-                    Color colorbanco = Color.FromArgb(drbanco.GetInt32(1), drbanco.GetInt32(2), drbanco.GetInt32(3));
-                    panelarriba.BackColor = colorbanco;
-                    panelabajo.BackColor = colorbanco;
+                        lblNombreBanco.Text = drbanco.GetString(0);
+                        // Each of r, g and b must be in 0 to 255, or FromArgb throws and the rest is
+                        // skipped.
+                        Color colorbanco = Color.FromArgb(drbanco.GetInt32(1), drbanco.GetInt32(2), drbanco.GetInt32(3));
+                        panelarriba.BackColor = colorbanco;
+                        panelabajo.BackColor = colorbanco;
 
-                    // Name and colours are already applied at this point. A missing or unreadable
-                    // logo file therefore still changes them but keeps the old image.
-                    Bitmap imgbanco = new Bitmap(drbanco.GetString(4));
-                    logobanco.Image = imgbanco;
-                    panelabajo.Refresh();
-                    panelarriba.Refresh();
-                    drbanco.Close();
+                        // Name and colours are already applied at this point. A missing or unreadable
+                        // logo file therefore still changes them but keeps the old image.
+                        Bitmap imgbanco = new Bitmap(drbanco.GetString(4));
+                        logobanco.Image = imgbanco;
+                        panelabajo.Refresh();
+                        panelarriba.Refresh();
+                        drbanco.Close();
+                    }
                 }
                 catch (Exception)
                 {

@@ -74,9 +74,12 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(2000m, Convert.ToDecimal(C<UltraNumericEditor>(f, "txtMontoBaseRetencion").Value));
 
                 C<UltraTextEditor>(f, "txtNumeroDocumento").Value = "FAC-ISR-2B";
+                C<UltraTextEditor>(f, "txtConceptoObservaciones").Value = "PAGO DE HONORARIOS DE OCTUBRE";
                 Entorno.Invocar(f, "cmdModificar_Click_1", f, Nada);
                 Assert.Equal("FAC-ISR-2B", Valor("select numerodocumento from public.comprobante_isr where comprobanteid = :p0", id));
-                Assert.Contains("FAC-ISR-2B", TextoDelVisor());
+                string texto = TextoDelVisor();
+                Assert.Contains("FAC-ISR-2B", texto);
+                Assert.Contains("PAGO DE HONORARIOS DE OCTUBRE", texto);
 
                 C<UltraNumericEditor>(f, "txtComprobanteID").Value = id;
                 Entorno.Invocar(f, "txtComprobanteID_Validating", f, new CancelEventArgs());
@@ -215,6 +218,22 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.True(f.SalvarDatos("CK-601", Entorno.Sucursal));
                 Assert.Equal(400m, Valor("select credito from public.movimientoscxp where numerodocumento = 'CK-601' and numerodocumentoref = 'F-601-B' and tipodocumento = 'REC'"));
                 Assert.Equal(10m, Valor("select monto from public.comprobante_isr where comprobanteid = :p0", f.ComprobanteID));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void PagoAProveedor_PorcentajeConDecimalSeRetieneCompleto()
+        {
+            Entorno.UI(() =>
+            {
+                ProveedorRetenedor();
+                var f = Abrir(new frmRecoleccionDatosPagoProveedorRetencionISR(Entorno.Conexion(), Entorno.Sucursal, "P601"));
+                // La tasa de la sucursal admite un decimal: 12.5% de 1,000 son 125.00, no 120.00.
+                C<UltraNumericEditor>(f, "txtPorcentajeRetencionISR").Value = 12.5;
+                C<UltraNumericEditor>(f, "txtMontoTotalCompra").Value = 1150m;
+                Assert.Equal(125m, Convert.ToDecimal(f.txtMontoRetenidoISR.Value));
+                Assert.Equal(1025m, Convert.ToDecimal(f.txtMontoTotalCheque.Value));
                 f.Close();
             });
         }
@@ -468,6 +487,8 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Entorno.Invocar(d, "cdmCargarDocumentos_Click", d, Nada);
                 Assert.True(C<Infragistics.Win.Misc.UltraButton>(d, "cmdDescontabilizar").Enabled, Dialogos.Texto);
                 Assert.Equal(2, C<DataSets.dsFacturasCaja>(d, "dsTiposDocumentos").detalletiposdocumentos.Rows.Count);
+                // Cambiar la fecha sin volver a cargar no cambia el dia que se descontabiliza.
+                C<UltraCalendarCombo>(d, "cmbFechaContabilizacion").Value = fecha.AddDays(1);
                 Entorno.Invocar(d, "cmdDescontabilizar_Click", d, Nada);
                 Assert.Contains("Dia Descontabilizado satisfactoriamente!", Dialogos.Texto);
                 Assert.Equal(false, Valor("select procesadocontablemente from public.facturas where numerofactura = 'F6-A'"));

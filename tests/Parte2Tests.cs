@@ -440,6 +440,8 @@ namespace Galnelin.CuentasxCobrar.Tests
                 H(f, "cmdProcesadorDocumentos_Click");
                 Assert.Equal("Revise el cuadro del detalle del efectivo!", Dialogos.Texto);
                 ContarCorte(f);
+                // Una denominacion borrada cuenta como cero.
+                C<UltraGrid>(f, "grDesgloseEfectivo").Rows[1].Cells["total"].Value = DBNull.Value;
                 UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
                 Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
                 Marcar(f, pagos, Fila(pagos, "EFECTIVO"), "deposito", true, "grPagosLiquidacion_CellChange");

@@ -447,6 +447,25 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // 3.13: el comprobante lleva la moneda de la cuenta
+        public void ImprimeElComprobanteDeUnChequeEnDolares()
+        {
+            ConForma(Estado, (cx, f) =>
+            {
+                DateTime dia = new DateTime(2026, 3, 3);
+                int t = Movimiento(cx, 1, dia, 75, true);
+                Escalar(cx, "update b_movimientosbancos set numerodocumento = :p0::varchar where numerotransaccion = :p0", t);
+                Escalar(cx, "insert into b_cheques (numerocuenta, codigobanco, numerodocumento, numerotransaccion, fecha, monto, beneficiario) " +
+                    "values ('22-002-0002', 2, :p0, :p0, :p1, 75, 'PROVEEDOR EN DOLARES')", t, dia);
+                UltraGrid grid = Buscar(f, "22-002-0002", dia, dia);
+                grid.ActiveRow = Fila(grid, t);
+                Invocar(f, "grDetalle_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.P));
+                string texto = TextoReporte();
+                Assert.Contains("PROVEEDOR EN DOLARES", texto);
+                Assert.Contains("$", texto);
+            });
+        }
+
         [Fact] // 3.14 y 3.20: el cheque abre su auditoria con la partida; el deposito, su forma de modificacion
         public void AbreElDocumentoParaModificarlo()
         {

@@ -136,6 +136,7 @@ namespace Galnelin.CuentasxCobrar
                     }
 
                     PgSqlTransaction myTransaction = psConnection.BeginTransaction();
+                    bool transaccionConfirmada = false;
 
                     try
                     {
@@ -305,6 +306,7 @@ namespace Galnelin.CuentasxCobrar
                             #endregion PosteoDePuntosNoAcreditados
                             
                             myTransaction.Commit();
+                            transaccionConfirmada = true;
 
                             if (accionCompensar == AccionPuntos.Nada)
                             {
@@ -326,7 +328,7 @@ namespace Galnelin.CuentasxCobrar
                     }
                     catch (Exception ex)
                     {
-                        myTransaction.Rollback();
+                        if (!transaccionConfirmada) myTransaction.Rollback();
                         MessageBox.Show(ex.Message + ex.Source + ex.StackTrace);
                     }
                 }

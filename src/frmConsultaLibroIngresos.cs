@@ -1729,6 +1729,10 @@ namespace Galnelin.CuentasxCobrar
 				lstr_sucursal = cmbSucursal.Text.Trim();
 			}
 
+			// An emptied date combo opens no report.
+			if(!(cmbFechaDesde.Value is DateTime) || !(cmbFechaHasta.Value is DateTime))
+				return;
+
 			// The report is built from the rows already loaded, not re-queried. With no ledger
 			// rows the user only gets a message.
 			if(dsLibroIngresos1.libroingresos.Rows.Count > 0) 

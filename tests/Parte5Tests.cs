@@ -159,6 +159,34 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void AuxiliarDeCompras_OtroProveedorEnLaFilaNoDuplicaLineas()
+        {
+            Entorno.UI(() =>
+            {
+                Dialogos.Limpiar();
+                var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion()));
+                principal.Show();
+                principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Reembolsos y Egresos")
+                    .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Auxiliar de Compras del Ultimo Cheque").PerformClick();
+                var f = principal.MdiChildren.OfType<frmIngresoAuxiliarCompras>().Single();
+                var proveedores = Entorno.Campo<UltraGrid>(f, "grdProveedores");
+                var detalle = Entorno.Campo<UltraGrid>(f, "grdDetalle");
+                proveedores.Focus();
+                Entorno.Esperar(() => false, 100);
+                foreach (string codigo in new[] { "P001", "P002" })
+                {
+                    Teclear(proveedores, proveedores.Rows[0].Cells["codigoproveedor"], codigo);
+                    Entorno.Invocar(f, "grdProveedores_KeyDown", proveedores, new KeyEventArgs(Keys.Return));
+                    proveedores.Rows[0].Update();
+                }
+                Assert.Equal(2, detalle.Rows.Count);
+                Assert.Equal("P002", detalle.Rows[1].Cells["codigoproveedor"].Value);
+                f.Close();
+                principal.Dispose();
+            });
+        }
+
+        [Fact]
         public void PagosAutorizados_ArbolPorProveedorYChequeDeUnBanco()
         {
             Entorno.UI(() =>

@@ -214,6 +214,29 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact]
+        public void NotasV3_SubirElMontoYaAsignadoDeUnaFilaLoAcepta()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 600m);
+                using (var f = new frmIngresoNotasV3(c, Entorno.Sucursal, Entorno.Usuario))
+                {
+                    f.Show();
+                    C<UltraCombo>(f, "cbxTipoNota").Value = "Nota Crédito";
+                    CargarCuenta(f, cuenta);
+                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
+                    var celda = C<UltraGrid>(f, "grdSaldos").Rows[0].Cells["credito"];
+                    celda.Value = 100m;
+                    celda.Value = 300m;   // cabe: 200 restantes mas los 100 de la fila
+                    Assert.Equal(300m, Convert.ToDecimal(celda.Value));
+                    Assert.Equal(0m, Convert.ToDecimal(C<UltraCurrencyEditor>(f, "txtMontoRestante").Value));
+                }
+            });
+        }
+
         [Fact] // 8.05
         public void NotasV3_RegistraNotaDeDebitoQueAumentaElSaldo()
         {

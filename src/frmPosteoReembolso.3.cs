@@ -262,6 +262,7 @@ namespace Galnelin.CuentasxCobrar
             // open.
             if (CajaDialogo.Question("¿Desea modificar este reembolso?") != System.Windows.Forms.DialogResult.Yes) { return; }
             PgSqlTransaction psTrans = psConnection.BeginTransaction();
+            bool Confirmado = false;
             try
             {
                 Reembolso objReembolso = new Reembolso(psConnection);
@@ -311,11 +312,12 @@ namespace Galnelin.CuentasxCobrar
                             cPartida_Detalle grPartida = (cPartida_Detalle)row.Cells["mini_partida"].Value;
                             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row2 in grPartida.grDetalle.Rows)
                             {
+                                // Empty rows, with no account code, are skipped. A null
+                                // descripcion or Sucursal cell throws here and rolls back the
+                                // whole change. Convert.ToDecimal turns a null debe or haber into 0.
+                                if (row2.Cells["codigocuenta"].Value == null || row2.Cells["codigocuenta"].Value == DBNull.Value) { continue; }
                                 Core.AuxiliarCompra.Auxiliar_Mini_Partida objMinip = new Core.AuxiliarCompra.Auxiliar_Mini_Partida(psConnection);
                                 objMinip.id_auxiliar_posteo = i;
-                                // A null codigocuenta, descripcion or Sucursal cell throws here
-                                // and rolls back the whole change. Convert.ToDecimal turns a null
-                                // debe or haber into 0.
                                 objMinip.codigocuenta = row2.Cells["codigocuenta"].Value.ToString().Trim();
                                 objMinip.descripcion = row2.Cells["descripcion"].Value.ToString().Trim();
                                 objMinip.debe = Convert.ToDecimal(row2.Cells["debe"].Value);
@@ -335,6 +337,7 @@ namespace Galnelin.CuentasxCobrar
                 // Commit comes before the message and the printing, so the voucher reads data that
                 // has already been saved.
                 psTrans.Commit();
+                Confirmado = true;
                 CajaDialogo.Information("Operación realizada satisfactoriamente: Se modificó el Reembolso No." + objReembolso.ReembolsoID_Para_Modulo_Reembolso);
                 // The voucher is printed with ReembolsoID_Para_Modulo_Reembolso, the same number
                 // shown to the user, not with ReembolsoID.
@@ -359,8 +362,15 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception ex)
             {
-                psTrans.Rollback();
-                CajaDialogo.Error("Error en la operación.\n" + ex.Message);
+                if (Confirmado)
+                {
+                    CajaDialogo.Error("El reembolso fue guardado, pero ocurrió un error posterior.\n" + ex.Message);
+                }
+                else
+                {
+                    psTrans.Rollback();
+                    CajaDialogo.Error("Error en la operación.\n" + ex.Message);
+                }
             }
         }
 

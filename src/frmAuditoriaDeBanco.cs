@@ -2041,8 +2041,9 @@ namespace Galnelin.CuentasxCobrar
 
             // Steps inside the transaction run in this order: the header, then the deletion and
             // reinsertion of every entry line, then the reimbursement tables, then the auxiliary
-            // purchases. The catch rolls the transaction back on any failure.
+            // purchases. The catch rolls the transaction back on any failure before the commit.
             PgSqlTransaction pgTrans = this.psConnection.BeginTransaction();
+            bool confirmada = false;
             try
             {
                     //Actualizar datos del encabezado
@@ -2122,6 +2123,7 @@ namespace Galnelin.CuentasxCobrar
                             {
                                 foreach(UltraWinGrid.UltraGridRow rowMiniPartida in ((cPartida_Detalle)row.Cells["mini_partida"].Value).grDetalle.Rows)
                                 {
+                                    if (rowMiniPartida.Cells["codigocuenta"].Value == null || rowMiniPartida.Cells["codigocuenta"].Value == DBNull.Value) { continue; }
                                     Core.AuxiliarCompra.Auxiliar_Mini_Partida _AuxiliarMiniPartida = new Core.AuxiliarCompra.Auxiliar_Mini_Partida(psConnection);
 
                                     _AuxiliarMiniPartida.id_auxiliar_posteo = NumeroDiarioAuxiliar;
@@ -2172,6 +2174,7 @@ namespace Galnelin.CuentasxCobrar
 
                     // The voucher and the deductions report are shown only after the commit.
                     pgTrans.Commit();
+                    confirmada = true;
                     MessageBox.Show("Partida Modificada Satisfactoriamente!");
                     /*
                      * Impresion de comprobante
@@ -2203,7 +2206,10 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception ex)
             {
-                pgTrans.Rollback();
+                if (!confirmada)
+                {
+                    pgTrans.Rollback();
+                }
                 MessageBox.Show(ex.Message + ex.Source + ex.StackTrace);
             }
 
@@ -2644,12 +2650,13 @@ namespace Galnelin.CuentasxCobrar
             {
                 // Any failure, such as a missing configuration row or logo file, is swallowed, and
                 // the header keeps its current colour and logo.
+                PgSqlDataReader pgDr = null;
                 try
                 {
                     PgSqlCommand pgCmd = new PgSqlCommand("select bancodescripcion,r,g,b, (directorio|| archivologo) as directorio from public.b_banco bco,public.b_configuracionbancos con where sucursal = :sucursal and codigobanco = :codigobanco", this.psConnection);
                     pgCmd.Parameters.Add("sucursal", PgSqlType.NVarChar).Value = this.sSucursal;
                     pgCmd.Parameters.Add("codigobanco", PgSqlType.Integer).Value = codigobanco;
-                    PgSqlDataReader pgDr = pgCmd.ExecuteReader();
+                    pgDr = pgCmd.ExecuteReader();
                     pgDr.Read();
 
                     this.lblNombreBanco.Text = pgDr.GetString(0);
@@ -2670,6 +2677,13 @@ namespace Galnelin.CuentasxCobrar
                 }
                 catch (Exception)
                 {
+                }
+                finally
+                {
+                    if (pgDr != null)
+                    {
+                        pgDr.Close();
+                    }
                 }
             }
 

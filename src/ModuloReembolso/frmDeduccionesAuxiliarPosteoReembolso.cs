@@ -193,7 +193,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             // holds null.
             if (cmbCodigoEmpleado.Value != null && cmbCodigoEmpleado.Value != DBNull.Value)
             {
-                PgSqlCommand pc = new PgSqlCommand(@"select primernombre || ' ' || segundonombre || ' ' || primerapellido || ' ' || segundoapellido as nombre from planilla.empleados where  btrim(codigoempleado) = :codigoempleado ", psConnection);
+                PgSqlCommand pc = new PgSqlCommand(@"select primernombre || ' ' || coalesce(segundonombre, '') || ' ' || primerapellido || ' ' || coalesce(segundoapellido, '') as nombre from planilla.empleados where  btrim(codigoempleado) = :codigoempleado ", psConnection);
                 // btrim on the column lets codes stored with padding still match the trimmed text.
                 pc.Parameters.Add("codigoempleado", PgSqlType.VarChar).Value = cmbCodigoEmpleado.Text.Trim();
 

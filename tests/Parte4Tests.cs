@@ -464,9 +464,14 @@ namespace Galnelin.CuentasxCobrar.Tests
                 C<UltraGrid>(f, "grDetalle").Rows[0].Cells["seleccionada"].Value = true;
                 H(f, "cmdPasarAbajo_Click");
                 var ds = ((frmPosteoDeduccion)f).dsDeducciones1;
+                Assert.Contains("Faltan datos que llenar!!!", Dialogos.Texto);   // sin tipo de deduccion no se agrega
+                Assert.Equal(0, ds.deducciones.Rows.Count);
+                C<UltraComboEditor>(f, "OpTipoDeduccion").Value = 1;
+                H(f, "cmdPasarAbajo_Click");
                 Assert.Equal(1, ds.deducciones.Rows.Count);
                 Assert.Equal("E100", ds.deducciones.Rows[0]["codigoempleado"]);
                 Assert.Equal(1200m, ds.deducciones.Rows[0]["montototal"]);
+                Assert.Equal(1, ds.deducciones.Rows[0]["motivodeduccion"]);
                 Assert.Equal(1, ds.conceptos.Rows.Count);
                 Assert.Equal("", C<UltraTextEditor>(f, "txtNombreEmpleado").Text);
 

@@ -143,12 +143,16 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 var f = Abrir(new frmModificacionClientes(Entorno.Conexion()));
                 var codigo = Entorno.Campo<UltraCombo>(f, "cbxCodigo");
+                codigo.Text = "C001";
+                Entorno.Invocar(f, "cbxCodigo_Leave", f, Nada);
                 codigo.Text = "C704";
                 Entorno.Invocar(f, "cbxCodigo_Leave", f, Nada);
                 Assert.Contains("puede registrarlo", Dialogos.Texto);
                 Texto(f, "txtPrimerNombre", "Rosa");
                 Entorno.Invocar(f, "cmdRegistrar_Click", f, Nada);
                 Assert.Equal("Rosa", Valor("select primernombre from clientes where codigocliente = :p0", "C704"));
+                // nada del cliente C001 buscado antes queda en el nuevo
+                Assert.Equal("", Valor("select coalesce(direccion, '') || coalesce(rtn, '') from clientes where codigocliente = :p0", "C704"));
 
                 codigo.Text = "C704";
                 Entorno.Invocar(f, "cbxCodigo_Leave", f, Nada);
@@ -257,9 +261,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                 var familias = Entorno.Campo<UltraGrid>(f, "grdFamilia");
                 Assert.Equal("Llantas", familias.Rows[0].Cells["descripcion"].Value);
                 familias.Rows[0].Cells["tipoprecio"].Value = 2;
-                familias.Rows[0].Cells["descuento"].Value = 5m;
+                familias.Rows[0].Cells["descuento"].Value = 5.25m;
                 Entorno.Invocar(f, "cmdModificar_Click", f, Nada);
                 Assert.Equal(2, Valor("select tipoprecio from autorizaciones_precio.familia where cuentacredito = '0100001' and codigofamilia = '01'"));
+                Assert.Equal(5.25m, Valor("select descuento from autorizaciones_precio.familia where cuentacredito = '0100001' and codigofamilia = '01'"));
                 f.Close();
             });
         }

@@ -61,7 +61,8 @@ namespace Galnelin.CuentasxCobrar.Consulta_Cuentas_Credito.Clases
                 PgSqlCommand cmd = new PgSqlCommand("select * from public.ft_cargar_ficha_configuracion_y_saldo_consulta_cta_credito (:p_cuenta_credito);", psConnection);
                 cmd.Parameters.Add("p_cuenta_credito", PgSqlType.VarChar).Value = pCodigoCuentaCredito;
 
-                PgSqlDataReader dr = cmd.ExecuteReader();
+                using (PgSqlDataReader dr = cmd.ExecuteReader())
+                {
                 // Columns 5 to 13 of the result are skipped; only the ordinals read here are
                 // mapped, so a change in the function's column order silently shifts these values.
                 if (dr.Read())
@@ -82,9 +83,11 @@ namespace Galnelin.CuentasxCobrar.Consulta_Cuentas_Credito.Clases
                     // The code must be set before CargarSaldosActuales, which passes this field,
                     // not the argument, to the balance query.
                     this.CodigoCuentaCredito = pCodigoCuentaCredito;
-                    // Runs while the reader above is still open on the same connection; an
-                    // exception here is reported by the catch below as a general load failure.
+                    dr.Close();
+                    // Runs after the reader above is closed; an exception here is reported by
+                    // the catch below as a general load failure.
                     CargarSaldosActuales();
+                }
                 }
             }
             catch(Exception e)

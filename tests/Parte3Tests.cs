@@ -707,5 +707,22 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(1, Numero(cx, "select estadocheque from b_cheques where numerotransaccion = :p0", t));
             });
         }
+
+        [Fact] // detalle de reembolso del cheque: borrar el subtotal deja el impuesto y el total en cero
+        public void DetalleDeReembolsoConSubtotalBorrado()
+        {
+            ConForma(cx => new ChequeReembolso.frmDetalleChequeReembolso(cx, Sucursal, 1150m, "1", 1, "11-001-0001", DateTime.Today), (cx, f) =>
+            {
+                UltraGrid grid = C<UltraGrid>(f, "grdDetalle");
+                C<DataSet>(f, "dsDatosReembolso1").Tables["DetalleReembolso_Anterior"].Rows.Add();
+                UltraGridCell subtotal = grid.Rows[0].Cells["montototalcompra"];
+                subtotal.Value = 1000m;
+                Invocar(f, "grdDetalle_AfterCellUpdate", grid, new CellEventArgs(subtotal));
+                Assert.Equal(1150m, Convert.ToDecimal(grid.Rows[0].Cells["montograntotal"].Value));
+                subtotal.Value = DBNull.Value;
+                Invocar(f, "grdDetalle_AfterCellUpdate", grid, new CellEventArgs(subtotal));
+                Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["montograntotal"].Value));
+            });
+        }
     }
 }

@@ -260,6 +260,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nd;
                 H(f, "txtNumeroTransaccion_Leave");
+                H(f, "txtNumeroTransaccion_Leave");   // cargarla otra vez no repite la deduccion
                 UltraGrid deducciones = C<ModuloReembolso.cDetalleDeducciones>(f, "cDetalleDeducciones2").grdDetalle;
                 Assert.Equal(1, deducciones.Rows.Count);
                 Assert.Equal(100m, Convert.ToDecimal(deducciones.Rows[0].Cells["monto_x_periodo"].Value));

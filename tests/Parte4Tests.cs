@@ -538,6 +538,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal("ANA", empleado.Primernombre);
                 empleado.CargarDatosEmpleado("NOEXISTE", Sucursal);
                 Assert.False(empleado.Recuperado);
+                Escalar(Conexion(), "update planilla.empleados set inicioalmuerzo = null, finalmuerzo = null where codigoempleado = 'E101'");
+                empleado.CargarDatosEmpleado("E101", Sucursal);
+                Escalar(Conexion(), "update planilla.empleados set inicioalmuerzo = '12:00', finalmuerzo = '13:00' where codigoempleado = 'E101'");
+                Assert.True(empleado.Recuperado);
             });
         }
 

@@ -260,6 +260,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nd;
                 H(f, "txtNumeroTransaccion_Leave");
+                H(f, "txtNumeroTransaccion_Leave");   // cargarla otra vez no repite la deduccion
                 UltraGrid deducciones = C<ModuloReembolso.cDetalleDeducciones>(f, "cDetalleDeducciones2").grdDetalle;
                 Assert.Equal(1, deducciones.Rows.Count);
                 Assert.Equal(100m, Convert.ToDecimal(deducciones.Rows[0].Cells["monto_x_periodo"].Value));
@@ -464,9 +465,14 @@ namespace Galnelin.CuentasxCobrar.Tests
                 C<UltraGrid>(f, "grDetalle").Rows[0].Cells["seleccionada"].Value = true;
                 H(f, "cmdPasarAbajo_Click");
                 var ds = ((frmPosteoDeduccion)f).dsDeducciones1;
+                Assert.Contains("Faltan datos que llenar!!!", Dialogos.Texto);   // sin tipo de deduccion no se agrega
+                Assert.Equal(0, ds.deducciones.Rows.Count);
+                C<UltraComboEditor>(f, "OpTipoDeduccion").Value = 1;
+                H(f, "cmdPasarAbajo_Click");
                 Assert.Equal(1, ds.deducciones.Rows.Count);
                 Assert.Equal("E100", ds.deducciones.Rows[0]["codigoempleado"]);
                 Assert.Equal(1200m, ds.deducciones.Rows[0]["montototal"]);
+                Assert.Equal(1, ds.deducciones.Rows[0]["motivodeduccion"]);
                 Assert.Equal(1, ds.conceptos.Rows.Count);
                 Assert.Equal("", C<UltraTextEditor>(f, "txtNombreEmpleado").Text);
 
@@ -532,6 +538,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal("ANA", empleado.Primernombre);
                 empleado.CargarDatosEmpleado("NOEXISTE", Sucursal);
                 Assert.False(empleado.Recuperado);
+                Escalar(Conexion(), "update planilla.empleados set inicioalmuerzo = null, finalmuerzo = null where codigoempleado = 'E101'");
+                empleado.CargarDatosEmpleado("E101", Sucursal);
+                Escalar(Conexion(), "update planilla.empleados set inicioalmuerzo = '12:00', finalmuerzo = '13:00' where codigoempleado = 'E101'");
+                Assert.True(empleado.Recuperado);
             });
         }
 

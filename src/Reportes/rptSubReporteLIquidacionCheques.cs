@@ -271,7 +271,6 @@ namespace Galnelin.CuentasxCobrar.Reportes
 			catch(Exception ex)
 			{
 				string a=Convert.ToString(ex.Source)+Convert.ToString(ex.Message);
-				string b=Convert.ToString(ex.StackTrace);
 				MessageBox.Show(a);
 			}
 		}

@@ -804,12 +804,12 @@ namespace Galnelin.CuentasxCobrar
             // transaction. A failing line therefore also rolls back the header and the number it
             // produced.
             PgSqlTransaction Trans = psConnection.BeginTransaction();
-            Boolean committed = false;
+            Boolean confirmada = false;
             try
             {
                 Int32 NumeroPartida = GuardarPartidaContable();
                 Trans.Commit();
-                committed = true;
+                confirmada = true;
                 MessageBox.Show("Transaccion Realizada Satisfactoriamente!\nSe ha credo la Partida No." + NumeroPartida);
                 // Printing happens after Commit, so the report reads the saved rows.
                 ImprimirPartida(NumeroPartida);
@@ -824,7 +824,7 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception ex)
             {
-                if (!committed)
+                if (!confirmada)
                 {
                     MessageBox.Show("Un error ocurrio al salvar! " + ex.Message + ex.Source + ex.StackTrace);
                     Trans.Rollback();
@@ -871,7 +871,7 @@ namespace Galnelin.CuentasxCobrar
             // reinserted line fails, the old lines come back with the rollback. The delete has to
             // precede the reinsert so lines are replaced rather than duplicated.
             PgSqlTransaction Trans = psConnection.BeginTransaction();
-            Boolean committed = false;
+            Boolean confirmada = false;
             try
             {
                 ActualizarEncabezado();
@@ -881,7 +881,7 @@ namespace Galnelin.CuentasxCobrar
                 GuardarNuevoDetallePartida();
 
                 Trans.Commit();
-                committed = true;
+                confirmada = true;
                 MessageBox.Show("Partida Modificada Satisfactoriamente!");
                 ImprimirPartida(txtNumeroPartida.Value);
 
@@ -893,7 +893,7 @@ namespace Galnelin.CuentasxCobrar
             }
             catch (Exception ex)
             {
-                if (!committed) Trans.Rollback();
+                if (!confirmada) Trans.Rollback();
                 MessageBox.Show(ex.Message + ex.Source + ex.StackTrace);
             }
         }

@@ -858,10 +858,11 @@ namespace Galnelin.CuentasXCobrar
 		{
 			// Clearing the text inside this handler raises TextChanged again. On that pass the
 			// empty check short-circuits, so the lookup never runs with an empty code.
-			if ((this.cbxCodigo.Text == "") || (!CodigoEnLista(this.cbxCodigo.Text.Trim())) || (!this.cCliente.RecuperarRegistro(this.cbxCodigo.Text.Trim())))
+			bool bEnLista = CodigoEnLista(this.cbxCodigo.Text.Trim());
+			if ((this.cbxCodigo.Text == "") || (!bEnLista) || (!this.cCliente.RecuperarRegistro(this.cbxCodigo.Text.Trim())))
 			{
 				this.txtFechaIngreso.Value = Galnelin.Core.Tools.Now(pscConnection);
-				if (CodigoEnLista(this.cbxCodigo.Text.Trim()))
+				if (bEnLista)
 					this.cbxCodigo.Text = "";
 				this.txtPrimerNombre.Text = "";
 				this.txtSegundoNombre.Text = "";

@@ -351,6 +351,8 @@ namespace Galnelin.CuentasxCobrar.ChequeReembolso
         private void grdDetalle_AfterCellUpdate(object sender, CellEventArgs e)
         {
             String sColumnkey = e.Cell.Column.Key;
+            // A cleared subtotal counts as 0 in the tax and total below.
+            Decimal dCompra = (e.Cell.Row.Cells["montototalcompra"].Value == DBNull.Value) ? 0m : Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value);
 
             switch (sColumnkey)
             {
@@ -386,7 +388,6 @@ namespace Galnelin.CuentasxCobrar.ChequeReembolso
                     // Tax is the subtotal times the branch rate as a percentage, rounded to 2
                     // places. For example, a subtotal of 1000.00 at a rate of 15 gives 150.00, and
                     // the total becomes 1150.00.
-                    Decimal dCompra = (e.Cell.Row.Cells["montototalcompra"].Value == DBNull.Value) ? 0m : Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value);
                     e.Cell.Row.Cells["montototalisv"].Value = Math.Round(dCompra * (soSucursal.Impuesto / 100), 2);
                     e.Cell.Row.Cells["montograntotal"].Value = dCompra + Convert.ToDecimal(e.Cell.Row.Cells["montototalisv"].Value);
                     break;
@@ -395,7 +396,7 @@ namespace Galnelin.CuentasxCobrar.ChequeReembolso
                 case "montototalisv":
                     // A hand-edited tax only recomputes the total; the subtotal is left as typed.
                     // For example, subtotal 1000.00 with tax changed to 140.00 gives 1140.00.
-                    e.Cell.Row.Cells["montograntotal"].Value = ((e.Cell.Row.Cells["montototalcompra"].Value == DBNull.Value) ? 0m : Convert.ToDecimal(e.Cell.Row.Cells["montototalcompra"].Value)) + Convert.ToDecimal(e.Cell.Row.Cells["montototalisv"].Value);
+                    e.Cell.Row.Cells["montograntotal"].Value = dCompra + Convert.ToDecimal(e.Cell.Row.Cells["montototalisv"].Value);
                     break;
             }
         }

@@ -755,10 +755,10 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
         private void cbxPorcentaje_ValueChanged(object sender, EventArgs e)
         {
             if (cbxPorcentaje.Value != null && cbxPorcentaje.Value != DBNull.Value)
+            {
                 txtMonto.Value = Convert.ToDecimal(txtMontoBaseRetencion.Value) * (Convert.ToDecimal(cbxPorcentaje.Value) / 100);
 
-            if (cbxPorcentaje.Value != null && cbxPorcentaje.Value != DBNull.Value)
-            {//obtener observaciones
+                //obtener observaciones
                 ComprobanteISR co = new ComprobanteISR(psConnection);
                 txtConceptoObservaciones.Value = co.ObtenerTextoObservaciones(Convert.ToDecimal(cbxPorcentaje.Value));
             }

@@ -118,18 +118,23 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-        /// <summary>Teclea el texto en la celda: la activa, entra en edicion y escribe en el editor de la cuadricula.</summary>
+        /// <summary>Abre el Auxiliar de Compras por su menu, como hija MDI de la ventana principal.</summary>
+        static frmIngresoAuxiliarCompras AbrirAuxiliarDeCompras(out frmPrincipal principal)
+        {
+            Dialogos.Limpiar();
+            principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion()));
+            principal.Show();
+            principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Reembolsos y Egresos")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Auxiliar de Compras del Ultimo Cheque").PerformClick();
+            return principal.MdiChildren.OfType<frmIngresoAuxiliarCompras>().Single();
+        }
+
         [Fact] // 5.19: dos proveedores tecleados en la fila de agregar; los montos tecleados reparten el cheque de 750
         public void AuxiliarDeCompras_RepartaLasCuentasDelChequeYGuarda()
         {
             Entorno.UI(() =>
             {
-                Dialogos.Limpiar();
-                var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion()));
-                principal.Show();   // como hijo MDI, abierto por su menu
-                principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Reembolsos y Egresos")
-                    .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Auxiliar de Compras del Ultimo Cheque").PerformClick();
-                var f = principal.MdiChildren.OfType<frmIngresoAuxiliarCompras>().Single();
+                var f = AbrirAuxiliarDeCompras(out frmPrincipal principal);
                 var proveedores = Entorno.Campo<UltraGrid>(f, "grdProveedores");
                 var detalle = Entorno.Campo<UltraGrid>(f, "grdDetalle");
                 proveedores.Focus();
@@ -163,12 +168,7 @@ namespace Galnelin.CuentasxCobrar.Tests
         {
             Entorno.UI(() =>
             {
-                Dialogos.Limpiar();
-                var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion()));
-                principal.Show();
-                principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Reembolsos y Egresos")
-                    .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Auxiliar de Compras del Ultimo Cheque").PerformClick();
-                var f = principal.MdiChildren.OfType<frmIngresoAuxiliarCompras>().Single();
+                var f = AbrirAuxiliarDeCompras(out frmPrincipal principal);
                 var proveedores = Entorno.Campo<UltraGrid>(f, "grdProveedores");
                 var detalle = Entorno.Campo<UltraGrid>(f, "grdDetalle");
                 proveedores.Focus();

@@ -169,6 +169,21 @@ namespace Galnelin.CuentasxCobrar.Tests
             grid.VistaInterna.EditingControl.Text = texto;
         }
 
+        /// <summary>Hace clic en la casilla de la celda con el raton, como le llega al DataGridView de la rejilla.</summary>
+        public static void Clic(Infragistics.Win.UltraWinGrid.UltraGrid grid, Infragistics.Win.UltraWinGrid.UltraGridCell celda)
+        {
+            // como la persona, primero abre la pestana de la rejilla
+            for (Control p = grid.Parent; p != null; p = p.Parent)
+                if (p is Infragistics.Win.UltraWinTabControl.UltraTabPageControl && p.Parent is Infragistics.Win.UltraWinTabControl.UltraTabControl)
+                    ((Infragistics.Win.UltraWinTabControl.UltraTabControl)p.Parent).SelectedTab = ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)p).Tab;
+            DataGridView vista = grid.VistaInterna;
+            Application.DoEvents();   // la rejilla termina de dibujarse antes del clic
+            Esperar(() => vista.Columns.Contains(celda.Column.Key) && vista.RowCount > celda.Row.VisibleIndex);
+            System.Drawing.Rectangle r = vista.GetCellDisplayRectangle(vista.Columns[celda.Column.Key].Index, celda.Row.VisibleIndex, false);
+            MouseEventArgs raton = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string paso in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Invocar(vista, paso, raton);
+        }
+
         /// <summary>Procesa mensajes pendientes (trabajos en segundo plano, temporizadores) hasta que se cumpla la condicion.</summary>
         public static bool Esperar(Func<bool> condicion, int milisegundos = 10000)
         {

@@ -545,7 +545,9 @@ namespace Galnelin.CuentasxCobrar.Tests
                     Assert.Contains("JUAN MARTINEZ", Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtnombremecanico").Text);
                     var g = Ctl<UltraGrid>(f, "gr_detalles_comisiones_mecanicos");
                     var fila = g.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["numerodocumento"].Value) == com);
-                    fila.Cells["confirmar"].Value = true;
+                    Entorno.Invocar(f, "cmbActivarSeleccion_Click", f, EventArgs.Empty);
+                    Entorno.Clic(g, fila.Cells["confirmar"]);   // el total sale al momento
+                    Assert.Equal("25.00", Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtTotalComision").Text);
                     Ctl<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(f, "chkPagado").Checked = true;
                     Assert.True(Ctl<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
                     Entorno.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);

@@ -124,14 +124,6 @@ namespace Galnelin.CuentasxCobrar.Tests
             H(d, "cmdAceptar_Click");
         }
 
-        /// <summary>Marca la casilla como lo hace el usuario: el valor cambia y corre el CellChange del grid.</summary>
-        static void Marcar(object f, UltraGrid g, UltraGridRow fila, string columna, bool valor, string manejador)
-        {
-            g.ActiveCell = fila.Cells[columna];
-            fila.Cells[columna].Value = valor;
-            Invocar(f, manejador, g, new CellEventArgs(fila.Cells[columna]));
-        }
-
         /// <summary>Cuenta el efectivo: 1,000 en billetes de 500 y 300 en billetes de 100.</summary>
         static void ContarEfectivo(frmArqueoCaja2 f)
         {
@@ -177,13 +169,13 @@ namespace Galnelin.CuentasxCobrar.Tests
                 UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
                 UltraGridRow cheque = Fila(pagos, "CHK");
                 Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
-                Marcar(f, pagos, cheque, "deposito", true, "grPagosLiquidacion_CellChange");
+                Clic(pagos, cheque.Cells["deposito"]);
                 Assert.Equal(92020, Convert.ToInt32(cheque.Cells["numerotransaccion"].Value));
                 Assert.False(Convert.ToBoolean(cheque.Cells["pendiente"].Value));
                 // Sin elegir, el pago vuelve a quedar pendiente.
                 UltraGridRow tarjeta = Fila(pagos, "TARJETA");
                 Dialogos.Al<frmBuscarTransaccionDeposito>(d => H(d, "cmdCancelar_Click"));
-                Marcar(f, pagos, tarjeta, "deposito", true, "grPagosLiquidacion_CellChange");
+                Clic(pagos, tarjeta.Cells["deposito"]);
                 Assert.False(Convert.ToBoolean(tarjeta.Cells["deposito"].Value));
                 Assert.True(Convert.ToBoolean(tarjeta.Cells["pendiente"].Value));
             });
@@ -198,7 +190,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 ContarEfectivo(f);
                 UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
                 Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
-                Marcar(f, pagos, Fila(pagos, "EFECTIVO"), "deposito", true, "grPagosLiquidacion_CellChange");
+                Clic(pagos, Fila(pagos, "EFECTIVO").Cells["deposito"]);
                 H(f, "cmdGuardarPagos_Click");
                 Assert.Contains("Transaccion Realizada Satisfactoriamente!!!", Dialogos.Texto);
                 int id = N(cx, "select idliquidacion from contabilidad.liquidacion where fechaliquidacion = :p0 and cajaid = 'CJ0101' and not proforma", Dia);
@@ -257,7 +249,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 UltraGrid pendientes = C<UltraGrid>(f, "grdPendientes");
                 UltraGridRow cheque = pendientes.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["pago"].Value).StartsWith("CHK"));
                 Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
-                Marcar(f, pendientes, cheque, "deposito", true, "grdDocumentosRealizar_CellChange");
+                Clic(pendientes, cheque.Cells["deposito"]);
                 H(f, "cmdGuardarPendientes_Click");
                 Assert.EndsWith("Transaccion Realizada Satisfactoriamente!!!", Dialogos.Texto);
                 Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago like 'CHK%' and deposito and not pendiente", id));
@@ -360,7 +352,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                     nueva.Update();
                     Elegir(d, N(cx, "select max(numerotransaccion) from public.b_depositos where monto = 800 and fecha = :p0", Dia));
                 })));
-                Marcar(f, pagos, tarjeta, "deposito", true, "grPagosLiquidacion_CellChange");
+                Clic(pagos, tarjeta.Cells["deposito"]);
                 Assert.Contains("Deposito Posteado Satisfactoriamente!!!!", Dialogos.Texto);
                 int nuevo = Convert.ToInt32(tarjeta.Cells["numerotransaccion"].Value);
                 Assert.True(nuevo > 0);
@@ -444,7 +436,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 C<UltraGrid>(f, "grDesgloseEfectivo").Rows[1].Cells["total"].Value = DBNull.Value;
                 UltraGrid pagos = C<UltraGrid>(f, "grPagosLiquidacion");
                 Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
-                Marcar(f, pagos, Fila(pagos, "EFECTIVO"), "deposito", true, "grPagosLiquidacion_CellChange");
+                Clic(pagos, Fila(pagos, "EFECTIVO").Cells["deposito"]);
                 Assert.Equal(92020, Convert.ToInt32(Fila(pagos, "EFECTIVO").Cells["numerotransaccion"].Value));
                 H(f, "cmdProcesadorDocumentos_Click");
                 Assert.EndsWith("Transaccion Realizada Satisfactoriamente!!!", Dialogos.Texto);
@@ -479,7 +471,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 UltraGrid pendientes = C<UltraGrid>(f, "grdDocumentosRealizar");
                 UltraGridRow cheque = pendientes.Rows.Cast<UltraGridRow>().First(r => Convert.ToString(r.Cells["pago"].Value).StartsWith("CHK"));
                 Dialogos.Al<frmBuscarTransaccionDeposito>(d => Elegir(d, 92020));
-                Marcar(f, pendientes, cheque, "deposito", true, "grdDocumentosRealizar_CellChange");
+                Clic(pendientes, cheque.Cells["deposito"]);
                 H(f, "cmdGuardarPendientes_Click");
                 Assert.Equal(92020, N(cx, "select numerotransaccion from contabilidad.pagosliquidacion where idliquidacion = :p0 and pago like 'CHK%' and deposito and not pendiente", id));
                 Assert.Equal(100m, D(Escalar(cx, "select gastosycompras from contabilidad.liquidaciondetalle where idliquidacion = :p0", id)));

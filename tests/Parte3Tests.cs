@@ -551,11 +551,14 @@ namespace Galnelin.CuentasxCobrar.Tests
                 int nota = Movimiento(cx, 4, dia, 15, false);
                 UltraGrid grid = Buscar(f, "22-002-0002", dia, dia);
                 UltraGridRow fila = Fila(grid, deposito);
-                grid.ActiveRow = fila;
-                fila.Cells["conciliar"].Value = true;
-                Invocar(f, "grDetalle_CellChange", grid, new CellEventArgs(fila.Cells["conciliar"]));
+                Clic(grid, fila.Cells["conciliar"]);
                 Assert.True((bool)Escalar(cx, "select para_conciliar from b_movimientosbancos where numerotransaccion = :p0", deposito));
                 Assert.True(Convert.ToBoolean(fila.Cells["conciliar2"].Value));
+                Assert.Equal(System.Drawing.Color.LightGreen, fila.Appearance.BackColor);
+                Clic(grid, fila.Cells["conciliar"]);   // el segundo clic la desmarca
+                Assert.False((bool)Escalar(cx, "select para_conciliar from b_movimientosbancos where numerotransaccion = :p0", deposito));
+                Assert.Equal(System.Drawing.Color.White, fila.Appearance.BackColor);
+                Clic(grid, fila.Cells["conciliar"]);
 
                 // Ctrl+P en una fila sin conciliar
                 Invocar(f, "grDetalle_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.P));

@@ -518,7 +518,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                     C<UltraOptionSet>(control, "OpcionDeducirPor").Value = (short)2;
                     UltraGrid conceptos = C<UltraGrid>(control, "grDetalle");
                     Assert.Equal(2, conceptos.Rows.Count);
-                    conceptos.Rows[1].Cells["seleccionada"].Value = true;
+                    Clic(conceptos, conceptos.Rows[1].Cells["seleccionada"]);
+                    Clic(conceptos, conceptos.Rows[0].Cells["seleccionada"]);
+                    Clic(conceptos, conceptos.Rows[1].Cells["seleccionada"]);   // queda marcado solo el ultimo
+                    Assert.False(Convert.ToBoolean(conceptos.Rows[0].Cells["seleccionada"].Value));
                     H(control, "cmdPostear_Click");
                     Assert.Equal(DialogResult.OK, host.DialogResult);
                     Assert.Equal("BONO VACACIONAL", Escalar(cx, "select concepto from planilla.deducciones where codigoempleado = 'E101' and montototal = 654 and montoxperiodo = 54.5 and deducirpor = 2"));

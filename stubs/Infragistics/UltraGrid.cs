@@ -556,11 +556,23 @@ namespace Infragistics.Win.UltraWinGrid
             TextoEnEdicion = texto;
             Evento(GridEventIds.CellChange, new CellEventArgs(CeldaEnEdicion));
         }
-        internal void DesdeVistaCasilla(UltraGridCell c, string texto)
+        /// <summary>CellChange of a toggled check box; false when a handler wrote the cell's own value, which then stands.</summary>
+        internal bool DesdeVistaCasilla(UltraGridCell c, string texto)
         {
             TextoEnEdicion = texto;
             CeldaEnEdicion = c;
+            casillaEnCambio = c;
             Evento(GridEventIds.CellChange, new CellEventArgs(c));
+            bool escrita = casillaEnCambio != c;
+            casillaEnCambio = null;
+            if (escrita) TextoEnEdicion = null;
+            return !escrita;
+        }
+        UltraGridCell casillaEnCambio;
+        internal override bool CambiarValor(UltraGridCell cell, object value, bool delUsuario)
+        {
+            if (cell == casillaEnCambio) casillaEnCambio = null;
+            return base.CambiarValor(cell, value, delUsuario);
         }
         internal void DesdeVistaValor(UltraGridCell c, object valor)
         {

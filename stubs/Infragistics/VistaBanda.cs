@@ -79,19 +79,13 @@ namespace Infragistics.Win.UltraWinGrid
                     tb.MaxLength = c.Column.MaxLength > 0 ? c.Column.MaxLength : 32767;
                 }
             };
-            Dgv.CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (sincronizando || !(Dgv.CurrentCell is DataGridViewCheckBoxCell) || !Dgv.IsCurrentCellDirty) return;
-                var c = Celda(Dgv.CurrentCell.RowIndex, Dgv.CurrentCell.ColumnIndex);
-                if (c == null) return;
-                g.DesdeVistaCasilla(c, Convert.ToString(Dgv.CurrentCell.EditedFormattedValue));
-                Dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            };
+            Dgv.CurrentCellDirtyStateChanged += (s, e) => { if (Dgv.IsCurrentCellDirty) Casilla(); };
             Dgv.CellContentClick += (s, e) =>
             {
                 var c = Celda(e.RowIndex, e.ColumnIndex);
                 if (c != null && (c.Column.Style == ColumnStyle.Button || c.Column.Style == ColumnStyle.EditButton))
                     g.DesdeVistaEvento(GridEventIds.ClickCellButton, new CellEventArgs(c));
+                Casilla();
             };
             Dgv.CellDoubleClick += (s, e) =>
             {
@@ -177,6 +171,20 @@ namespace Infragistics.Win.UltraWinGrid
                 return false;
             }
             finally { enTecla = false; }
+        }
+
+        /// <summary>Hands a toggled check box cell to the grid (CellChange, then the value). Mono's DataGridView raises no
+        /// CurrentCellDirtyStateChanged for it: a click or Space only gives CellContentClick, with the new state in
+        /// EditedFormattedValue. Whichever comes first delivers it; the commit makes the other find nothing new.</summary>
+        void Casilla()
+        {
+            if (sincronizando || !(Dgv.CurrentCell is DataGridViewCheckBoxCell) || !Dgv.IsCurrentCellInEditMode) return;
+            var c = Celda(Dgv.CurrentCell.RowIndex, Dgv.CurrentCell.ColumnIndex);
+            var texto = Convert.ToString(Dgv.CurrentCell.EditedFormattedValue);
+            if (c == null || texto == Convert.ToString(Dgv.CurrentCell.FormattedValue)) return;
+            // a handler that wrote the cell's own value keeps it: the edit takes that value
+            if (!g.DesdeVistaCasilla(c, texto)) ((DataGridViewCheckBoxCell)Dgv.CurrentCell).EditingCellFormattedValue = Dgv.CurrentCell.FormattedValue;
+            Dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         void Editor_TextChanged(object sender, EventArgs e)

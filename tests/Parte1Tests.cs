@@ -545,6 +545,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                     Assert.Contains("JUAN MARTINEZ", Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtnombremecanico").Text);
                     var g = Ctl<UltraGrid>(f, "gr_detalles_comisiones_mecanicos");
                     var fila = g.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["numerodocumento"].Value) == com);
+                    Entorno.Esperar(() => g.VistaInterna.RowCount > 0);   // se ven las comisiones; luego se activa la seleccion
                     Entorno.Invocar(f, "cmbActivarSeleccion_Click", f, EventArgs.Empty);
                     Entorno.Clic(g, fila.Cells["confirmar"]);   // el total sale al momento
                     Assert.Equal("25.00", Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(f, "txtTotalComision").Text);

@@ -493,7 +493,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public int MaxLength { get; set; }
-        public Activation CellActivation { get; set; }
+        Activation cellActivation;
+        public Activation CellActivation { get { return cellActivation; } set { if (cellActivation != value) { cellActivation = value; Band?.Refrescar(); } } }
         public ColumnStyle Style { get; set; }
         IValueList valueList;
         public IValueList ValueList { get { return valueList; } set { valueList = value; Band?.Refrescar(); } }

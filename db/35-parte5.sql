@@ -202,3 +202,19 @@ RETURNS TABLE (auditada boolean, fecha date, numerocheque varchar, beneficiario 
      WHERE r.id_reembolso_modulo IS NOT NULL AND NOT coalesce(r.nulo, false) AND r.fecha BETWEEN p_desde AND p_hasta
      ORDER BY 2, 3;
 $$;
+
+-- Deducciones posteadas con un cheque (la auditoria del cheque las muestra en su panel): las de su reembolso.
+CREATE OR REPLACE FUNCTION planilla.sp_deduccionxcheque(p_numerocuenta varchar, p_codigobanco integer, p_numerodocumento varchar)
+RETURNS TABLE(iddeduccion integer, codigoempleado varchar, nombre varchar, montototal numeric, montoxperiodo numeric,
+              tipodeduccion varchar, montopagado numeric, fechaotorgado date, saldo numeric, cancelado boolean) AS $$
+    SELECT d.iddeduccion, d.codigoempleado, trim(coalesce(e.primernombre, '') || ' ' || coalesce(e.primerapellido, ''))::varchar,
+           d.montototal, d.montoxperiodo, coalesce(t.descripcion, d.tipodeduccion::varchar)::varchar,
+           d.montototal - coalesce(d.saldo, 0), d.fechaotorgado, d.saldo, d.cancelado
+      FROM planilla.deducciones d
+      JOIN contabilidad.reembolso_cheque r ON r.reembolsoid = d.reembolsoid
+      LEFT JOIN planilla.empleados e ON e.codigoempleado = d.codigoempleado
+      LEFT JOIN planilla.deducciones_tipos t ON t.tipodeduccion = d.tipodeduccion
+     WHERE trim(r.numerocuentabancaria) = trim(p_numerocuenta) AND r.codigobanco = p_codigobanco
+       AND r.numerodocumento = p_numerodocumento AND NOT coalesce(r.nulo, false)
+     ORDER BY d.iddeduccion;
+$$ LANGUAGE sql STABLE;

@@ -176,6 +176,7 @@ namespace Galnelin.CuentasxCobrar
             // Runs after the child controls have their connection and branch, since loading a
             // reimbursement fills those controls.
             this.CargarDatos(this.iTipoDocumento);
+            this.CargarDeducciones();   // con el cheque cargado: su panel de deducciones posteadas
 
             UserActual = pUserLogin; //Datos del usuario que entro en la aplicación
 

@@ -19,7 +19,8 @@ namespace Galnelin.CuentasxCobrar
             Opcion(menu, "Retención de Fondos en Bancos", () => new frmMantenimientoRetencionFondosBanco(conexion));
             Opcion(menu, "Mantenimiento de Cajeros", () => new frmMantenimientoEmisoresRecibos(conexion, sucursal));
             Opcion(menu, "Libro de ISV / Reporte DET", () => new frmReporteImpuestosSobreVentas(conexion));
-            Opcion(menu, "Fecha de Trabajo", () => new frmInputBox());
+            // frmInputBox es un dialogo: Aceptar (con fecha) y Cancelar lo cierran con su DialogResult.
+            menu.DropDownItems.Add("Fecha de Trabajo", null, (s, e) => { using (frmInputBox f = new frmInputBox()) f.ShowDialog(this); });
         }
     }
 }

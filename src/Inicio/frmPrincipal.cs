@@ -23,7 +23,7 @@ namespace Galnelin.CuentasxCobrar
             IsMdiContainer = true;
             Size = new System.Drawing.Size(1024, 768);
             WindowState = FormWindowState.Maximized;
-            MainMenuStrip = new MenuStrip();
+            MainMenuStrip = new MenuStrip { LayoutStyle = ToolStripLayoutStyle.Flow };   // a 1024 los ocho menus caben en dos filas
             Controls.Add(MainMenuStrip);
             AgregarMenuParte1(Menu("Caja y Cobros"));
             AgregarMenuParte2(Menu("Arqueo y Corte"));

@@ -345,7 +345,9 @@ namespace Infragistics.Win.UltraWinEditors
             int i = 0;
             foreach (ValueListItem it in Items)
             {
-                var rb = new RadioButton { Text = it.DisplayText, AutoSize = true, Tag = i++, Margin = new Padding(2, ItemSpacingVertical / 2 + 1, ItemSpacingHorizontal + 2, 1) };
+                // one line each, at the height of its text (glyph and text side by side)
+                var rb = new RadioButton { Text = it.DisplayText, Tag = i++, Margin = new Padding(2, ItemSpacingVertical / 2 + 1, ItemSpacingHorizontal + 2, 0) };
+                rb.Size = new Size(TextRenderer.MeasureText(rb.Text ?? "", Font).Width + 20, Font.Height);
                 rb.CheckedChanged += Rb_CheckedChanged;
                 botones.Add(rb);
                 panel.Controls.Add(rb);

@@ -71,6 +71,18 @@ namespace Infragistics.Win.Misc
         public Color ImageTransparentColor { get; set; }
         public bool UseHotTracking { get; set; }
         protected override void OnCreateControl() { base.OnCreateControl(); Aplicar(); }
+        /// <summary>A label lower than a line of its font shows the top of its text, clipped (Mono's Label draws none).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Height >= Font.Height || string.IsNullOrEmpty(Text)) { base.OnPaint(e); return; }
+            using (var formato = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
+            using (var pincel = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+            {
+                int h = (int)TextAlign;   // TopLeft=1, TopCenter=2, TopRight=4, then x16 for Middle, x256 for Bottom
+                formato.Alignment = (h & 0x222) != 0 ? StringAlignment.Center : (h & 0x444) != 0 ? StringAlignment.Far : StringAlignment.Near;
+                e.Graphics.DrawString(Text, Font, pincel, ClientRectangle, formato);
+            }
+        }
         void Aplicar()
         {
             if (!appearance.BackColor.IsEmpty) BackColor = appearance.BackColor;

@@ -77,9 +77,10 @@ namespace Infragistics.Win.UltraWinDock
         public bool Closed { get; set; }
         public PaneSettings Settings { get; } = new PaneSettings();
         public UltraDockManager Manager { get; internal set; }
-        public void Close() { Closed = true; }
+        internal DockAreaPane Area;
+        public void Close() { Closed = true; if (Manager != null && Manager.Desplegado == this) Manager.Recoger(); Manager?.Pestanas.ForEach(a => a.Refrescar()); }
         public void Close(bool animate) { Close(); }
-        public void Show() { Closed = false; }
+        public void Show() { Closed = false; Manager?.Pestanas.ForEach(a => a.Refrescar()); }
         public void Activate() { }
         public void Pin() { Pinned = true; }
         public void Unpin() { Pinned = false; }
@@ -97,8 +98,8 @@ namespace Infragistics.Win.UltraWinDock
         public Control Control { get; set; }
         public Size FlyoutSize { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
-        /// <summary>Shows the pane's control (an auto-hidden pane slides out).</summary>
-        public void Flyout() { if (Control != null) { Control.Visible = true; Control.BringToFront(); } }
+        /// <summary>An unpinned pane slides out of its tab, in the manager's AutoHideControl.</summary>
+        public void Flyout() { if (Manager != null && !Pinned) Manager.Desplegar(this); }
         public void Flyout(bool animate) { Flyout(); }
         public void Flyout(bool animate, bool activate) { Flyout(); }
     }
@@ -129,13 +130,14 @@ namespace Infragistics.Win.UltraWinDock
         List<DockableControlPane> Lista()
         {
             var l = new List<DockableControlPane>();
-            foreach (var a in m.DockAreas) Recorrer(a, l);
+            foreach (var a in m.DockAreas) Recorrer(a, a, l);
             return l;
         }
-        static void Recorrer(DockablePaneBase p, List<DockableControlPane> l)
+        void Recorrer(DockablePaneBase p, DockAreaPane area, List<DockableControlPane> l)
         {
+            p.Manager = m; p.Area = area;
             if (p is DockableControlPane) l.Add((DockableControlPane)p);
-            else if (p is DockableGroupPane) foreach (var h in ((DockableGroupPane)p).Panes) Recorrer(h, l);
+            else if (p is DockableGroupPane) foreach (var h in ((DockableGroupPane)p).Panes) Recorrer(h, area, l);
         }
         public int Count { get { return Lista().Count; } }
         public DockableControlPane this[int i] { get { return Lista()[i]; } }
@@ -164,13 +166,129 @@ namespace Infragistics.Win.UltraWinDock
         public Appearance SplitterBarAppearance { get; set; } = new Appearance();
         public int SplitterBarWidth { get; set; }
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() { Pestanas.ForEach(a => a.Refrescar()); }
         public void ShowAll() { foreach (DockableControlPane p in ControlPanes) p.Show(); }
+
+        // ---- unpinned panes: their tabs (UnpinnedTabArea) and the one flown out (AutoHideControl) ----
+        internal readonly List<UnpinnedTabArea> Pestanas = new List<UnpinnedTabArea>();
+        internal AutoHideControl Oculto;
+        internal DockableControlPane Desplegado { get; private set; }
+        internal static DockStyle Lado(DockableControlPane p)
+        {
+            switch (p.Area == null ? DockedLocation.Floating : p.Area.DockedLocation)
+            {
+                case DockedLocation.DockedBottom: return DockStyle.Bottom;
+                case DockedLocation.DockedLeft: return DockStyle.Left;
+                case DockedLocation.DockedRight: return DockStyle.Right;
+                case DockedLocation.DockedTop: return DockStyle.Top;
+                default: return DockStyle.None;
+            }
+        }
+        internal void Alternar(DockableControlPane p) { if (Desplegado == p) Recoger(); else Desplegar(p); }
+        internal void Recoger() { Desplegado = null; if (Oculto != null) Oculto.Visible = false; foreach (var a in Pestanas) a.Invalidate(true); }
+        internal void Desplegar(DockableControlPane p)
+        {
+            var ventana = p.Control == null ? null : p.Control.Parent as DockableWindow;
+            if (Oculto == null || ventana == null || ventana.Parent != Oculto) return;
+            Desplegado = p;
+            foreach (Control v in Oculto.Controls) v.Visible = v == ventana;
+            ventana.Dock = DockStyle.Fill;
+            ventana.Padding = new Padding(0, 18, 0, 0);
+            ventana.Text = p.Text;
+            p.Control.Dock = DockStyle.Fill;
+            p.Control.Visible = true;
+            Colocar();
+            Oculto.Visible = true;
+            Oculto.BringToFront();
+            foreach (var a in Pestanas) a.Invalidate(true);
+        }
+        /// <summary>Puts the AutoHideControl next to the flown pane's tab area, sized by the pane's FlyoutSize.</summary>
+        internal void Colocar()
+        {
+            if (Desplegado == null || Oculto == null) return;
+            var lado = Lado(Desplegado);
+            var area = Pestanas.Find(a => a.Dock == lado);
+            Rectangle t = area != null ? area.Bounds : Oculto.Parent != null ? Oculto.Parent.ClientRectangle : Oculto.Bounds;
+            int ancho = Desplegado.FlyoutSize.Width < 0 ? t.Width : Desplegado.FlyoutSize.Width + 5;
+            int alto = Desplegado.FlyoutSize.Height < 0 ? t.Height : Desplegado.FlyoutSize.Height + 5;
+            switch (lado)
+            {
+                case DockStyle.Bottom: Oculto.Bounds = new Rectangle(t.Left, t.Top - alto, ancho, alto); Oculto.Padding = new Padding(0, 5, 0, 0); break;
+                case DockStyle.Top: Oculto.Bounds = new Rectangle(t.Left, t.Bottom, ancho, alto); Oculto.Padding = new Padding(0, 0, 0, 5); break;
+                case DockStyle.Left: Oculto.Bounds = new Rectangle(t.Right, t.Top, ancho, alto); Oculto.Padding = new Padding(0, 0, 5, 0); break;
+                case DockStyle.Right: Oculto.Bounds = new Rectangle(t.Left - ancho, t.Top, ancho, alto); Oculto.Padding = new Padding(5, 0, 0, 0); break;
+            }
+        }
     }
-    public class DockableWindow : Panel { public UltraDockManager Owner { get; set; } }
+    /// <summary>The window of a pane: its caption (the pane's text) above the pane's control.</summary>
+    public class DockableWindow : Panel
+    {
+        public UltraDockManager Owner { get; set; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Padding.Top <= 0) return;
+            var barra = new Rectangle(0, 0, Width, Padding.Top);
+            e.Graphics.FillRectangle(SystemBrushes.ActiveCaption, barra);
+            TextRenderer.DrawText(e.Graphics, Text, Font, barra, SystemColors.ActiveCaptionText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+        }
+    }
     public class WindowDockingArea : Panel { public UltraDockManager Owner { get; set; } }
-    public class UnpinnedTabArea : Panel { public UltraDockManager Owner { get; set; } }
-    public class AutoHideControl : Panel { public UltraDockManager Owner { get; set; } }
+    /// <summary>A tab for each unpinned pane docked on this side of the form; a click flies the pane out or back in.</summary>
+    public class UnpinnedTabArea : Panel
+    {
+        UltraDockManager owner;
+        public UltraDockManager Owner
+        {
+            get { return owner; }
+            set { owner?.Pestanas.Remove(this); owner = value; owner?.Pestanas.Add(this); Refrescar(); }
+        }
+        internal void Refrescar()
+        {
+            Controls.Clear();
+            if (owner == null || Dock == DockStyle.None || Dock == DockStyle.Fill) return;
+            bool vertical = Dock == DockStyle.Left || Dock == DockStyle.Right;
+            int pos = 0;
+            foreach (DockableControlPane p in owner.ControlPanes)
+            {
+                if (p.Pinned || p.Closed || UltraDockManager.Lado(p) != Dock) continue;
+                var tab = new Pestana(p, vertical) { Font = Font };
+                int largo = TextRenderer.MeasureText(tab.Text, Font).Width + 16;
+                tab.Bounds = vertical ? new Rectangle(0, pos, 21, largo) : new Rectangle(pos, 0, largo, 21);
+                tab.Click += (s, e) => owner.Alternar(((Pestana)s).Pane);
+                Controls.Add(tab);
+                pos += largo;
+            }
+            if (vertical) Width = pos > 0 ? 21 : 0; else Height = pos > 0 ? 21 : 0;
+        }
+        protected override void OnLocationChanged(EventArgs e) { base.OnLocationChanged(e); owner?.Colocar(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); owner?.Colocar(); }
+
+        internal class Pestana : Button
+        {
+            readonly bool vertical;
+            public Pestana(DockableControlPane p, bool vertical) { Pane = p; this.vertical = vertical; Text = string.IsNullOrEmpty(p.TextTab) ? p.Text : p.TextTab; }
+            public DockableControlPane Pane { get; private set; }
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                bool activa = Pane.Manager != null && Pane.Manager.Desplegado == Pane;
+                e.Graphics.FillRectangle(activa ? SystemBrushes.ControlLightLight : SystemBrushes.Control, ClientRectangle);
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
+                using (var formato = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                {
+                    if (vertical) formato.FormatFlags = StringFormatFlags.DirectionVertical;
+                    e.Graphics.DrawString(Text, Font, SystemBrushes.ControlText, ClientRectangle, formato);
+                }
+            }
+        }
+    }
+    /// <summary>Holds the windows of the unpinned panes; hidden until one of them flies out.</summary>
+    public class AutoHideControl : Panel
+    {
+        public AutoHideControl() { Visible = false; }
+        UltraDockManager owner;
+        public UltraDockManager Owner { get { return owner; } set { owner = value; if (owner != null) owner.Oculto = this; } }
+    }
 }
 
 namespace Infragistics.Win.UltraWinExplorerBar

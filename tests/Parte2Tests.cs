@@ -140,6 +140,39 @@ namespace Galnelin.CuentasxCobrar.Tests
             return N(cx, "select coalesce(max(idliquidacion), 0) from contabilidad.liquidacion where fechaliquidacion = :p0 and cajaid = 'CJ0101'", Dia);
         }
 
+        [Fact] // 2.02 por el menu: los paneles sin fijar quedan ocultos y salen de sus pestanas de abajo
+        public void ArqueoAbreSusPanelesPorLasPestanas()
+        {
+            UI(() =>
+            {
+                Dialogos.Limpiar();
+                SinLiquidaciones(Conexion());
+                var principal = new frmPrincipal(Conexion(), Cadena, Sucursal, Login(Conexion(), Contador));
+                try
+                {
+                    principal.Show();
+                    principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Arqueo y Corte")
+                        .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Arqueo de Caja").PerformClick();
+                    var f = principal.MdiChildren.OfType<frmArqueoCaja2>().Single();
+                    Cargar(f);
+                    var panel = C<Control>(f, "_frmArqueoCaja2AutoHideControl");
+                    UltraGrid vales = C<UltraGrid>(f, "grVales");
+                    Assert.False(panel.Visible);
+                    var pestanas = C<Control>(f, "_frmArqueoCaja2UnpinnedTabAreaBottom").Controls.OfType<Button>().ToList();
+                    Assert.Equal(6, pestanas.Count);
+                    Button pestana = pestanas.Single(b => b.Text == "Vales de Banco");
+                    pestana.PerformClick();
+                    Assert.True(panel.Visible && vales.Visible);
+                    Assert.Equal(200m, D(vales.Rows[0].Cells["monto"].Value));
+                    pestanas.Single(b => b.Text == "Notas Credito").PerformClick();   // otra pestana cambia de panel
+                    Assert.True(panel.Visible && !vales.Visible && C<UltraGrid>(f, "grNotasCredito").Visible);
+                    pestanas.Single(b => b.Text == "Notas Credito").PerformClick();   // la misma lo esconde
+                    Assert.False(panel.Visible);
+                }
+                finally { principal.Dispose(); }
+            });
+        }
+
         [Fact] // 2.03
         public void ArqueoCuentaElEfectivoYLosGastos()
         {

@@ -690,6 +690,33 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // 3.20: las deducciones del reembolso del cheque salen en su panel; sin deducciones el panel no se ve
+        public void AuditoriaMuestraLasDeduccionesPosteadasDelCheque()
+        {
+            PgSqlConnection c0 = null;
+            int con = 0, sin = 0;
+            UI(() =>
+            {
+                c0 = Conexion();
+                con = ChequeNuevo(c0, 500);
+                sin = ChequeNuevo(c0, 70);
+                int reembolso = Numero(c0, "select contabilidad.sp_insert_reembolso(numerodocumento::varchar, fecha, numerocuenta, codigobanco) from b_cheques where numerotransaccion = :p0", con);
+                Escalar(c0, "update contabilidad.reembolso_cheque r set numeropartida = c.numeropartida, monto = c.monto, sucursal = '01' from b_cheques c where c.numerotransaccion = :p0 and r.reembolsoid = :p1", con, reembolso);
+                Escalar(c0, "select planilla.insertar_deducciones(2, 500, '0001', '2026-12-01', 100, '2026-12-15', '01', 1, :p0)", reembolso);
+            });
+            ConForma(cx => Auditoria(cx, con, 500), (cx, a) =>
+            {
+                UltraGrid deducciones = C<UltraGrid>(a, "grDeduccionesPosteadas");
+                Assert.True(deducciones.Visible);
+                Assert.Equal("Maria Lopez", deducciones.Rows.Single().Cells["nombre"].Value);
+            });
+            ConForma(cx => Auditoria(cx, sin, 70), (cx, a) =>
+            {
+                Assert.False(C<Control>(a, "_frmAuditoriaDeBancoAutoHideControl").Visible);
+                Assert.True(C<Infragistics.Win.Misc.UltraButton>(a, "cmdAuditar").Visible);
+            });
+        }
+
         [Fact] // 3.24
         public void AuditaYDesauditaElCheque()
         {

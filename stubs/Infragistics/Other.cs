@@ -205,10 +205,10 @@ namespace Infragistics.Win.UltraWinDock
         /// <summary>Puts the AutoHideControl next to the flown pane's tab area, sized by the pane's FlyoutSize.</summary>
         internal void Colocar()
         {
-            if (Desplegado == null || Oculto == null) return;
-            var lado = Lado(Desplegado);
+            var lado = Desplegado == null ? DockStyle.None : Lado(Desplegado);
             var area = Pestanas.Find(a => a.Dock == lado);
-            Rectangle t = area != null ? area.Bounds : Oculto.Parent != null ? Oculto.Parent.ClientRectangle : Oculto.Bounds;
+            if (Oculto == null || area == null) return;
+            Rectangle t = area.Bounds;
             int ancho = Desplegado.FlyoutSize.Width < 0 ? t.Width : Desplegado.FlyoutSize.Width + 5;
             int alto = Desplegado.FlyoutSize.Height < 0 ? t.Height : Desplegado.FlyoutSize.Height + 5;
             switch (lado)

@@ -322,6 +322,31 @@ namespace Galnelin.CuentasxCobrar.Tests
                 f.Close();
             });
         }
+
+        [Fact]
+        public void EleccionDeDocumento_CadaBotonLaCierraConSuEleccion()
+        {
+            Entorno.UI(() =>
+            {
+                var botones = new System.Collections.Generic.Queue<string>(new[] { "cmdVerDeduccionesEmpleados", "cmdVerDetalleCompras" });
+                var elegidos = new System.Collections.Generic.List<DialogResult>();
+                Dialogos.Al<frmEleccion>(d => d.BeginInvoke(new Action(() =>
+                {
+                    Entorno.Campo<Infragistics.Win.Misc.UltraButton>(d, botones.Dequeue()).PerformClick();
+                    elegidos.Add(d.DialogResult);
+                    if (d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel;
+                })));
+                using (var principal = new frmPrincipal(Entorno.Conexion(), Entorno.Cadena, Entorno.Sucursal, Entorno.Login(Entorno.Conexion())))
+                {
+                    principal.Show();
+                    ToolStripItem eleccion = principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Reembolsos y Egresos")
+                        .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Eleccion de Documento");
+                    eleccion.PerformClick();
+                    eleccion.PerformClick();
+                }
+                Assert.Equal(new[] { DialogResult.Yes, DialogResult.No }, elegidos.ToArray());
+            });
+        }
             /// <summary>La consulta de pagos de hoy, cargada.</summary>
         static frmConsultaEgresosMaster PagosDeHoy()
         {

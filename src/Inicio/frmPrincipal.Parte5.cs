@@ -24,7 +24,12 @@ namespace Galnelin.CuentasxCobrar
                 using (Form compra = new frmReembolsoAuxiliarPosteo(conexion, sucursal))
                     compra.ShowDialog(this);
             });
-            Opcion(menu, "Eleccion de Documento", () => new frmEleccion());
+            // La eleccion es un cuadro de dialogo: cada boton la cierra con su DialogResult.
+            menu.DropDownItems.Add("Eleccion de Documento", null, (s, e) =>
+            {
+                using (Form eleccion = new frmEleccion())
+                    eleccion.ShowDialog(this);
+            });
             Opcion(menu, "Compras para Exportar al DET", () => new frmConsultaComprasParaExportarAlDET());
         }
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Galnelin.CuentasxCobrar.ModuloReembolso
 {
     /// <summary>
-    /// Buttons have no click handlers, so a choice is neither reported nor closes the form.
+    /// Each button sets a dialog result, so a choice is reported and closes the form.
     /// </summary>
     public class frmEleccion : Form
     {
@@ -51,6 +51,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             this.cmdVerDeduccionesEmpleados.Name = "cmdVerDeduccionesEmpleados";
             this.cmdVerDeduccionesEmpleados.Size = new Size(236, 121);
             this.cmdVerDeduccionesEmpleados.TabIndex = 3;
+            this.cmdVerDeduccionesEmpleados.DialogResult = DialogResult.Yes;
             this.cmdVerDeduccionesEmpleados.Text = "Postear Detalle de Compra";
             this.cmdVerDeduccionesEmpleados.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
             this.cmdVerDeduccionesEmpleados.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
@@ -66,6 +67,7 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             this.cmdVerDetalleCompras.Name = "cmdVerDetalleCompras";
             this.cmdVerDetalleCompras.Size = new Size(225, 121);
             this.cmdVerDetalleCompras.TabIndex = 2;
+            this.cmdVerDetalleCompras.DialogResult = DialogResult.No;
             this.cmdVerDetalleCompras.Text = "Pago a Proveedores";
             this.cmdVerDetalleCompras.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
             this.cmdVerDetalleCompras.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;

@@ -7,7 +7,7 @@ namespace Galnelin.CuentasxCobrar
 {
     /// <summary>
     /// Ventana MDI principal: un menu por parte del modulo que abre cada formulario de nivel superior
-    /// con los argumentos de su constructor. Cada parte agrega sus opciones en frmPrincipal.ParteN.cs.
+    /// con los argumentos de su constructor. Cada menu agrega sus opciones en su frmPrincipal.<Menu>.cs.
     /// </summary>
     public partial class frmPrincipal : Form
     {
@@ -25,14 +25,14 @@ namespace Galnelin.CuentasxCobrar
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = new MenuStrip { LayoutStyle = ToolStripLayoutStyle.Flow };   // a 1024 los ocho menus caben en dos filas
             Controls.Add(MainMenuStrip);
-            AgregarMenuParte1(Menu("Caja y Cobros"));
-            AgregarMenuParte2(Menu("Arqueo y Corte"));
-            AgregarMenuParte3(Menu("Bancos"));
-            AgregarMenuParte4(Menu("Notas y Depositos"));
-            AgregarMenuParte5(Menu("Reembolsos y Egresos"));
-            AgregarMenuParte6(Menu("ISR y Contabilidad"));
-            AgregarMenuParte7(Menu("Clientes"));
-            AgregarMenuParte8(Menu("Notas, Recibos y Libros"));
+            AgregarMenuCajaYCobros(Menu("Caja y Cobros"));
+            AgregarMenuArqueoYCorte(Menu("Arqueo y Corte"));
+            AgregarMenuBancos(Menu("Bancos"));
+            AgregarMenuNotasYDepositos(Menu("Notas y Depositos"));
+            AgregarMenuReembolsosYEgresos(Menu("Reembolsos y Egresos"));
+            AgregarMenuIsrYContabilidad(Menu("ISR y Contabilidad"));
+            AgregarMenuClientes(Menu("Clientes"));
+            AgregarMenuNotasRecibosYLibros(Menu("Notas, Recibos y Libros"));
         }
 
         ToolStripMenuItem Menu(string texto)
@@ -58,13 +58,13 @@ namespace Galnelin.CuentasxCobrar
             forma.Show();
         }
 
-        partial void AgregarMenuParte1(ToolStripMenuItem menu);
-        partial void AgregarMenuParte2(ToolStripMenuItem menu);
-        partial void AgregarMenuParte3(ToolStripMenuItem menu);
-        partial void AgregarMenuParte4(ToolStripMenuItem menu);
-        partial void AgregarMenuParte5(ToolStripMenuItem menu);
-        partial void AgregarMenuParte6(ToolStripMenuItem menu);
-        partial void AgregarMenuParte7(ToolStripMenuItem menu);
-        partial void AgregarMenuParte8(ToolStripMenuItem menu);
+        partial void AgregarMenuCajaYCobros(ToolStripMenuItem menu);
+        partial void AgregarMenuArqueoYCorte(ToolStripMenuItem menu);
+        partial void AgregarMenuBancos(ToolStripMenuItem menu);
+        partial void AgregarMenuNotasYDepositos(ToolStripMenuItem menu);
+        partial void AgregarMenuReembolsosYEgresos(ToolStripMenuItem menu);
+        partial void AgregarMenuIsrYContabilidad(ToolStripMenuItem menu);
+        partial void AgregarMenuClientes(ToolStripMenuItem menu);
+        partial void AgregarMenuNotasRecibosYLibros(ToolStripMenuItem menu);
     }
 }

@@ -6,7 +6,7 @@ using GrapeCity.ActiveReports.SectionReportModel;
 namespace Galnelin.Reportes
 {
     /// <summary>
-    /// Base de los comprobantes de caja de la parte 1 (cambios/devoluciones, notas de credito, facturas, vouchers y
+    /// Base de los comprobantes de caja y cobros (cambios/devoluciones, notas de credito, facturas, vouchers y
     /// canjes): encabezado con titulo, un detalle de etiquetas y campos enlazados a la consulta del documento, y un pie.
     /// </summary>
     public abstract class ReporteCaja : SectionReport

@@ -328,7 +328,7 @@ namespace Galnelin.CuentasxCobrar.Tests
         {
             Entorno.UI(() =>
             {
-                var botones = new System.Collections.Generic.Queue<string>(new[] { "cmdVerDeduccionesEmpleados", "cmdVerDetalleCompras" });
+                var botones = new System.Collections.Generic.Queue<string>(new[] { "cmdPostearDetalleCompra", "cmdPagoProveedores" });
                 var elegidos = new System.Collections.Generic.List<DialogResult>();
                 Dialogos.Al<frmEleccion>(d => d.BeginInvoke(new Action(() =>
                 {

@@ -13,8 +13,8 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
         /// <summary>
         /// Holds the "Postear Detalle de Compra" text; tabs after the supplier-payment button.
         /// </summary>
-        private Infragistics.Win.Misc.UltraButton cmdVerDeduccionesEmpleados;
-        private Infragistics.Win.Misc.UltraButton cmdVerDetalleCompras;
+        private Infragistics.Win.Misc.UltraButton cmdPostearDetalleCompra;
+        private Infragistics.Win.Misc.UltraButton cmdPagoProveedores;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
 
         public frmEleccion()
@@ -35,42 +35,42 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
         {
             Infragistics.Win.Appearance appearanceDetalle = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearancePago = new Infragistics.Win.Appearance();
-            this.cmdVerDeduccionesEmpleados = new Infragistics.Win.Misc.UltraButton();
-            this.cmdVerDetalleCompras = new Infragistics.Win.Misc.UltraButton();
+            this.cmdPostearDetalleCompra = new Infragistics.Win.Misc.UltraButton();
+            this.cmdPagoProveedores = new Infragistics.Win.Misc.UltraButton();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.SuspendLayout();
             // 
-            // cmdVerDeduccionesEmpleados
+            // cmdPostearDetalleCompra
             // 
             appearanceDetalle.Image = Galnelin.CuentasxCobrar.Properties.Resources.payment_icon;
             appearanceDetalle.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearanceDetalle.ImageVAlign = Infragistics.Win.VAlign.Top;
-            this.cmdVerDeduccionesEmpleados.Appearance = appearanceDetalle;
-            this.cmdVerDeduccionesEmpleados.ImageSize = new Size(48, 48);
-            this.cmdVerDeduccionesEmpleados.Location = new Point(39, 43);
-            this.cmdVerDeduccionesEmpleados.Name = "cmdVerDeduccionesEmpleados";
-            this.cmdVerDeduccionesEmpleados.Size = new Size(236, 121);
-            this.cmdVerDeduccionesEmpleados.TabIndex = 3;
-            this.cmdVerDeduccionesEmpleados.DialogResult = DialogResult.Yes;
-            this.cmdVerDeduccionesEmpleados.Text = "Postear Detalle de Compra";
-            this.cmdVerDeduccionesEmpleados.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
-            this.cmdVerDeduccionesEmpleados.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
+            this.cmdPostearDetalleCompra.Appearance = appearanceDetalle;
+            this.cmdPostearDetalleCompra.ImageSize = new Size(48, 48);
+            this.cmdPostearDetalleCompra.Location = new Point(39, 43);
+            this.cmdPostearDetalleCompra.Name = "cmdPostearDetalleCompra";
+            this.cmdPostearDetalleCompra.Size = new Size(236, 121);
+            this.cmdPostearDetalleCompra.TabIndex = 3;
+            this.cmdPostearDetalleCompra.DialogResult = DialogResult.Yes;
+            this.cmdPostearDetalleCompra.Text = "Postear Detalle de Compra";
+            this.cmdPostearDetalleCompra.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
+            this.cmdPostearDetalleCompra.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
             // 
-            // cmdVerDetalleCompras
+            // cmdPagoProveedores
             // 
             appearancePago.Image = Galnelin.CuentasxCobrar.Properties.Resources.Invoice_icon;
             appearancePago.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearancePago.ImageVAlign = Infragistics.Win.VAlign.Top;
-            this.cmdVerDetalleCompras.Appearance = appearancePago;
-            this.cmdVerDetalleCompras.ImageSize = new Size(48, 48);
-            this.cmdVerDetalleCompras.Location = new Point(279, 43);
-            this.cmdVerDetalleCompras.Name = "cmdVerDetalleCompras";
-            this.cmdVerDetalleCompras.Size = new Size(225, 121);
-            this.cmdVerDetalleCompras.TabIndex = 2;
-            this.cmdVerDetalleCompras.DialogResult = DialogResult.No;
-            this.cmdVerDetalleCompras.Text = "Pago a Proveedores";
-            this.cmdVerDetalleCompras.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
-            this.cmdVerDetalleCompras.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
+            this.cmdPagoProveedores.Appearance = appearancePago;
+            this.cmdPagoProveedores.ImageSize = new Size(48, 48);
+            this.cmdPagoProveedores.Location = new Point(279, 43);
+            this.cmdPagoProveedores.Name = "cmdPagoProveedores";
+            this.cmdPagoProveedores.Size = new Size(225, 121);
+            this.cmdPagoProveedores.TabIndex = 2;
+            this.cmdPagoProveedores.DialogResult = DialogResult.No;
+            this.cmdPagoProveedores.Text = "Pago a Proveedores";
+            this.cmdPagoProveedores.UseFlatMode = Infragistics.Win.DefaultableBoolean.True;
+            this.cmdPagoProveedores.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
             // 
             // ultraLabel1
             // 
@@ -88,8 +88,8 @@ namespace Galnelin.CuentasxCobrar.ModuloReembolso
             this.BackColor = SystemColors.Info;
             this.ClientSize = new Size(516, 195);
             this.Controls.Add(this.ultraLabel1);
-            this.Controls.Add(this.cmdVerDeduccionesEmpleados);
-            this.Controls.Add(this.cmdVerDetalleCompras);
+            this.Controls.Add(this.cmdPostearDetalleCompra);
+            this.Controls.Add(this.cmdPagoProveedores);
             this.Name = "frmEleccion";
             this.Text = "Poste de Cheques de Banco / Auxiliar de Compras y Pago a Proveedores";
             this.ResumeLayout(false);

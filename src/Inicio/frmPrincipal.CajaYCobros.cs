@@ -8,7 +8,7 @@ using Galnelin.CuentasxCobrar.FormaPagoDepositoBotonPago;
 
 namespace Galnelin.CuentasxCobrar
 {
-    /// <summary>Menu de caja y cobros: y los reportes de la caja que ningun formulario abre.</summary>
+    /// <summary>Menu de caja y cobros, y los reportes de la caja que ningun formulario abre.</summary>
     public partial class frmPrincipal
     {
         partial void AgregarMenuCajaYCobros(ToolStripMenuItem menu)

@@ -20,7 +20,7 @@ namespace Galnelin.CuentasxCobrar
             Opcion(menu, "Mantenimiento de Cajeros", () => new frmMantenimientoEmisoresRecibos(conexion, sucursal));
             Opcion(menu, "Libro de ISV / Reporte DET", () => new frmReporteImpuestosSobreVentas(conexion));
             // frmInputBox es un dialogo: Aceptar (con fecha) y Cancelar lo cierran con su DialogResult.
-            menu.DropDownItems.Add("Fecha de Trabajo", null, (s, e) => { using (frmInputBox f = new frmInputBox()) f.ShowDialog(this); });
+            Dialogo(menu, "Fecha de Trabajo", () => new frmInputBox());
         }
     }
 }

@@ -19,17 +19,9 @@ namespace Galnelin.CuentasxCobrar
             Opcion(menu, "Auxiliar de Compras del Ultimo Cheque", AuxiliarComprasUltimoCheque);
             // La compra es un cuadro de dialogo (Aceptar la cierra con DialogResult) que da su MdiParent al cuadro de la tasa
             // del ISR antes de su ShowDialog: abre modal, como ventana de nivel superior, no como hija MDI.
-            menu.DropDownItems.Add("Compra de un Reembolso", null, (s, e) =>
-            {
-                using (Form compra = new frmReembolsoAuxiliarPosteo(conexion, sucursal))
-                    compra.ShowDialog(this);
-            });
+            Dialogo(menu, "Compra de un Reembolso", () => new frmReembolsoAuxiliarPosteo(conexion, sucursal));
             // La eleccion es un cuadro de dialogo: cada boton la cierra con su DialogResult.
-            menu.DropDownItems.Add("Eleccion de Documento", null, (s, e) =>
-            {
-                using (Form eleccion = new frmEleccion())
-                    eleccion.ShowDialog(this);
-            });
+            Dialogo(menu, "Eleccion de Documento", () => new frmEleccion());
             Opcion(menu, "Compras para Exportar al DET", () => new frmConsultaComprasParaExportarAlDET());
         }
 

@@ -51,6 +51,12 @@ namespace Galnelin.CuentasxCobrar
             return item;
         }
 
+        /// <summary>Agrega al menu una opcion que abre como cuadro de dialogo modal el formulario que crea la funcion.</summary>
+        internal void Dialogo(ToolStripMenuItem menu, string texto, Func<Form> crear)
+        {
+            menu.DropDownItems.Add(texto, null, (s, e) => { using (Form forma = crear()) forma.ShowDialog(this); });
+        }
+
         /// <summary>Muestra el formulario como hijo MDI (los cuadros de dialogo quedan modales).</summary>
         internal void Abrir(Form forma)
         {

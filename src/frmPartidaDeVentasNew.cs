@@ -467,7 +467,7 @@ namespace Galnelin.CuentasxCobrar
         private void grDocumentoContabilizar_AfterCellUpdate(object sender, CellEventArgs e)
         {
             //si es un parent row devuelve el mismo row
-            if (!(grDocumentoContabilizar.ActiveRow is UltraGridGroupByRow))
+            if (!(grDocumentoContabilizar.ActiveRow is UltraGridGroupByRow) && grDocumentoContabilizar.ActiveRow.ParentRow != null)
             {
                 // The document type comes from the parent row in band 0.
                 int TipoDocumento = Convert.ToInt32(grDocumentoContabilizar.ActiveRow.ParentRow.Cells["tipodocumento"].Value);

@@ -708,6 +708,22 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void PartidaDeVentas_EditarUnTipoDeDocumentoNoTruena()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmPartidaDeVentasNew(Entorno.Conexion(), Entorno.Sucursal));
+                Entorno.Invocar(f, "cmdCargarPartidadeVentas_Click", f, Nada);
+                var documentos = C<UltraGrid>(f, "grDocumentoContabilizar");
+                var recibos = documentos.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["tipodocumento"].Value) == 3);
+                documentos.ActiveRow = recibos;
+                recibos.Cells["descripcion"].Value = "Recibos de caja";
+                Assert.Equal("Recibos de caja", recibos.Cells["descripcion"].Value);
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void ConsultaAjustesPorAsiento_F6AbreOpcionesDeExportacion()
         {
             Entorno.UI(() =>

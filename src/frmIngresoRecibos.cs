@@ -2176,9 +2176,12 @@ namespace Galnelin.CuentasXCobrar
 			if(e.Cell.Column.Key == "abono" ) {
 				UltraGridRow ugrRow;
 				ugrRow = this.grDetallePendientes.ActiveRow;
+				// What fits in this row: the remaining amount plus the payment the row already held, that
+				// is the total less the other rows' payments.
+				decimal dDisponible = Convert.ToDecimal(this.txtMontoTotal.Value) - (this.sumaCreditos() - Convert.ToDecimal(e.Cell.Value));
 				// Same rule as the customer grid: the payment may not exceed the remaining amount
 				// or the deduction balance.
-				if(Convert.ToDecimal(e.Cell.Value) <= Convert.ToDecimal(this.txtMontoRestante.Value)) 
+				if(Convert.ToDecimal(e.Cell.Value) <= dDisponible) 
 				{
 					if(Convert.ToDecimal(e.Cell.Value) <= Convert.ToDecimal(ugrRow.Cells["saldo"].Value) ) 
 					{
@@ -2198,14 +2201,14 @@ namespace Galnelin.CuentasXCobrar
 
 				if( bRevertir ) 
 				{
-					if(Convert.ToDecimal(this.txtMontoRestante.Value) < Convert.ToDecimal(ugrRow.Cells["saldo"].Value)) 
+					if(dDisponible < Convert.ToDecimal(ugrRow.Cells["saldo"].Value)) 
 					{
 						// Events are switched off while the cell is rewritten, so the capped value
 						// does not enter this handler again.
 						this.grDetallePendientes.EventManager.AllEventsEnabled = false;
-						e.Cell.Value = Convert.ToDecimal(this.txtMontoRestante.Value);
+						e.Cell.Value = dDisponible;
 						this.grDetallePendientes.EventManager.AllEventsEnabled = true;
-						// After capping to the remaining amount, the whole total is assigned, so
+						// After capping to what fits in the row, the whole total is assigned, so
 						// nothing remains.
 						this.txtMontoRestante.Value = 0;
 					}

@@ -380,6 +380,36 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        /// <summary>Abona 30 de un total de 80 a la deduccion y luego sube el abono a 70 y a 90 (cabe hasta 80).</summary>
+        static void SubirAbonoDeduccion(Form f, int id)
+        {
+            C<UltraCombo>(f, "cmbCodigoEmpleado").Text = Entorno.Usuario;
+            H(f, "cmbCodigoEmpleado_Leave");
+            var grid = C<UltraGrid>(f, "grDetallePendientes");
+            var fila = grid.Rows.Cast<UltraGridRow>().First(r => Convert.ToInt32(r.Cells["iddeduccion"].Value) == id);
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 80m;
+            grid.ActiveRow = fila;
+            fila.Cells["abono"].Value = 30m;
+            fila.Cells["abono"].Value = 70m;   // cabe: 50 restantes mas los 30 de la fila
+            Assert.Equal(70m, Convert.ToDecimal(fila.Cells["abono"].Value));
+            Assert.Equal(10m, Convert.ToDecimal(C<UltraCurrencyEditor>(f, "txtMontoRestante").Value));
+            fila.Cells["abono"].Value = 90m;   // no cabe: se ajusta a 80, el total
+            Assert.Equal(80m, Convert.ToDecimal(fila.Cells["abono"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(C<UltraCurrencyEditor>(f, "txtMontoRestante").Value));
+        }
+
+        [Fact]
+        public void Recibos_SubirElAbonoDeUnaDeduccionNoPierdeElAnterior()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                int id = Deduccion(c, 90m);
+                using (var f = Recibos(c, 2)) SubirAbonoDeduccion(f, id);
+            });
+        }
+
         static void OtroConcepto(Form f, string nombre, decimal monto)
         {
             C<UltraTextEditor>(f, "txtNombre").Text = nombre;

@@ -2046,8 +2046,11 @@ namespace Galnelin.CuentasXCobrar
 			{
 				bool bVolver = false;
 				Infragistics.Win.UltraWinGrid.UltraGridRow fila = grDetallePendientes.ActiveRow;
+				// What fits in this row: the remaining amount plus the payment the row already held, that
+				// is the total less the other rows' payments.
+				decimal dDisponible = Convert.ToDecimal(this.txtMontoTotal.Value) - (this.sumaCreditos() - Convert.ToDecimal(e.Cell.Value));
 
-				if(Convert.ToDecimal(e.Cell.Value) <= Convert.ToDecimal(this.txtMontoRestante.Value))
+				if(Convert.ToDecimal(e.Cell.Value) <= dDisponible)
 				{
 					if(Convert.ToDecimal(e.Cell.Value) <= Convert.ToDecimal(fila.Cells["saldo"].Value))
 					{
@@ -2067,14 +2070,14 @@ namespace Galnelin.CuentasXCobrar
 				if( bVolver )
 				{
 					// Volver a poner el monto anterior.
-					if( Convert.ToDecimal(this.txtMontoRestante.Value) < Convert.ToDecimal(fila.Cells["saldo"].Value) )
+					if( dDisponible < Convert.ToDecimal(fila.Cells["saldo"].Value) )
 					{
 						// Grid events are turned off while the cell is reset, so the correction
 						// does not run this handler again.
 						this.grDetallePendientes.EventManager.AllEventsEnabled = false;
-						e.Cell.Value = Convert.ToDecimal(this.txtMontoRestante.Value);
+						e.Cell.Value = dDisponible;
 						this.grDetallePendientes.EventManager.AllEventsEnabled = true;
-                        // The remaining amount has just been put into the cell, so nothing is left
+                        // What fits in the row has just been put into the cell, so nothing is left
                         // to assign.
                         txtMontoRestante.Value =0.00m;
 					}

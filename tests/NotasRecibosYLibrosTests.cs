@@ -497,6 +497,23 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void RecibosV3_SubirElAbonoDeUnaDeduccionNoPierdeElAnterior()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                int id = Deduccion(c, 90m);
+                using (var f = new frmIngresoRecibosV3(c, Entorno.Sucursal, Entorno.Usuario))
+                {
+                    f.Show();
+                    C<UltraOptionSet>(f, "OpcionRecibo").Value = 2;
+                    SubirAbonoDeduccion(f, id);
+                }
+            });
+        }
+
+        [Fact]
         public void RecibosV3_ChequeDevuelto()
         {
             U(() =>

@@ -23,9 +23,12 @@ namespace Galnelin.CuentasxCobrar
 
         /// <summary>
         /// Set after the first detail section is formatted, so the opening-balance query runs once
-        /// per report run and later detail rows are left as laid out.
+        /// per report run and later detail rows get back the design layout.
         /// </summary>
         bool esCierre = false;
+
+        /// <summary>The "INICIAL" text box added to the first detail row, removed on the next row.</summary>
+        TextBox tbSaldoInicial;
         
         public rptLibroBancos(PgSqlConnection pPsConnection, DateTime dtpDesde, DateTime dtpHasta, string strNumeroCuenta,int codigoCuenta)
         {
@@ -58,7 +61,15 @@ namespace Galnelin.CuentasxCobrar
 
             if (esCierre) {
 
-                
+                // The opening-balance line is only the first row: the text box added for it and
+                // the positions moved for it are undone for the rows after it.
+                if (tbSaldoInicial != null)
+                {
+                    this.Detail.Controls.Remove(tbSaldoInicial);
+                    tbSaldoInicial = null;
+                    textBox7.Top = 0;
+                    textBox8.Top = 0;
+                }
 
                 return;
             }
@@ -75,7 +86,7 @@ namespace Galnelin.CuentasxCobrar
             {
                 esCierre=true;
 
-                TextBox tbSaldoInicial = new TextBox();
+                tbSaldoInicial = new TextBox();
                 this.Detail.Controls.Add(tbSaldoInicial);
                 tbSaldoInicial.CanGrow = false;
                 tbSaldoInicial.Alignment =  TextAlignment.Center;

@@ -725,7 +725,10 @@ namespace Galnelin.CuentasxCobrar.Tests
                     Assert.Equal(1, grid.Rows.FilteredInRowCount);
 
                     var visor = NuevoVisor(() => H(f, "cmdImprimir_Click"));
-                    Assert.IsType<rptLibroBancos>(Reporte(visor));
+                    var reporte = Reporte(visor);
+                    Assert.IsType<rptLibroBancos>(reporte);
+                    // "INICIAL" marca solo la fila del saldo inicial, no las de los movimientos
+                    Assert.Equal(1, reporte.Document.Pages.SelectMany(p => p.Sections).Count(s => s.Controls.Any(k => k.Text == "INICIAL")));
                     visor.Close();
                 }
             });

@@ -1490,7 +1490,6 @@ namespace Galnelin.CuentasXCobrar
 								{
 									// An exception at any point undoes the whole transaction, and
 									// the message is shown to the cashier.
-									this.pscConnection.Rollback();
 									pscCommand.Rollback();
 									MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 								}

@@ -1376,10 +1376,9 @@ namespace Galnelin.CuentasXCobrar
 								}
 								catch (Exception exc)
 								{
-									// On an exception the rollback is issued on the connection and
-									// then on the transaction object. Neither business object is
-									// rolled back in memory on this path.
-									pscConnection.Rollback();
+									// On an exception the rollback is issued once, on the transaction
+									// object. Neither business object is rolled back in memory on
+									// this path: they are locals of the try and are dropped with it.
 									pgsdtTransaccion.Rollback();
 									MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 								}

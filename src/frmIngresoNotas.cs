@@ -1184,8 +1184,12 @@ public class frmIngresoNotas : System.Windows.Forms.Form
                            alNotas.Add(sNewNumeroNotaCredito);
 
                            // The value 1 marks the referenced document as an invoice, so the
-                           // movement is stored with reference type "FACT".
-                           GuardarMovimientoClientesND(sNewNumeroNotaCredito, trans, 1, numerodocumento, creditoAPlicar);
+                           // movement is stored with reference type "FACT". If it is not saved,
+                           // the whole batch is rolled back below.
+                           if (!GuardarMovimientoClientesND(sNewNumeroNotaCredito, trans, 1, numerodocumento, creditoAPlicar))
+                           {
+                              throw new Exception("Error: No se pudo registrar el movimiento de la nota de credito " + sNewNumeroNotaCredito + ".");
+                           }
                            bRegistrados = true;
 
                            // Comisiones se Registran en la tabla...
@@ -1613,8 +1617,8 @@ public class frmIngresoNotas : System.Windows.Forms.Form
       }
       catch (Exception)
       {
-         // Failures are returned as false, not thrown. A failure here therefore does not reach the
-         // caller's rollback.
+         // Failures are returned as false, not thrown. The caller turns a false into the rollback
+         // of the whole batch.
          return false;
       }
    }

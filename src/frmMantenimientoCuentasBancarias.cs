@@ -976,15 +976,17 @@ namespace Galnelin.CuentasxCobrar
                 cmdCuentaBancaria.Parameters.Add("numerocuenta", PgSqlType.VarChar).Value = pnumerocuenta;
                 cmdCuentaBancaria.Parameters.Add("codigobanco", PgSqlType.Int).Value = pcodigobanco;
 
-                PgSqlDataReader drCuentaBancaria = cmdCuentaBancaria.ExecuteReader();
-                drCuentaBancaria.Read();
+                using (PgSqlDataReader drCuentaBancaria = cmdCuentaBancaria.ExecuteReader())
+                {
+                    drCuentaBancaria.Read();
 
-                txtCuentaNombre.Text = drCuentaBancaria.GetString(0);
-                txtCuentaAbiertaEn.Value = drCuentaBancaria.GetString(1);
-                cmbTipoCuenta.Value =  drCuentaBancaria.GetInt32(2);
-                cmbMoneda.Value = drCuentaBancaria.GetInt32(3);
-                cmbNivelSeguridad.Value = drCuentaBancaria.GetInt32(4);
-                drCuentaBancaria.Close();
+                    txtCuentaNombre.Text = drCuentaBancaria.GetString(0);
+                    txtCuentaAbiertaEn.Value = drCuentaBancaria.GetString(1);
+                    cmbTipoCuenta.Value =  drCuentaBancaria.GetInt32(2);
+                    cmbMoneda.Value = drCuentaBancaria.GetInt32(3);
+                    cmbNivelSeguridad.Value = drCuentaBancaria.GetInt32(4);
+                    drCuentaBancaria.Close();
+                }
 
                 return true;
             }
@@ -1107,11 +1109,14 @@ namespace Galnelin.CuentasxCobrar
                 // reader to get the holder and branch.
                 if(cmdverificacuenta.ExecuteScalar() != null)
                 {
-                    PgSqlDataReader dr = cmdverificacuenta.ExecuteReader();
-                    dr.Read();
-                    string sDuenio = dr.GetString(0);
-                    string sAbiertaEn = dr.GetString(1);
-                    dr.Close();
+                    string sDuenio, sAbiertaEn;
+                    using (PgSqlDataReader dr = cmdverificacuenta.ExecuteReader())
+                    {
+                        dr.Read();
+                        sDuenio = dr.GetString(0);
+                        sAbiertaEn = dr.GetString(1);
+                        dr.Close();
+                    }
                     if (MessageBox.Show("Esta cuenta ya existe?\nEsta a nombre de: "+ sDuenio+"\nCuenta Abierta en la ciudad de: " + sAbiertaEn+"\nDesea cargar los datos de esta cuenta?", "GALNELIN",MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         this.txtNumeroCuenta.Enabled = false;

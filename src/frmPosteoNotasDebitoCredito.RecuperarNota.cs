@@ -346,7 +346,7 @@ namespace Galnelin.CuentasxCobrar {
                     ReembolsoID = ObtenerNumeroReembolso(txtNumeroCuenta2.Text, Convert.ToInt32(cmbBanco2.Value), sNotaDebito);
                     // The note amount acts as the cheque total for the payables detail. It is set
                     // before any reimbursement data loads.
-                    cDetalleCuentasPorPagar1.TotalCheque = Convert.ToDecimal(txtMonto2.Value);
+                    cDetalleCuentasPorPagar2.TotalCheque = Convert.ToDecimal(txtMonto2.Value);
                     // Both branches load the journal entry the same way. A linked reimbursement
                     // only adds the payables and deduction detail first, and that load may close
                     // the form.

@@ -231,6 +231,25 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // la N/D cargada con su reembolso lleva su monto al pago a proveedores de la modificacion, no al de una nota nueva
+        public void NotaDebitoCargadaLlevaSuMontoAlPagoAProveedores()
+        {
+            int nd = 0;
+            ConForma(NuevaNota, (cx, f) => nd = GuardarNotaDebito(cx, f, 654.30m));
+            ConForma(NuevaNota, (cx, f) =>
+            {
+                C<UltraNumericEditor>(f, "txtNumeroTransaccion").Value = nd;
+                H(f, "txtNumeroTransaccion_Leave");
+                object valorCheque = null;
+                Dialogos.Al<ModuloReembolso.frmReembolsoAuxiliarPosteoConCXP>(d => { valorCheque = d.txtValorCheque.Value; d.DialogResult = DialogResult.Cancel; });
+                C<ModuloReembolso.cDetalleCuentasPorPagar>(f, "cDetalleCuentasPorPagar2").cmdAgregarNuevo_Click(f, EventArgs.Empty);
+                Assert.Equal(654.30m, Convert.ToDecimal(valorCheque));
+                valorCheque = null;
+                C<ModuloReembolso.cDetalleCuentasPorPagar>(f, "cDetalleCuentasPorPagar1").cmdAgregarNuevo_Click(f, EventArgs.Empty);
+                Assert.Equal(0m, Convert.ToDecimal(valorCheque));   // la nota nueva aun no tiene monto
+            });
+        }
+
         [Fact] // N/D con una deduccion de empleado
         public void NotaDebitoConDeduccionSeCargaYSeModificaConElla()
         {

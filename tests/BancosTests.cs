@@ -754,5 +754,20 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["montograntotal"].Value));
             });
         }
+
+        [Fact] // detalle de reembolso de un cheque que no esta en los movimientos del banco: no se guarda y no lo da por aceptado
+        public void DetalleDeReembolsoDeChequeSinMovimientoAvisa()
+        {
+            ConForma(cx => new ChequeReembolso.frmDetalleChequeReembolso(cx, Sucursal, 115m, "987650", 1, "11-001-0001", DateTime.Today), (cx, f) =>
+            {
+                DataRow fila = C<DataSet>(f, "dsDatosReembolso1").Tables["DetalleReembolso_Anterior"].Rows.Add();
+                fila["codigoproveedor"] = "P001"; fila["numerodocumento"] = "000-001-01-00000088"; fila["tipodocumento"] = "FACTURAS";
+                fila["montototalcompra"] = 100m; fila["montototalisv"] = 15m; fila["fecha"] = DateTime.Today;
+                H(f, "cmdAceptar_Click");
+                Assert.Contains("el detalle no se guardo", Dialogos.Texto);
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.Equal(0, Numero(cx, "select count(*) from contabilidad.reembolso_cheque where numerodocumento = :p0", "987650"));
+            });
+        }
     }
 }

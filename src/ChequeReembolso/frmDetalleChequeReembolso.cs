@@ -114,12 +114,16 @@ namespace Galnelin.CuentasxCobrar.ChequeReembolso
 
                 // Detail is written only when the cheque already exists as a bank movement of
                 // document type 1 with the same number, bank and account. With no such movement
-                // nothing is saved, yet the form still closes with OK below.
+                // nothing is saved: the user is told and the form stays open.
                 if (Convert.ToInt32(cmd_Consulta.ExecuteScalar()) > 0)
                     PostearReembolso();
+                else
+                {
+                    CajaDialogo.Warning("El cheque no esta en los movimientos del banco; el detalle no se guardo");
+                    return;
+                }
 
-                // OK is returned whether or not PostearReembolso ran, so the caller cannot tell
-                // from the result alone that detail was stored.
+                // OK is returned only after PostearReembolso ran.
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();
             }

@@ -744,13 +744,33 @@ namespace Galnelin.CuentasxCobrar
             }
 
             // Choosing a payment type resets the row. It takes the type from cmbFormaPago, a fresh
-            // index from ObtenerIndex, and zero amount, tax and commission. Any existing detail
-            // record under the old index is not touched here.
+            // index from ObtenerIndex, and zero amount, tax and commission. The detail record of
+            // the old type (card or cheque by the old index, cash-style by the old emisor code) is
+            // removed first, so it is not counted or saved any more.
             if (e.Cell.Column.Key == "descripcion")
             {
                 var IndexRenglon = ObtenerIndex();
                 grFormaPago.EventManager.SetEnabled(GridEventIds.AfterCellUpdate, false);
                 grFormaPago.EventManager.SetEnabled(GridEventIds.BeforeCellUpdate, false);
+
+                var EmisorAnterior = Convert.ToString(grFormaPago.ActiveRow.Cells["tipoemisor"].Value).Trim();
+                var IndexAnterior = Convert.ToString(grFormaPago.ActiveRow.Cells["index"].Value);
+                DataTable dtAnterior = EmisorAnterior == "1" ? dtTarjetas : EmisorAnterior == "2" ? dtCheques : dtEfectivo;
+                DataRow miFila = null;
+                foreach (DataRow dr in dtAnterior.Rows)
+                {
+                    if (dtAnterior == dtEfectivo ? dr["Emisor"].ToString() == EmisorAnterior : dr["index"].ToString() == IndexAnterior)
+                    {
+                        miFila = dr;
+                    }
+                }
+
+                if (miFila != null)
+                {
+                    dtAnterior.Rows.Remove(miFila);
+                    dtAnterior.AcceptChanges();
+                }
+
                 grFormaPago.ActiveRow.Cells["tipoemisor"].Value = cmbFormaPago.Value;
                 grFormaPago.ActiveRow.Cells["marcada"].Value = false;
 

@@ -157,8 +157,10 @@ namespace Galnelin.CuentasxCobrar
         }
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // Toggles the label colour every 300 ms so it blinks until the form starts disposing.
-            while (!this.Disposing)
+            // Toggles the label colour every 300 ms so it blinks while the form is shown; it stops
+            // when the form closes (a closed dialog is hidden, not disposed) or is disposed, and
+            // Activated starts it again if the form is shown again.
+            while (!this.Disposing && !this.IsDisposed && this.Visible)
             {
                 if (this.PintaColor)
                 {

@@ -1203,5 +1203,32 @@ namespace Galnelin.CuentasxCobrar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void FormaDePago_AlCerrarse_DejaDeParpadearLaFormaNegociada()
+        {
+            Dialogos.Limpiar();
+            Entorno.UI(() =>
+            {
+                var c = Cx();
+                string fac = Factura(c, 70);
+                frmSeleccioneFormaPago forma = null;
+                Dialogos.Al<frmSeleccioneFormaPago>(fp => { forma = fp; Despues(fp, x =>
+                {
+                    Entorno.Invocar(x, "frmSeleccioneFormaPago_Activated", x, EventArgs.Empty);
+                    Assert.True(Ctl<System.ComponentModel.BackgroundWorker>(x, "backgroundWorker1").IsBusy);
+                    PagarEnEfectivo(x, 70m);
+                }); });
+                using (var f = Caja(c, Entorno.Login(c)))
+                {
+                    var g = Ctl<UltraGrid>(f, "grFacturasPendientes");
+                    Activar(g, fac);
+                    Entorno.Invocar(f, "grFacturasPendientes_DoubleClick", g, EventArgs.Empty);
+                    Assert.NotNull(forma);
+                    Assert.False(forma.Visible);
+                    Assert.True(Entorno.Esperar(() => !Ctl<System.ComponentModel.BackgroundWorker>(forma, "backgroundWorker1").IsBusy, 3000));
+                }
+            });
+        }
     }
 }

@@ -204,11 +204,12 @@ namespace Galnelin.CuentasxCobrar
         }
 
         /// <summary>
-        /// Same 300 ms blink as the payment-method label, kept in its own flag.
+        /// Same 300 ms blink as the payment-method label, kept in its own flag, and it stops the
+        /// same way when the form closes or is disposed.
         /// </summary>
         private void backgroundWorkerNotaCreditoAsociada_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            while (!this.Disposing)
+            while (!this.Disposing && !this.IsDisposed && this.Visible)
             {
                 if (this.PintaColorNotaCredito)
                 {

@@ -1230,5 +1230,21 @@ namespace Galnelin.CuentasxCobrar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void FormaDePago_ConNotaDeCreditoAdjunta_AlCerrarseDejaDeParpadearLaNota()
+        {
+            Entorno.UI(() =>
+            {
+                var c = Cx();
+                string fac = Factura(c, 60, 1, "numeronotacreditoasociada = 'NC-ADJ'");
+                var fp = FormaPago(c, fac, 60);
+                var parpadeo = Ctl<System.ComponentModel.BackgroundWorker>(fp, "backgroundWorkerNotaCreditoAsociada");
+                Entorno.Invocar(fp, "frmSeleccioneFormaPago_Activated", fp, EventArgs.Empty);
+                Assert.True(parpadeo.IsBusy);
+                fp.Close();
+                Assert.True(Entorno.Esperar(() => !parpadeo.IsBusy, 3000));
+            });
+        }
     }
 }

@@ -411,10 +411,9 @@ namespace Galnelin.CuentasxCobrar
                                                                             Galnelin.Core.Posteo_Puntos_Lealtad_Local.MisPuntosLocal.ConceptoAcreditacionPuntos.CobroCtasXCobrar);
                                             if (!resultado_str)
                                             {
-                                                // Rolls back before throwing, so the outer catch
-                                                // calls Rollback a second time on the same
-                                                // transaction.
-                                                tran.Rollback();
+                                                // The outer catch rolls the transaction back;
+                                                // rolling back here too would make its Rollback
+                                                // throw inside the catch.
                                                 throw new Exception("Error de acreditación de puntos.");
                                             }
                                         }
@@ -450,7 +449,6 @@ namespace Galnelin.CuentasxCobrar
                                                                             Galnelin.Core.Posteo_Puntos_Lealtad_Local.MisPuntosLocal.ConceptoAcreditacionPuntos.CobroCtasXCobrar);
                                             if (!resultado_str)
                                             {
-                                                tran.Rollback();
                                                 throw new Exception("Error de acreditación de puntos.");
                                             }
                                         }
@@ -537,7 +535,6 @@ namespace Galnelin.CuentasxCobrar
                                                                         Galnelin.Core.Posteo_Puntos_Lealtad_Local.MisPuntosLocal.ConceptoAcreditacionPuntos.CobroCtasXCobrar);
                                         if (!resultado_str)
                                         {
-                                            tran.Rollback();
                                             throw new Exception("Error de acreditación de puntos.");
                                         }
                                     }
@@ -569,7 +566,6 @@ namespace Galnelin.CuentasxCobrar
                                                                         Galnelin.Core.Posteo_Puntos_Lealtad_Local.MisPuntosLocal.ConceptoAcreditacionPuntos.CobroCtasXCobrar);
                                         if (!resultado_str)
                                         {
-                                            tran.Rollback();
                                             throw new Exception("Error de acreditación de puntos.");
                                         }
                                     }

@@ -981,7 +981,7 @@ namespace Galnelin.CuentasxCobrar
                     drCuentaBancaria.Read();
 
                     txtCuentaNombre.Text = drCuentaBancaria.GetString(0);
-                    txtCuentaAbiertaEn.Value = drCuentaBancaria.GetString(1);
+                    txtCuentaAbiertaEn.Value = drCuentaBancaria.GetValue(1);
                     cmbTipoCuenta.Value =  drCuentaBancaria.GetInt32(2);
                     cmbMoneda.Value = drCuentaBancaria.GetInt32(3);
                     cmbNivelSeguridad.Value = drCuentaBancaria.GetInt32(4);
@@ -1114,7 +1114,7 @@ namespace Galnelin.CuentasxCobrar
                     {
                         dr.Read();
                         sDuenio = dr.GetString(0);
-                        sAbiertaEn = dr.GetString(1);
+                        sAbiertaEn = Convert.ToString(dr.GetValue(1));
                         dr.Close();
                     }
                     if (MessageBox.Show("Esta cuenta ya existe?\nEsta a nombre de: "+ sDuenio+"\nCuenta Abierta en la ciudad de: " + sAbiertaEn+"\nDesea cargar los datos de esta cuenta?", "GALNELIN",MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

@@ -129,6 +129,22 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // una cuenta guardada sin "Abierta en" se vuelve a cargar al teclear su numero
+        public void MantenimientoCargaUnaCuentaSinSucursal()
+        {
+            string cuenta = "S3-" + Corrida;
+            ConForma(cx => new frmMantenimientoCuentasBancarias(cx, Sucursal), (cx, f) =>
+            {
+                Escalar(cx, "select public.b_sp_insert_cuentasbancarias(:p0, 1, 'SIN SUCURSAL', null, 1, 1, 1)", cuenta);
+                C<UltraCombo>(f, "txtNumeroCuenta").Text = cuenta;
+                Tecla(f, "txtNumeroCuenta_KeyDown", Keys.Enter);
+                C<UltraCombo>(f, "cmbBanco").Value = 1;
+                H(f, "cmbBanco_Leave");
+                Assert.Contains("Esta cuenta ya existe?", Dialogos.Texto);
+                Assert.Equal("SIN SUCURSAL", C<UltraTextEditor>(f, "txtCuentaNombre").Text);
+            });
+        }
+
         [Fact] // datos incompletos
         public void MantenimientoNoGuardaSinDatos()
         {

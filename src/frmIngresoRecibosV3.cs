@@ -1456,12 +1456,14 @@ namespace Galnelin.CuentasXCobrar
 									if (txtMontoTotal.Value > 0)
 									{	
 										Devart.Data.PostgreSql.PgSqlTransaction datastransaccion = pscConnection.BeginTransaction();
+										bool confirmada = false;
 										try 
 										{
 											// GuardarRecibo gets a new receipt number and inserts
 											// the header inside this transaction.
 											this.GuardarRecibo();
 											datastransaccion.Commit();
+											confirmada = true;
 
 											if (MessageBox.Show(String.Concat("Se ha creado el Recibo No. ", txtNumeroRecibo.Text.Trim(), "\nDesea Imprimirlo?"),
 												"GALNELIN", MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -1480,7 +1482,7 @@ namespace Galnelin.CuentasXCobrar
 										}
 										catch(Exception exc)
 										{
-											datastransaccion.Rollback();
+											if (!confirmada) datastransaccion.Rollback();
 											MessageBox.Show("Error al guardar el recibo "+ exc.Message + exc.Source + exc.StackTrace);
 										}
 

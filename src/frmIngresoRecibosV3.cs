@@ -1214,6 +1214,7 @@ namespace Galnelin.CuentasXCobrar
 								// detail all run on this one transaction. They are committed or
 								// rolled back together.
 								Devart.Data.PostgreSql.PgSqlTransaction pgsdtTransaccion = pscConnection.BeginTransaction();
+								bool confirmada = false;
 								try
 								{
 									// The number comes from the branch sequence inside the
@@ -1304,6 +1305,7 @@ namespace Galnelin.CuentasXCobrar
 												// their state matches only after the data is really
 												// saved.
 												pgsdtTransaccion.Commit();
+												confirmada = true;
 												rRecibo.Commit();
 												rRecibo.Concepto.Commit();
 												mccSaldosPagados.Commit();
@@ -1376,10 +1378,10 @@ namespace Galnelin.CuentasXCobrar
 								}
 								catch (Exception exc)
 								{
-									// On an exception the rollback is issued once, on the transaction
+									// On an exception before the commit the rollback is issued once, on the transaction
 									// object. Neither business object is rolled back in memory on
 									// this path: they are locals of the try and are dropped with it.
-									pgsdtTransaccion.Rollback();
+									if (!confirmada) pgsdtTransaccion.Rollback();
 									MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 								}
 							}
@@ -1401,6 +1403,7 @@ namespace Galnelin.CuentasXCobrar
 						if (txtMontoRestante.Value == 0)
 						{
 							Devart.Data.PostgreSql.PgSqlTransaction datastransaccionpago = this.pscConnection.BeginTransaction();
+							bool confirmada = false;
                             try
 							{
 								Galnelin.CuentasxCobrar.Clases.ReciboDeducciones recibo = new Galnelin.CuentasxCobrar.Clases.ReciboDeducciones(this.pscConnection);
@@ -1418,6 +1421,7 @@ namespace Galnelin.CuentasXCobrar
 								this.GuardarTransaccionesPago(recibo.sNumeroRecibo);
 
 								datastransaccionpago.Commit();
+								confirmada = true;
 
 								MessageBox.Show("Guardado Satisfactoriamente!!!");
 
@@ -1427,7 +1431,7 @@ namespace Galnelin.CuentasXCobrar
 							}
 							catch(Exception exc)
 							{
-								datastransaccionpago.Rollback();
+								if (!confirmada) datastransaccionpago.Rollback();
 								MessageBox.Show("Error ocurrio al postear las transaccion de pago " + exc.Message + exc.Source + exc.StackTrace);
 							}
 						}

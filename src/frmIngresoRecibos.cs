@@ -1349,6 +1349,7 @@ namespace Galnelin.CuentasXCobrar
 								// this one connection while this transaction is open. They are
 								// committed or rolled back together.
 								pscCommand = this.pscConnection.BeginTransaction();
+								bool confirmada = false;
 
 								try
 								{
@@ -1435,6 +1436,7 @@ namespace Galnelin.CuentasXCobrar
 												// do not keep pending changes that were already
 												// written.
 												pscCommand.Commit();
+												confirmada = true;
 												pRecibo.Commit();
 												pcCollection.Commit();
 												pcSaldos.Commit();
@@ -1488,9 +1490,9 @@ namespace Galnelin.CuentasXCobrar
 								} 
 								catch (Exception ex) 
 								{
-									// An exception at any point undoes the whole transaction, and
+									// An exception before the commit undoes the whole transaction, and
 									// the message is shown to the cashier.
-									pscCommand.Rollback();
+									if (!confirmada) pscCommand.Rollback();
 									MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 								}
 							}
@@ -1511,6 +1513,7 @@ namespace Galnelin.CuentasXCobrar
 							{
 								PgSqlTransaction pscCommand; 
 								pscCommand = this.pscConnection.BeginTransaction();
+								bool confirmada = false;
 								try
 								{
 									Galnelin.CuentasxCobrar.Clases.ReciboDeducciones rd = new Galnelin.CuentasxCobrar.Clases.ReciboDeducciones(pscConnection);
@@ -1531,6 +1534,7 @@ namespace Galnelin.CuentasXCobrar
 									// The commit happens before any printing. A printing failure
 									// therefore does not undo the receipt.
 									pscCommand.Commit();
+									confirmada = true;
 									
 									System.Windows.Forms.MessageBox.Show("Guardado Satisfactoriamente!!!");
 									 
@@ -1550,7 +1554,7 @@ namespace Galnelin.CuentasXCobrar
 								}
 								catch(Exception ex)
 								{
-									pscCommand.Rollback();
+									if (!confirmada) pscCommand.Rollback();
 									System.Windows.Forms.MessageBox.Show("Error ocurrio al postear las transaccion de pago " + ex.Message + ex.Source + ex.StackTrace);
 								}
 							}
@@ -1577,6 +1581,7 @@ namespace Galnelin.CuentasXCobrar
 										PgSqlTransaction pcCommand;
 									
 										pcCommand = this.pscConnection.BeginTransaction();
+										bool confirmada = false;
 
 										try
 										{
@@ -1586,6 +1591,7 @@ namespace Galnelin.CuentasXCobrar
 											// print step reads it.
 											this.GuardarRecibo();
 											pcCommand.Commit();             
+											confirmada = true;
 
 											if(MessageBox.Show("Se ha creado el Recibo No. " + this.txtNumeroRecibo.Text.Trim() + "\nDesea Imprimirlo?", "GALNELIN", MessageBoxButtons.YesNo ,MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes ) 
 											{
@@ -1603,7 +1609,7 @@ namespace Galnelin.CuentasXCobrar
 										}
 										catch(Exception ex)
 										{
-											pcCommand.Rollback();
+											if (!confirmada) pcCommand.Rollback();
 											MessageBox.Show("Error al guardar el recibo " + ex.Message + ex.Source + ex.StackTrace);
 										}
 									}

@@ -1044,16 +1044,18 @@ namespace Galnelin.CuentasXCobrar
 
 			try
 			{
-				PgSqlDataReader psDataReader = command.ExecuteReader();
-				while(psDataReader.Read()) 
+				using (PgSqlDataReader psDataReader = command.ExecuteReader())
 				{
-					System.Data.DataRow dataRow;
-					dataRow = dataTable1.NewRow();
-					dataRow["Cuenta"] = psDataReader.GetString(0).Trim();
-					dataRow["Nombre"] = psDataReader.GetString(1);
-					dataTable1.Rows.Add(dataRow);
+					while(psDataReader.Read()) 
+					{
+						System.Data.DataRow dataRow;
+						dataRow = dataTable1.NewRow();
+						dataRow["Cuenta"] = psDataReader.GetString(0).Trim();
+						dataRow["Nombre"] = psDataReader.GetString(1);
+						dataTable1.Rows.Add(dataRow);
+					}
+					psDataReader.Close();
 				}
-				psDataReader.Close();
 			}
 			catch(Exception e)
 			{

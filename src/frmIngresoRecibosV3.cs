@@ -906,15 +906,17 @@ namespace Galnelin.CuentasXCobrar
 			dt.Clear();
 			try
 			{
-				Devart.Data.PostgreSql.PgSqlDataReader pdrLector = pscComando.ExecuteReader();
-				while (pdrLector.Read())
+				using (Devart.Data.PostgreSql.PgSqlDataReader pdrLector = pscComando.ExecuteReader())
 				{
-					DataRow nuevo = dt.NewRow();
-					nuevo["Cuenta"] = pdrLector.GetString(0).Trim();
-					nuevo["Nombre"] = pdrLector.GetString(1);
-					dt.Rows.Add(nuevo);
+					while (pdrLector.Read())
+					{
+						DataRow nuevo = dt.NewRow();
+						nuevo["Cuenta"] = pdrLector.GetString(0).Trim();
+						nuevo["Nombre"] = pdrLector.GetString(1);
+						dt.Rows.Add(nuevo);
+					}
+					pdrLector.Close();
 				}
-				pdrLector.Close();
 			}
 			catch (Exception exc)
 			{

@@ -329,7 +329,7 @@ namespace Galnelin.CuentasxCobrar
 
         /// <summary>
         /// Posts the branch's liquidation for the selected date. Any exception is shown here and
-        /// not passed back, so cmdContabilizar_Click goes on to its Commit.
+        /// passed back, so cmdContabilizar_Click rolls back instead of committing.
         /// </summary>
         private void ContabilizarLiquidacion()
         {
@@ -346,6 +346,7 @@ namespace Galnelin.CuentasxCobrar
                                        "Un Error con la Base de Datos ocurrió\n" +
                                        ex.Message,
                                        "Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                throw;
             }
             
         }

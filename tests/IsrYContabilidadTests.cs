@@ -687,6 +687,40 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void PartidaDeVentas_SiLaLiquidacionNoSeContabilizaNadaQuedaContabilizado()
+        {
+            Entorno.UI(() =>
+            {
+                DateTime fecha = DateTime.Today.AddDays(-46);
+                DocumentosDelDia(fecha, "L");
+                Valor("insert into contabilidad.liquidacion (fecha, fechaliquidacion, sucursal, cajaid) values (:p0, :p0, '01', 'CAJA-6L')", fecha);
+                // La base rechaza contabilizar la liquidacion de esa caja.
+                Valor("create function contabilidad.tg_prueba_liquidacion_6l() returns trigger language plpgsql as $$ begin raise exception 'liquidacion bloqueada'; end $$");
+                Valor("create trigger tg_prueba_liquidacion_6l before update on contabilidad.liquidacion for each row when (new.cajaid = 'CAJA-6L') execute function contabilidad.tg_prueba_liquidacion_6l()");
+                try
+                {
+                    Dialogos.Limpiar();
+                    var f = new frmPartidaDeVentasNew(Entorno.Conexion(), Entorno.Sucursal, fecha);
+                    f.Show();
+                    Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdContabilizar").Enabled);
+                    C<Infragistics.Win.Misc.UltraButton>(f, "cmdContabilizar").PerformClick();
+                    Assert.Contains("No se pudo Contabilizar la Liquidaci", Dialogos.Texto);
+                    Assert.DoesNotContain("PARTIDA CONTABILIZADA SATISFACTORIAMENTE", Dialogos.Texto);
+                    Assert.Equal(false, Valor("select procesadocontablemente from public.facturas where numerofactura = 'F6-L'"));
+                    Assert.Equal(DBNull.Value, Valor("select numeropartida from public.facturas where numerofactura = 'F6-L'"));
+                    // Lo cargado sigue en pantalla para volver a contabilizar.
+                    Assert.True(C<Infragistics.Win.Misc.UltraButton>(f, "cmdContabilizar").Enabled);
+                    f.Close();
+                }
+                finally
+                {
+                    Valor("drop trigger tg_prueba_liquidacion_6l on contabilidad.liquidacion");
+                    Valor("drop function contabilidad.tg_prueba_liquidacion_6l()");
+                }
+            });
+        }
+
+        [Fact]
         public void PartidaDeVentas_DepositoPendienteVuelveAProforma()
         {
             Entorno.UI(() =>

@@ -120,6 +120,39 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void ComprobanteISR_AlBuscarloMuestraSusObservacionesYMontoGuardados()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoComprobantesISR(Entorno.Conexion(), Entorno.Sucursal));
+                int id = GuardarComprobante(f, "FAC-ISR-3");
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(r => r.Close());
+                var numero = C<UltraNumericEditor>(f, "txtComprobanteID");
+                var observaciones = C<UltraTextEditor>(f, "txtConceptoObservaciones");
+                var monto = C<UltraNumericEditor>(f, "txtMonto");
+
+                numero.Focus();
+                numero.Value = id;
+                observaciones.Focus();
+                observaciones.Value = "RETENCION POR SERVICIOS DE OCTUBRE";
+                monto.Value = 25m;
+                C<Infragistics.Win.Misc.UltraButton>(f, "cmdModificar").PerformClick();
+                Assert.Equal("RETENCION POR SERVICIOS DE OCTUBRE", Valor("select observaciones from public.comprobante_isr where comprobanteid = :p0", id));
+                Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().ToList().ForEach(r => r.Close());
+
+                // Al buscarlo otra vez se ven sus observaciones y su monto guardados, no los que da la tasa.
+                numero.Focus();
+                numero.Value = id;
+                observaciones.Focus();
+                Assert.Equal("Distribuidora del Norte S.A.", C<UltraTextEditor>(f, "txtNombreProveedor").Value);
+                Assert.Equal("RETENCION POR SERVICIOS DE OCTUBRE", observaciones.Value);
+                Assert.Equal(25m, Convert.ToDecimal(monto.Value));
+                Assert.Equal(1m, Convert.ToDecimal(C<UltraCombo>(f, "cbxPorcentaje").Value));
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void ComprobanteISR_SinMontoNoSeGuarda()
         {
             Entorno.UI(() =>

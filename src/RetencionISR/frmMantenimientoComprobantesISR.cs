@@ -436,19 +436,18 @@ namespace Galnelin.CuentasxCobrar.RetencionISR
                     cmbFechaEmision.Value = comprobante.FechaHoraEmision;
               
               
-                    txtConceptoObservaciones.Value = comprobante.Observaciones;
-                    txtMonto.Value = comprobante.Monto;
                     // When the base changes, txtMontoBaseRetencion_ValueChanged recomputes
-                    // txtMonto from the rate currently selected, replacing the stored amount set
-                    // just above.
+                    // txtMonto from the rate currently selected; the stored amount is set below.
                     txtMontoBaseRetencion.Value = comprobante.MontoBaseRetencion;
                     cmbTipoDocumento.Value = comprobante.TipoDocumento;
                     txtNumeroDocumento.Value = comprobante.NumeroDocumento;
                     // The rate is selected by its text, so Porcentaje.ToString() must match how
                     // the combo displays that rate. If this changes the selection,
-                    // cbxPorcentaje_ValueChanged recomputes txtMonto and replaces the observations
-                    // loaded above.
+                    // cbxPorcentaje_ValueChanged recomputes txtMonto and the observations, so the
+                    // stored ones are set after it.
                     cbxPorcentaje.Text = comprobante.Porcentaje.ToString();
+                    txtConceptoObservaciones.Value = comprobante.Observaciones;
+                    txtMonto.Value = comprobante.Monto;
                     txtCAI.Text = comprobante.DEI_CAI_Referencia;
                     dtFechaEmisionFactura.Value = comprobante.DEI_FechaEmisionFacturaReferencia;
 

@@ -783,9 +783,8 @@ namespace Galnelin.CuentasxCobrar
                 return;
             }
 
-            // A tax edit on a card row rebuilds the card record with its stored issuer and amount
-            // plus the new tax. Identity and last-four-digit fields are written as blanks in this
-            // rebuild.
+            // A tax edit on a card row rebuilds the card record with its stored issuer, amount,
+            // identity number and last four digits plus the new tax.
             if (e.Cell.Column.Key == "Impuesto")
             {
                 //Identificador del renglon
@@ -805,6 +804,8 @@ namespace Galnelin.CuentasxCobrar
                         DataRow miFila = null;
                         string TipoEmisor = "";
                         decimal Monto = 0m;
+                        string Identidad = "";
+                        string Ultimos4Digitos = "";
                         foreach (DataRow dr in dtTarjetas.Rows)
                         {
 
@@ -813,6 +814,8 @@ namespace Galnelin.CuentasxCobrar
                                 miFila = dr;
                                 TipoEmisor = dr["Emisor"].ToString();
                                 Monto = Convert.ToDecimal(dr["Monto"]);
+                                Identidad = dr["IdentidadPortador"].ToString();
+                                Ultimos4Digitos = dr["Ultimos4Digitos"].ToString();
                             }
 
                         }
@@ -826,7 +829,7 @@ namespace Galnelin.CuentasxCobrar
                         object[] obj_Datos ={
                             "",
                             "",
-                            "",
+                            Identidad,
                             "",
                             "",
                                 "",
@@ -834,7 +837,7 @@ namespace Galnelin.CuentasxCobrar
                              Monto,
                              grFormaPago.ActiveRow.Cells["index"].Value,
                              grFormaPago.ActiveRow.Cells["Impuesto"].Value,
-                              
+                             Ultimos4Digitos
 
                         };
 

@@ -919,6 +919,34 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void FormaDePago_TarjetaConImpuestoEditado_GuardaIdentidadYUltimos4Digitos()
+        {
+            Dialogos.Limpiar();
+            Entorno.UI(() =>
+            {
+                var c = Cx();
+                string fac = Factura(c, 300, 1, "forma_pago = 4");
+                Dialogos.Al<frmPagoTarjetasCredito>(t => Despues(t, x =>
+                {
+                    x.cmbEmisorTarjetaCredito.Value = 101;
+                    x.txttarjetaUltimos4Digitos.Text = "4321";
+                    x.txtNumeroIdentidad.Text = "0801-1970-11111";
+                    Entorno.Invocar(x, "cmdAceptar_Click", x, EventArgs.Empty);
+                }));
+                using (var fp = FormaPago(c, fac, 300))
+                {
+                    Tender(fp, 1).Cells["DetallePago"].Value = 300m;
+                    Tender(fp, 1).Cells["Impuesto"].Value = 39.13m;
+                    Entorno.Invocar(fp, "cmdAceptar_Click", fp, EventArgs.Empty);
+                    const string detalle = "from public.pagodetalle d join public.pagodetalledocumentos x on x.numerotransaccion = d.numerotransaccion where x.numerodocumento = :p0 and d.codigoemisor = 101";
+                    Assert.Equal(39.13m, Convert.ToDecimal(Entorno.Escalar(c, "select d.impuesto_tc " + detalle, fac)));
+                    Assert.Equal("4321", Entorno.Escalar(c, "select d.ultimos_4_digitos " + detalle, fac));
+                    Assert.Equal("0801-1970-11111", Entorno.Escalar(c, "select d.numeroidentidad " + detalle, fac));
+                }
+            });
+        }
+
+        [Fact]
         public void PagoCheque_SinDatos_NoSeAcepta()
         {
             Dialogos.Limpiar();

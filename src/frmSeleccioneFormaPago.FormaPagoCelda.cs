@@ -784,7 +784,8 @@ namespace Galnelin.CuentasxCobrar
             }
 
             // A tax edit on a card row rebuilds the card record with its stored issuer, amount,
-            // identity number and last four digits plus the new tax.
+            // identity number and last four digits plus the new tax. A row with no card record yet
+            // keeps none; the card dialog makes it when the amount is entered.
             if (e.Cell.Column.Key == "Impuesto")
             {
                 //Identificador del renglon
@@ -841,7 +842,7 @@ namespace Galnelin.CuentasxCobrar
 
                         };
 
-                        dtTarjetas.Rows.Add(obj_Datos);
+                        if (miFila != null) dtTarjetas.Rows.Add(obj_Datos);
                         dtTarjetas.AcceptChanges();
                         CalcularSaldo();
 

@@ -947,6 +947,36 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void FormaDePago_ImpuestoDeTarjetaAntesDelMonto_NoTruenaYLuegoPideLaTarjeta()
+        {
+            Dialogos.Limpiar();
+            Entorno.UI(() =>
+            {
+                var c = Cx();
+                string fac = Factura(c, 300, 1, "forma_pago = 4");
+                Dialogos.Al<frmPagoTarjetasCredito>(t => Despues(t, x =>
+                {
+                    x.cmbEmisorTarjetaCredito.Value = 101;
+                    x.txttarjetaUltimos4Digitos.Text = "4321";
+                    Entorno.Invocar(x, "cmdAceptar_Click", x, EventArgs.Empty);
+                }));
+                using (var fp = FormaPago(c, fac, 300))
+                {
+                    var g = Ctl<UltraGrid>(fp, "grFormaPago");
+                    Application.DoEvents();
+                    Entorno.Teclear(g, Tender(fp, 1).Cells["Impuesto"], "10");
+                    g.PerformAction(UltraGridAction.ExitEditMode);
+                    Entorno.Teclear(g, Tender(fp, 1).Cells["DetallePago"], "300");
+                    g.PerformAction(UltraGridAction.ExitEditMode);
+                    Assert.DoesNotContain("No se puede actualizar", Dialogos.Texto);
+                    Assert.Contains("frmPagoTarjetasCredito", Dialogos.Texto);
+                    Assert.Equal(1, Ctl<DataTable>(fp, "dtTarjetas").Rows.Count);
+                    Assert.Equal("4321", Ctl<DataTable>(fp, "dtTarjetas").Rows[0]["Ultimos4Digitos"]);
+                }
+            });
+        }
+
+        [Fact]
         public void PagoCheque_SinDatos_NoSeAcepta()
         {
             Dialogos.Limpiar();

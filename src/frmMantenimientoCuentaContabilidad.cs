@@ -801,7 +801,7 @@ namespace Galnelin.CuentasxCobrar
 			{
 				// Duplicate and format checks run only for rows flagged "GUARDAR". Existing rows
 				// leave edit mode directly because their code is disabled.
-				if (grDetalle.ActiveCell.Column.Key == "codigocuenta")
+				if (grDetalle.ActiveCell != null && grDetalle.ActiveCell.Column.Key == "codigocuenta")
 				{
                     //Verifica si la celda esta vacia...
                     if (grDetalle.ActiveCell.Text.Trim() == "")

@@ -656,6 +656,25 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void CatalogoDeCuentas_EnterConLaFilaSeleccionadaSinCeldaActiva()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoCuentaContabilidad(Entorno.Conexion()));
+                var grilla = C<UltraGrid>(f, "grDetalle");
+                // clic en el selector de la fila (la selecciona entera, sin celda activa) y Enter
+                Entorno.Esperar(() => grilla.VistaInterna.RowCount > 2);
+                var fila = grilla.VistaInterna.GetRowDisplayRectangle(2, false);
+                var raton = new MouseEventArgs(MouseButtons.Left, 1, 5, fila.Y + fila.Height / 2, 0);
+                foreach (string paso in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Entorno.Invocar(grilla.VistaInterna, paso, raton);
+                Assert.Null(grilla.ActiveCell);
+                Entorno.Invocar(grilla.VistaInterna, "ProcessDialogKey", Keys.Return);
+                Assert.Equal("", Dialogos.Texto);
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void CuentasContables_SeBuscanSeCreanYSeModifican()
         {
             Entorno.UI(() =>

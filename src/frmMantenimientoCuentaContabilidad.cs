@@ -962,7 +962,7 @@ namespace Galnelin.CuentasxCobrar
 			
 			// The code of an existing account can't be edited, because sp_update_cuentas
 			// identifies the account by that code. Only rows added after the load keep the code
-			// editable.
+			// editable, until GuardarRegistro saves them.
 			foreach (UltraGridRow row in grDetalle.Rows)
 			{
 			  	row.Cells["codigocuenta"].Activation = Activation.Disabled;
@@ -1208,6 +1208,7 @@ namespace Galnelin.CuentasxCobrar
 
                 //Poner Modificado
                 row.Cells["flag"].Value = "MODIFICAR";
+                row.Cells["codigocuenta"].Activation = Activation.Disabled;
                 grDetalle.EventManager.SetEnabled(GridEventIds.AfterRowUpdate, true);
             }
 			catch (System.Exception eGuardar)

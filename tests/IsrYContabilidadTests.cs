@@ -675,6 +675,37 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void CatalogoDeCuentas_CuentaTecleadaSeGuardaYSuCodigoQuedaFijo()
+        {
+            Entorno.UI(() =>
+            {
+                var f = Abrir(new frmMantenimientoCuentaContabilidad(Entorno.Conexion()));
+                var grilla = C<UltraGrid>(f, "grDetalle");
+                Entorno.Esperar(() => grilla.VistaInterna.RowCount > 1);
+                // codigo y nombre tecleados en la fila nueva, con Tab entre celdas; el clic en otra fila la guarda
+                Teclear(grilla, grilla.Rows.TemplateAddRow.Cells["codigocuenta"], "7-030201-11");
+                Entorno.Invocar(grilla.VistaInterna.EditingControl, "ProcessDialogKey", Keys.Tab);
+                Application.DoEvents();
+                Teclear(grilla, grilla.ActiveRow.Cells["nombre"], "CUENTA TECLEADA");
+                Entorno.Invocar(grilla.VistaInterna.EditingControl, "ProcessDialogKey", Keys.Tab);
+                Application.DoEvents();
+                var guardada = grilla.ActiveRow;
+                Clic(grilla, grilla.Rows[guardada.Index - 1].Cells["nombre"]);
+                Assert.Contains("Guardado satisfactorio!", Dialogos.Texto);
+                Assert.Equal("02", Valor("select subclasificacionid from contabilidad.cuentas where codigocuenta = '7-030201-11'"));
+
+                // luego el usuario vuelve a la celda del codigo de la cuenta guardada, teclea otro y cambia el nombre
+                Clic(grilla, guardada.Cells["codigocuenta"]);
+                if (grilla.VistaInterna.BeginEdit(true)) grilla.VistaInterna.EditingControl.Text = "7-030201-19";
+                Teclear(grilla, guardada.Cells["nombre"], "CUENTA TECLEADA RENOMBRADA");
+                Clic(grilla, grilla.Rows[guardada.Index - 1].Cells["nombre"]);
+                Assert.Equal("CUENTA TECLEADA RENOMBRADA", Valor("select nombre from contabilidad.cuentas where codigocuenta = '7-030201-11'"));
+                Assert.Equal("7-030201-11", Convert.ToString(guardada.Cells["codigocuenta"].Value));
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void CuentasContables_SeBuscanSeCreanYSeModifican()
         {
             Entorno.UI(() =>

@@ -964,9 +964,9 @@ namespace Galnelin.CuentasxCobrar
 
         /// <summary>
         /// Fills the detail fields for one account and returns true only if every column was read.
-        /// If no row matches, or a column is NULL, a Get call throws and it returns false. Fields
-        /// set before the throw keep their new values. Columns are read by position, so they must
-        /// stay in the select's order.
+        /// If no row matches, or type, currency or level is NULL, a Get call throws and it returns
+        /// false. Fields set before the throw keep their new values. Columns are read by position,
+        /// so they must stay in the select's order.
         /// </summary>
         private bool CargarCuentaBancaria(string pnumerocuenta, int pcodigobanco)
         {
@@ -980,7 +980,7 @@ namespace Galnelin.CuentasxCobrar
                 {
                     drCuentaBancaria.Read();
 
-                    txtCuentaNombre.Text = drCuentaBancaria.GetString(0);
+                    txtCuentaNombre.Text = Convert.ToString(drCuentaBancaria.GetValue(0));
                     txtCuentaAbiertaEn.Value = drCuentaBancaria.GetValue(1);
                     cmbTipoCuenta.Value =  drCuentaBancaria.GetInt32(2);
                     cmbMoneda.Value = drCuentaBancaria.GetInt32(3);
@@ -1113,7 +1113,7 @@ namespace Galnelin.CuentasxCobrar
                     using (PgSqlDataReader dr = cmdverificacuenta.ExecuteReader())
                     {
                         dr.Read();
-                        sDuenio = dr.GetString(0);
+                        sDuenio = Convert.ToString(dr.GetValue(0));
                         sAbiertaEn = Convert.ToString(dr.GetValue(1));
                         dr.Close();
                     }

@@ -145,6 +145,25 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // una cuenta guardada sin titular se ofrece y se carga al dejar el banco, sin tronar
+        public void MantenimientoCargaUnaCuentaSinTitular()
+        {
+            string cuenta = "D3-" + Corrida;
+            ConForma(cx => new frmMantenimientoCuentasBancarias(cx, Sucursal), (cx, f) =>
+            {
+                Escalar(cx, "select public.b_sp_insert_cuentasbancarias(:p0, 1, null, '01', 2, 2, 1)", cuenta);
+                UltraCombo numero = C<UltraCombo>(f, "txtNumeroCuenta");
+                numero.Text = cuenta;
+                Invocar(numero.CajaInterna, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                UltraCombo banco = C<UltraCombo>(f, "cmbBanco");
+                banco.Value = 1;
+                Invocar(banco, "OnLeave", EventArgs.Empty);
+                Assert.Contains("Esta cuenta ya existe?", Dialogos.Texto);
+                Assert.Equal(2, Convert.ToInt32(C<UltraCombo>(f, "cmbTipoCuenta").Value));
+                Assert.Equal(2, Convert.ToInt32(C<UltraCombo>(f, "cmbMoneda").Value));
+            });
+        }
+
         [Fact] // datos incompletos
         public void MantenimientoNoGuardaSinDatos()
         {

@@ -1021,6 +1021,7 @@ namespace Galnelin.CuentasxCobrar
             this.txtCuentaNombre.Value = DBNull.Value;
             this.txtCuentaAbiertaEn.Value = DBNull.Value;
             // DBNull is the empty marker that cmdGuardar_Click and the leave handlers test for.
+            this.cmbMoneda.Value = DBNull.Value;
             this.cmbNivelSeguridad.Value = DBNull.Value;
 
             this.txtNumeroCuenta.Enabled = true;
@@ -1060,9 +1061,10 @@ namespace Galnelin.CuentasxCobrar
 
         private void cmdGuardar_Click(object sender, EventArgs e)
         {
-            // Number, bank, type, currency and level are required. Holder may be an empty string
-            // and branch may be DBNull.
-            if (this.txtNumeroCuenta.Text.Trim() != "" && this.cmbBanco.Value != DBNull.Value && this.cmbTipoCuenta.Value != DBNull.Value && this.cmbMoneda.Value != DBNull.Value && this.cmbNivelSeguridad.Value != DBNull.Value)
+            // Number, bank, type, currency and level are required; a combo never chosen is null and
+            // one cleared by Nuevo is DBNull, both empty. Holder may be an empty string and branch
+            // may be DBNull.
+            if (this.txtNumeroCuenta.Text.Trim() != "" && System.Convert.ToString(this.cmbBanco.Value) != "" && System.Convert.ToString(this.cmbTipoCuenta.Value) != "" && System.Convert.ToString(this.cmbMoneda.Value) != "" && System.Convert.ToString(this.cmbNivelSeguridad.Value) != "")
             {
                 PgSqlCommand cmdInsert = new PgSqlCommand("select * from public.b_sp_insert_cuentasbancarias(:numerocuenta,:codigobanco,:dueniocuenta,:abiertaen,:codigotipocuenta, :codigomoneda,:nivelseguridad)", psConnection);
                 cmdInsert.Parameters.Add("numerocuenta", PgSqlType.VarChar).Value = this.txtNumeroCuenta.Text.Trim();

@@ -174,6 +174,37 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // cuenta nueva con todo menos la moneda, al abrir y despues de Nuevo: no se guarda sin moneda
+        public void MantenimientoNoGuardaSinMoneda()
+        {
+            string cuenta = "N3-" + Corrida;
+            ConForma(cx => new frmMantenimientoCuentasBancarias(cx, Sucursal), (cx, f) =>
+            {
+                Action guardarSinMoneda = () =>
+                {
+                    Dialogos.Limpiar();
+                    UltraCombo numero = C<UltraCombo>(f, "txtNumeroCuenta");
+                    numero.Text = cuenta;
+                    Invocar(numero.CajaInterna, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                    UltraCombo banco = C<UltraCombo>(f, "cmbBanco");
+                    banco.Value = 2;
+                    Invocar(banco, "OnLeave", EventArgs.Empty);
+                    C<UltraCombo>(f, "cmbTipoCuenta").Value = 2;
+                    C<UltraTextEditor>(f, "txtCuentaNombre").Text = "SIN MONEDA";
+                    C<UltraCombo>(f, "txtCuentaAbiertaEn").Value = "01";
+                    C<UltraComboEditor>(f, "cmbNivelSeguridad").Value = (short)1;
+                    C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").PerformClick();
+                    Assert.Contains("Faltan Datos Todavia!", Dialogos.Texto);
+                    Assert.Equal(0, Numero(cx, "select count(*) from b_cuentasbancarias where numerocuenta = :p0", cuenta));
+                };
+                guardarSinMoneda();
+                // una moneda elegida antes no queda para la cuenta siguiente
+                C<UltraCombo>(f, "cmbMoneda").Value = 2;
+                C<Infragistics.Win.Misc.UltraButton>(f, "cmdNuevo").PerformClick();
+                guardarSinMoneda();
+            });
+        }
+
         [Fact]
         public void MantenimientoModificaUnaCuenta()
         {

@@ -1123,7 +1123,11 @@ namespace Galnelin.CuentasxCobrar
                     {
                         this.txtNumeroCuenta.Enabled = false;
                         this.cmbBanco.Enabled = false;
-                        CargarCuentaBancaria(this.txtNumeroCuenta.Text.Trim(), System.Convert.ToInt32(cmbBanco.Value));
+                        if (CargarCuentaBancaria(this.txtNumeroCuenta.Text.Trim(), System.Convert.ToInt32(cmbBanco.Value)))
+                        {
+                            this.cmdGuardar.Enabled = false;
+                            this.cmdModificar.Enabled = true;
+                        }
                     }
                     else
                         cmdNuevo_Click(sender, e);

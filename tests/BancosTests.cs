@@ -164,6 +164,28 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // la cuenta que ya existe, cargada al dejar el banco, se modifica con Modificar
+        public void MantenimientoModificaLaCuentaCargadaAlDejarElBanco()
+        {
+            string cuenta = "B3-" + Corrida;
+            ConForma(cx => new frmMantenimientoCuentasBancarias(cx, Sucursal), (cx, f) =>
+            {
+                Escalar(cx, "select public.b_sp_insert_cuentasbancarias(:p0, 1, 'ANTES', '01', 1, 1, 1)", cuenta);
+                UltraCombo numero = C<UltraCombo>(f, "txtNumeroCuenta");
+                numero.Text = cuenta;
+                Invocar(numero.CajaInterna, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                UltraCombo banco = C<UltraCombo>(f, "cmbBanco");
+                banco.Value = 1;
+                Invocar(banco, "OnLeave", EventArgs.Empty);
+                Assert.Contains("Esta cuenta ya existe?", Dialogos.Texto);
+                Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
+                C<UltraTextEditor>(f, "txtCuentaNombre").Text = "DESPUES";
+                C<Infragistics.Win.Misc.UltraButton>(f, "cmdModificar").PerformClick();
+                Assert.Contains("Registro Modificado Satisfactoriamente!", Dialogos.Texto);
+                Assert.Equal(1, Numero(cx, "select count(*) from b_cuentasbancarias where numerocuenta = :p0 and codigobanco = 1 and dueniocuenta = 'DESPUES'", cuenta));
+            });
+        }
+
         [Fact] // datos incompletos
         public void MantenimientoNoGuardaSinDatos()
         {

@@ -467,17 +467,16 @@ namespace Galnelin.CuentasxCobrar
 				cmdbuscarfacturaporNC.Parameters.Add("p_numero_notacredito", PgSqlType.VarChar).Value = numeroNotaCredito;
 				cmdbuscarfacturaporNC.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = this.sSucursal;
 
-				// The reader is left open, so it still holds the shared connection when
-				// RedimirPuntos runs.
-				PgSqlDataReader DrObtineNumDocument; DrObtineNumDocument = cmdbuscarfacturaporNC.ExecuteReader();
-
-
+				// The reader is closed before RedimirPuntos runs on the shared connection.
+				using (PgSqlDataReader DrObtineNumDocument = cmdbuscarfacturaporNC.ExecuteReader())
+				{
 				if (DrObtineNumDocument.Read())
 				{
 					RazonRedimirPuntos = DrObtineNumDocument.GetString(0);
 					ClienteLealtadIDEnTransaccion = DrObtineNumDocument.GetString(1);
 					NumeroFactura = DrObtineNumDocument.GetString(2);
 					PosteadaConPuntos = DrObtineNumDocument.GetBoolean(3);
+				}
 				}
 
 				if (!(string.IsNullOrEmpty(ClienteLealtadIDEnTransaccion)))

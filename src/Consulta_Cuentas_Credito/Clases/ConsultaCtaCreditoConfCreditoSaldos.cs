@@ -93,6 +93,7 @@ namespace Galnelin.CuentasxCobrar.Consulta_Cuentas_Credito.Clases
             catch(Exception e)
             {
                 MessageBox.Show("¡No se pudo recuperar la información de la Configuración de Crédito y Saldos de la Cuenta!" + e.Message, "Error al cargar los datos de la Cuenta Crédito, Conf. Cuenta Crédito y  Saldos.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                recuperado = ObjetoRecuperado = false;
             }
             return recuperado;
         }

@@ -473,7 +473,7 @@ namespace Galnelin.CuentasxCobrar
 				if (DrObtineNumDocument.Read())
 				{
 					RazonRedimirPuntos = DrObtineNumDocument.GetString(0);
-					ClienteLealtadIDEnTransaccion = DrObtineNumDocument.GetString(1);
+					ClienteLealtadIDEnTransaccion = DrObtineNumDocument.IsDBNull(1) ? null : DrObtineNumDocument.GetString(1);
 					NumeroFactura = DrObtineNumDocument.GetString(2);
 					PosteadaConPuntos = DrObtineNumDocument.GetBoolean(3);
 				}

@@ -307,6 +307,39 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void NotaDeCredito_SinClienteDeLealtad_SeLiberaSinErrorDePuntos()
+        {
+            Dialogos.Limpiar();
+            Entorno.UI(() =>
+            {
+                var c = Cx();
+                string nc = Unico("NC");
+                Sql(c, "insert into public.notascredito(numeronota, sucursal, fechaemision, monto) values (:p0, '01', :p1, 25)", nc, Fecha(c));
+                using (var f = Caja(c, Entorno.Login(c)))
+                {
+                    var g = Ctl<UltraGrid>(f, "grFacturasPendientes");
+                    // como el cajero: clic en el tipo N/C, clic en la nota y doble clic sobre ella
+                    var nota = Fila(g, nc);
+                    Assert.NotNull(nota);
+                    Entorno.Clic(g, nota.ParentRow.Cells.Cast<UltraGridCell>().First(x => g.VistaInterna.Columns.Contains(x.Column.Key)));
+                    DataGridView detalle = g.VistaDetalle;
+                    Assert.True(Entorno.Esperar(() => detalle.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["numerofactura"].Value) == nc)));
+                    int i = detalle.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["numerofactura"].Value) == nc).Index;
+                    Assert.True(Entorno.Esperar(() => !detalle.GetCellDisplayRectangle(detalle.Columns["valor_1"].Index, i, false).IsEmpty));
+                    System.Drawing.Rectangle rc = detalle.GetCellDisplayRectangle(detalle.Columns["valor_1"].Index, i, false);
+                    MouseEventArgs raton = new MouseEventArgs(MouseButtons.Left, 1, rc.X + rc.Width / 2, rc.Y + rc.Height / 2, 0);
+                    foreach (string paso in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) Entorno.Invocar(detalle, paso, raton);
+                    Assert.Equal(nc, Convert.ToString(g.ActiveRow.Cells["numerofactura"].Value));
+                    Dialogos.Responder(DialogResult.Yes);
+                    Entorno.Invocar(detalle, "OnDoubleClick", EventArgs.Empty);
+                    Assert.Contains("Nota de Credito Liberada", Dialogos.Texto);
+                    Assert.DoesNotContain("Error al redimir puntos", Dialogos.Texto);
+                    Assert.False(Convert.ToBoolean(Entorno.Escalar(c, "select pendiente from public.notascredito where numeronota = :p0", nc)));
+                }
+            });
+        }
+
+        [Fact]
         public void CobrarVariasFacturas_ConF2_UnSoloPago()
         {
             Dialogos.Limpiar();

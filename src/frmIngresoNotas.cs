@@ -981,9 +981,9 @@ public class frmIngresoNotas : System.Windows.Forms.Form
    }
 
    /// <summary>
-   /// Validates an amount typed into the "credito" column against three limits: the amount still
-   /// unassigned, the document's pending balance (for credit notes), and a rule that no debit note
-   /// may be made from another "N/D".
+   /// Validates an amount typed into the "credito" column: a negative amount goes back to zero, and
+   /// the rest is checked against three limits: the amount still unassigned, the document's pending
+   /// balance (for credit notes), and a rule that no debit note may be made from another "N/D".
    /// </summary>
    private void grdSaldos_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
    {
@@ -993,9 +993,18 @@ public class frmIngresoNotas : System.Windows.Forms.Form
          // The grid row index is used directly as the collection index. Row deletion is cancelled
          // elsewhere so the two stay aligned.
          MovimientoCliente movimiento = (MovimientoCliente)mccSaldos[e.Cell.Row.Index];
-         // The new value is compared with the remaining amount as currently shown. For example,
-         // with a total of 500 and 300 already assigned to other rows, up to 200 is accepted.
-         if ((decimal)e.Cell.Value <= txtMontoRestante.Value)
+         // The new value is compared with the remaining amount as currently shown, never less than
+         // zero. For example, with a total of 500 and 300 already assigned to other rows, up to 200
+         // is accepted.
+         decimal disponible = Math.Max(txtMontoRestante.Value, 0);
+         if ((decimal)e.Cell.Value < 0)
+         {
+            // Only rows above zero are registered, so a negative amount would only raise the
+            // remaining amount. The cell goes back to zero, which raises this event again.
+            MessageBox.Show("Error: No puede asignar un monto negativo.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            e.Cell.Value = (decimal)0;
+         }
+         else if ((decimal)e.Cell.Value <= disponible)
          {
             if (movimiento.TipoDocumento != "N/D")
             {
@@ -1052,15 +1061,15 @@ public class frmIngresoNotas : System.Windows.Forms.Form
             vueltaAtras = true;
          }
 
-         // When a value is rejected, the cell is set to the smaller of the remaining amount and
-         // the document's balance. For example, with 200 remaining and a balance of 300, the cell
-         // becomes 200. Setting the value raises this event again, so the clamped value goes
-         // through the same checks.
+         // When a value is rejected, the cell is set to the smaller of the remaining amount (never
+         // below zero) and the document's balance. For example, with 200 remaining and a balance of
+         // 300, the cell becomes 200. Setting the value raises this event again, so the clamped
+         // value goes through the same checks.
          if (vueltaAtras)
          {
-            if (txtMontoRestante.Value < movimiento.Cargo)
+            if (disponible < movimiento.Cargo)
             {
-               e.Cell.Value = txtMontoRestante.Value;
+               e.Cell.Value = disponible;
             }
             else
             {

@@ -156,6 +156,39 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // un monto negativo no cuenta como credito: ni tecleado ni al ajustar una fila cuando el total baja de lo ya repartido
+        public void Notas_UnMontoNegativoNoDejaRegistrarMasQueElTotal()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 1000m, 1000m);
+                using (var f = new frmIngresoNotas(c, Entorno.Sucursal, Entorno.Usuario, Entorno.Login(c)))
+                {
+                    f.Show();
+                    CargarCuenta(f, cuenta);
+                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
+                    var grid = C<UltraGrid>(f, "grdSaldos");
+                    grid.Rows[0].Cells["credito"].Value = -100m;
+                    Assert.Contains("monto negativo", Dialogos.Texto);
+                    Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
+                    Assert.Equal(300m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    grid.Rows[1].Cells["credito"].Value = 400m;   // no cabe: se ajusta a 300
+                    Assert.Equal(300m, Convert.ToDecimal(grid.Rows[1].Cells["credito"].Value));
+                    Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+
+                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 200m;   // el total baja de lo repartido
+                    grid.Rows[0].Cells["credito"].Value = 50m;   // no cabe: se ajusta a cero, no a -100
+                    Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
+                    Assert.Equal(-100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    H(f, "cmdRegistrar_Click");
+                    Assert.Contains("No se ha asignado todo el monto del recibo como abono.", Dialogos.Texto);
+                }
+                Assert.Equal(2000m, Saldo(c, cuenta));
+            });
+        }
+
         // ------------------------------------------------------------------ notas V3
 
         [Fact]

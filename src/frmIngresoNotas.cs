@@ -1495,11 +1495,11 @@ public class frmIngresoNotas : System.Windows.Forms.Form
 
    private void txtConcepto_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
    {
-      if (e.KeyCode == Keys.Return)
+      // Enter passes to the first row only when the account has pending documents; without rows
+      // the focus stays in the concept.
+      if (e.KeyCode == Keys.Return && grdSaldos.Rows.Count > 0)
       {
          grdSaldos.Focus();
-         // Assumes the grid has at least one row. The usual path reaches here only after the total
-         // step has confirmed that rows exist.
          grdSaldos.ActiveCell = grdSaldos.Rows[0].Cells["credito"];
          grdSaldos.PerformAction(UltraGridAction.EnterEditMode, false, false);
       }

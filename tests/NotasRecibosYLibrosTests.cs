@@ -189,6 +189,28 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // cuenta sin documentos pendientes: Enter en el concepto no tiene fila a la que pasar
+        public void Notas_EnterEnElConceptoSinDocumentosPendientesNoTruena()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c);
+                using (var f = new frmIngresoNotas(c, Entorno.Sucursal, Entorno.Usuario, Entorno.Login(c)))
+                {
+                    f.Show();
+                    CargarCuenta(f, cuenta);
+                    Assert.Equal(0, C<UltraGrid>(f, "grdSaldos").Rows.Count);
+                    var concepto = C<UltraTextEditor>(f, "txtConcepto");
+                    concepto.Focus();
+                    concepto.Text = "Devolucion";
+                    Entorno.Invocar(concepto, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("Devolucion", concepto.Text);
+                }
+            });
+        }
+
         // ------------------------------------------------------------------ notas V3
 
         [Fact]

@@ -993,10 +993,10 @@ public class frmIngresoNotas : System.Windows.Forms.Form
          // The grid row index is used directly as the collection index. Row deletion is cancelled
          // elsewhere so the two stay aligned.
          MovimientoCliente movimiento = (MovimientoCliente)mccSaldos[e.Cell.Row.Index];
-         // The new value is compared with the remaining amount as currently shown, never less than
-         // zero. For example, with a total of 500 and 300 already assigned to other rows, up to 200
-         // is accepted.
-         decimal disponible = Math.Max(txtMontoRestante.Value, 0);
+         // The new value is compared with what fits in this row: the remaining amount as currently
+         // shown plus the credit the row already held, never less than zero. For example, with a
+         // total of 500 and 300 already assigned to other rows, up to 200 is accepted.
+         decimal disponible = Math.Max(txtMontoRestante.Value + movimiento.Credito, 0);
          if ((decimal)e.Cell.Value < 0)
          {
             // Only rows above zero are registered, so a negative amount would only raise the
@@ -1061,10 +1061,10 @@ public class frmIngresoNotas : System.Windows.Forms.Form
             vueltaAtras = true;
          }
 
-         // When a value is rejected, the cell is set to the smaller of the remaining amount (never
-         // below zero) and the document's balance. For example, with 200 remaining and a balance of
-         // 300, the cell becomes 200. Setting the value raises this event again, so the clamped
-         // value goes through the same checks.
+         // When a value is rejected, the cell is set to the smaller of what fits in this row (never
+         // below zero) and the document's balance. For example, with 200 remaining, none of it in
+         // this row, and a balance of 300, the cell becomes 200. Setting the value raises this
+         // event again, so the clamped value goes through the same checks.
          if (vueltaAtras)
          {
             if (disponible < movimiento.Cargo)

@@ -189,6 +189,35 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact]
+        public void Notas_SubirElMontoYaAsignadoDeUnaFilaLoAcepta()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 600m);
+                using (var f = new frmIngresoNotas(c, Entorno.Sucursal, Entorno.Usuario, Entorno.Login(c)))
+                {
+                    f.Show();
+                    CargarCuenta(f, cuenta);
+                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
+                    var celda = C<UltraGrid>(f, "grdSaldos").Rows[0].Cells["credito"];
+                    celda.Value = 100m;
+                    celda.Value = 250m;   // cabe: 200 restantes mas los 100 de la fila
+                    Assert.Equal(250m, Convert.ToDecimal(celda.Value));
+                    Assert.Equal(50m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    celda.Value = 400m;   // no cabe: se ajusta a 300, el total
+                    Assert.Contains("mayor al monto restante", Dialogos.Texto);
+                    Assert.Equal(300m, Convert.ToDecimal(celda.Value));
+                    Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    H(f, "cmdRegistrar_Click");
+                    Assert.Contains("¡Notas de Credito Creadas con Exito!", Dialogos.Texto);
+                }
+                Assert.Equal(300m, Saldo(c, cuenta));
+            });
+        }
+
         [Fact] // cuenta sin documentos pendientes: Enter en el concepto no tiene fila a la que pasar
         public void Notas_EnterEnElConceptoSinDocumentosPendientesNoTruena()
         {

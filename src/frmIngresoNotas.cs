@@ -1053,6 +1053,12 @@ public class frmIngresoNotas : System.Windows.Forms.Form
                      e.Cell.Value = (decimal)0;
                   }
                }
+               else
+               {
+                  // Zero clears what the "N/D" row held, so its amount returns to the remaining.
+                  movimiento.Credito = 0;
+                  txtMontoRestante.Value = (decimal)this.txtMontoTotal.Value - (decimal)this.mccSaldos.CalcularTotalCreditos();
+               }
             }
          }
          else

@@ -240,6 +240,38 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        [Fact] // la fila de una N/D puesta de nuevo en cero devuelve su monto al restante
+        public void Notas_PonerEnCeroLaFilaDeUnaNotaDeDebitoDevuelveSuMonto()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 1000m);
+                Q(c, "insert into public.movimientosclientes (numerotransaccion, cuentacredito, sucursal, numerodocumento, numerodocumentoref, fechaemision, cargo, credito, tipodocumento, tipodocumentoref) "
+                   + "values (public.sp_generar_numerotransaccion(), :p0, :p1, :p2, :p2, now() - interval '1 day', 200, 0, 'N/D', 'N/D')", cuenta, Entorno.Sucursal, cuenta + "-D0");
+                using (var f = new frmIngresoNotas(c, Entorno.Sucursal, Entorno.Usuario, Entorno.Login(c)))
+                {
+                    f.Show();
+                    CargarCuenta(f, cuenta);
+                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 100m;
+                    var filas = C<UltraGrid>(f, "grdSaldos").Rows.Cast<UltraGridRow>().ToList();
+                    var nd = filas.First(r => r.Cells["tipodocumento"].Value.ToString() == "N/D").Cells["credito"];
+                    var factura = filas.First(r => r.Cells["tipodocumento"].Value.ToString() == "FACT").Cells["credito"];
+                    nd.Value = 100m;
+                    Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    nd.Value = 0m;
+                    Assert.Equal(100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    factura.Value = 100m;
+                    Assert.Equal(100m, Convert.ToDecimal(factura.Value));
+                    Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    H(f, "cmdRegistrar_Click");
+                    Assert.Contains("¡Notas de Credito Creadas con Exito!", Dialogos.Texto);
+                }
+                Assert.Equal(1100m, Saldo(c, cuenta));
+            });
+        }
+
         // ------------------------------------------------------------------ notas V3
 
         [Fact]

@@ -1228,14 +1228,24 @@ namespace Galnelin.CuentasXCobrar
 		// Se actualiza el valor de la columna de créditos, que sera el pago
 		private void grdSaldos_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
-			// A credit is accepted only when it is at most the remaining amount and at most the
-			// document balance. Otherwise the cell is reset to the smaller of the two.
+			// A negative credit goes back to zero. Otherwise a credit is accepted only when it is at
+			// most the remaining amount and at most the document balance, else the cell is reset to
+			// the smaller of the two.
 			if( e.Cell.Column.Key == "credito" ) {
 				// The grid row index is used directly as the index into mccSaldos. This relies on
 				// the grid keeping the collection's order, since rows cannot be deleted.
 				Galnelin.Core.MovimientoCliente pcMovimiento = (Galnelin.Core.MovimientoCliente) this.mccSaldos[e.Cell.Row.Index];
 				bool bRevertir = false;
-				if( e.Cell.Value != System.DBNull.Value && (decimal) e.Cell.Value <= this.txtMontoRestante.Value ) 
+				// The remaining amount as shown, never less than zero.
+				decimal dDisponible = Math.Max(this.txtMontoRestante.Value, 0);
+				if( e.Cell.Value != System.DBNull.Value && (decimal) e.Cell.Value < 0 ) 
+				{
+					// Only rows above zero are saved, so a negative credit would only raise the
+					// remaining amount. The cell goes back to zero, which fires this handler again.
+					MessageBox.Show("Error: No puede asignar un monto negativo.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					e.Cell.Value = (decimal) 0;
+				}
+				else if( e.Cell.Value != System.DBNull.Value && (decimal) e.Cell.Value <= dDisponible ) 
 				{
 					if(	(decimal) e.Cell.Value <= pcMovimiento.Cargo ) 
 					{
@@ -1258,9 +1268,9 @@ namespace Galnelin.CuentasXCobrar
 				// then passes both checks and updates the remaining amount.
 				if( bRevertir ) 
 				{
-					if(this.txtMontoRestante.Value < pcMovimiento.Cargo) 
+					if(dDisponible < pcMovimiento.Cargo) 
 					{
-						e.Cell.Value = this.txtMontoRestante.Value;
+						e.Cell.Value = dDisponible;
 					}
 					else 
 					{

@@ -48,6 +48,23 @@ namespace Galnelin.CuentasxCobrar.Tests
             H(f, "cbxCuentaCredito_Leave");
         }
 
+        /// <summary>La rejilla con el foco, como cuando la persona pasa a ella (el Leave del control anterior ya corrio).</summary>
+        static UltraGrid Rejilla(Form f, string nombre)
+        {
+            var grid = C<UltraGrid>(f, nombre);
+            grid.Focus();
+            Entorno.Esperar(() => false, 200);
+            return grid;
+        }
+
+        /// <summary>Teclea el monto en la celda y sale de la edicion, como quien escribe y deja la celda.</summary>
+        static void TeclearMonto(UltraGrid grid, UltraGridCell celda, string monto)
+        {
+            Entorno.Esperar(() => grid.VistaInterna.RowCount > celda.Row.VisibleIndex);
+            Entorno.Teclear(grid, celda, monto);
+            grid.PerformAction(UltraGridAction.ExitEditMode);
+        }
+
         // ------------------------------------------------------------------ notas (frmIngresoNotas)
 
         [Fact]
@@ -388,6 +405,47 @@ namespace Galnelin.CuentasxCobrar.Tests
             C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
             Dialogos.Responder(DialogResult.Yes, DialogResult.No);
             H(f, "cmdRegistrar_Click");
+        }
+
+        /// <summary>
+        /// Con un total de 300 teclea -100 en la primera factura (vuelve a cero con aviso) y 400 en la segunda (se ajusta a 300);
+        /// luego baja el total a 200 y teclea 50 en la primera, que se ajusta a cero y no a -100: el recibo no se registra.
+        /// </summary>
+        static void AbonoNegativoFactura(Form f, string cuenta)
+        {
+            CargarCuenta(f, cuenta);
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
+            var grid = Rejilla(f, "grdSaldos");
+            TeclearMonto(grid, grid.Rows[0].Cells["credito"], "-100");
+            Assert.Contains("monto negativo", Dialogos.Texto);
+            Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
+            Assert.Equal(300m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+            TeclearMonto(grid, grid.Rows[1].Cells["credito"], "400");   // no cabe: se ajusta a 300
+            Assert.Equal(300m, Convert.ToDecimal(grid.Rows[1].Cells["credito"].Value));
+            Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 200m;   // el total baja de lo repartido
+            TeclearMonto(grid, grid.Rows[0].Cells["credito"], "50");   // no cabe: se ajusta a cero, no a -100
+            Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
+            Assert.Equal(-100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+            C<UltraTextEditor>(f, "txtConcepto").Text = "Abono";
+            C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
+            Dialogos.Responder(DialogResult.Yes, DialogResult.No);
+            H(f, "cmdRegistrar_Click");
+            Assert.Contains("No se ha asignado todo el monto del recibo como abono.", Dialogos.Texto);
+        }
+
+        [Fact] // un abono negativo no cuenta: ni tecleado ni al ajustar una fila cuando el total baja de lo ya repartido
+        public void Recibos_UnAbonoNegativoNoDejaRegistrarMasQueElTotal()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 1000m, 1000m);
+                using (var f = Recibos(c, 1)) AbonoNegativoFactura(f, cuenta);
+                Assert.Equal(2000m, Saldo(c, cuenta));
+            });
         }
 
         [Fact]

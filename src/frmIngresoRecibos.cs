@@ -1229,15 +1229,16 @@ namespace Galnelin.CuentasXCobrar
 		private void grdSaldos_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
 			// A negative credit goes back to zero. Otherwise a credit is accepted only when it is at
-			// most the remaining amount and at most the document balance, else the cell is reset to
-			// the smaller of the two.
+			// most what fits in the row (the remaining amount plus the row's own credit) and at most
+			// the document balance, else the cell is reset to the smaller of the two.
 			if( e.Cell.Column.Key == "credito" ) {
 				// The grid row index is used directly as the index into mccSaldos. This relies on
 				// the grid keeping the collection's order, since rows cannot be deleted.
 				Galnelin.Core.MovimientoCliente pcMovimiento = (Galnelin.Core.MovimientoCliente) this.mccSaldos[e.Cell.Row.Index];
 				bool bRevertir = false;
-				// The remaining amount as shown, never less than zero.
-				decimal dDisponible = Math.Max(this.txtMontoRestante.Value, 0);
+				// What fits in this row: the remaining amount as shown plus the credit the row already
+				// held, never less than zero.
+				decimal dDisponible = Math.Max(this.txtMontoRestante.Value + pcMovimiento.Credito, 0);
 				if( e.Cell.Value != System.DBNull.Value && (decimal) e.Cell.Value < 0 ) 
 				{
 					// Only rows above zero are saved, so a negative credit would only raise the

@@ -407,6 +407,42 @@ namespace Galnelin.CuentasxCobrar.Tests
             H(f, "cmdRegistrar_Click");
         }
 
+        /// <summary>Con un total de 300 abona 100 a la factura y luego sube el abono a 250 (cabe) y a 400 (se ajusta a 300), y registra.</summary>
+        static void SubirAbonoFactura(Form f, string cuenta)
+        {
+            CargarCuenta(f, cuenta);
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
+            var grid = Rejilla(f, "grdSaldos");
+            var celda = grid.Rows[0].Cells["credito"];
+            TeclearMonto(grid, celda, "100");
+            TeclearMonto(grid, celda, "250");   // cabe: 200 restantes mas los 100 de la fila
+            Assert.Equal(250m, Convert.ToDecimal(celda.Value));
+            Assert.Equal(50m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+            TeclearMonto(grid, celda, "400");   // no cabe: se ajusta a 300, el total
+            Assert.Contains("mayor al monto restante", Dialogos.Texto);
+            Assert.Equal(300m, Convert.ToDecimal(celda.Value));
+            Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+            C<UltraTextEditor>(f, "txtConcepto").Text = "Abono";
+            C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
+            Dialogos.Responder(DialogResult.Yes, DialogResult.No);
+            H(f, "cmdRegistrar_Click");
+        }
+
+        [Fact]
+        public void Recibos_SubirElAbonoYaAsignadoDeUnaFacturaLoAcepta()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 600m);
+                using (var f = Recibos(c, 1)) SubirAbonoFactura(f, cuenta);
+                Assert.Contains("Se ha creado el Recibo No.", Dialogos.Texto);
+                Assert.Equal(300m, Saldo(c, cuenta));
+                Assert.Equal(300m, D(c, "select sum(monto) from public.recibosdetalle where cuentacredito = :p0", cuenta));
+            });
+        }
+
         /// <summary>
         /// Con un total de 300 teclea -100 en la primera factura (vuelve a cero con aviso) y 400 en la segunda (se ajusta a 300);
         /// luego baja el total a 200 y teclea 50 en la primera, que se ajusta a cero y no a -100: el recibo no se registra.

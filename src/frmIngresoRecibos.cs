@@ -2195,11 +2195,21 @@ namespace Galnelin.CuentasXCobrar
 				UltraGridRow ugrRow;
 				ugrRow = this.grDetallePendientes.ActiveRow;
 				// What fits in this row: the remaining amount plus the payment the row already held, that
-				// is the total less the other rows' payments.
-				decimal dDisponible = Convert.ToDecimal(this.txtMontoTotal.Value) - (this.sumaCreditos() - Convert.ToDecimal(e.Cell.Value));
-				// Same rule as the customer grid: the payment may not exceed the remaining amount
-				// or the deduction balance.
-				if(Convert.ToDecimal(e.Cell.Value) <= dDisponible) 
+				// is the total less the other rows' payments, never less than zero.
+				decimal dDisponible = Math.Max(Convert.ToDecimal(this.txtMontoTotal.Value) - (this.sumaCreditos() - Convert.ToDecimal(e.Cell.Value)), 0);
+				// Same rule as the customer grid: a negative payment goes back to zero, and the
+				// payment may not exceed the remaining amount or the deduction balance.
+				if(Convert.ToDecimal(e.Cell.Value) < 0) 
+				{
+					// Only rows above zero are saved, so a negative payment would only raise the
+					// remaining amount.
+					MessageBox.Show("Error: No puede asignar un monto negativo.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					this.grDetallePendientes.EventManager.AllEventsEnabled = false;
+					e.Cell.Value = (decimal) 0;
+					this.grDetallePendientes.EventManager.AllEventsEnabled = true;
+					this.txtMontoRestante.Value = Convert.ToDecimal(this.txtMontoTotal.Value) - this.sumaCreditos();
+				}
+				else if(Convert.ToDecimal(e.Cell.Value) <= dDisponible) 
 				{
 					if(Convert.ToDecimal(e.Cell.Value) <= Convert.ToDecimal(ugrRow.Cells["saldo"].Value) ) 
 					{
@@ -2227,8 +2237,8 @@ namespace Galnelin.CuentasXCobrar
 						e.Cell.Value = dDisponible;
 						this.grDetallePendientes.EventManager.AllEventsEnabled = true;
 						// After capping to what fits in the row, the whole total is assigned, so
-						// nothing remains.
-						this.txtMontoRestante.Value = 0;
+						// nothing remains, unless the other rows already exceed a lowered total.
+						this.txtMontoRestante.Value = Convert.ToDecimal(this.txtMontoTotal.Value) - this.sumaCreditos();
 					}
 					else 
 					{

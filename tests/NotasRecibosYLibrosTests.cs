@@ -608,6 +608,51 @@ namespace Galnelin.CuentasxCobrar.Tests
             Assert.Equal(0m, Convert.ToDecimal(C<UltraCurrencyEditor>(f, "txtMontoRestante").Value));
         }
 
+        /// <summary>
+        /// Con un total de 80 teclea -10 en la deduccion a (vuelve a cero con aviso) y 90 en la b (se ajusta a 80); luego baja
+        /// el total a 50 y teclea 10 en la a, que se ajusta a cero y no a -30: el recibo no se registra sin repartir bien el total.
+        /// </summary>
+        static void AbonoNegativoDeduccion(Form f, int a, int b)
+        {
+            C<UltraCombo>(f, "cmbCodigoEmpleado").Text = Entorno.Usuario;
+            H(f, "cmbCodigoEmpleado_Leave");
+            var grid = Rejilla(f, "grDetallePendientes");
+            var filas = grid.Rows.Cast<UltraGridRow>().ToList();
+            var celdaA = filas.First(r => Convert.ToInt32(r.Cells["iddeduccion"].Value) == a).Cells["abono"];
+            var celdaB = filas.First(r => Convert.ToInt32(r.Cells["iddeduccion"].Value) == b).Cells["abono"];
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 80m;
+            TeclearMonto(grid, celdaA, "-10");
+            Assert.Contains("monto negativo", Dialogos.Texto);
+            Assert.Equal(0m, Convert.ToDecimal(celdaA.Value));
+            Assert.Equal(80m, Convert.ToDecimal(C<UltraCurrencyEditor>(f, "txtMontoRestante").Value));
+            TeclearMonto(grid, celdaB, "90");   // no cabe: se ajusta a 80
+            Assert.Equal(80m, Convert.ToDecimal(celdaB.Value));
+            Assert.Equal(0m, Convert.ToDecimal(C<UltraCurrencyEditor>(f, "txtMontoRestante").Value));
+
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 50m;   // el total baja de lo repartido
+            TeclearMonto(grid, celdaA, "10");   // no cabe: se ajusta a cero, no a -30
+            Assert.Equal(0m, Convert.ToDecimal(celdaA.Value));
+            Assert.Equal(-30m, Convert.ToDecimal(C<UltraCurrencyEditor>(f, "txtMontoRestante").Value));
+            C<UltraTextEditor>(f, "txtConcepto").Text = "Pago de deduccion";
+            C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
+            Dialogos.Responder(DialogResult.Yes, DialogResult.OK, DialogResult.No);
+            H(f, "cmdRegistrar_Click");
+            Assert.Contains("Todavia queda monto restante!!!", Dialogos.Texto);
+        }
+
+        [Fact]
+        public void Recibos_UnAbonoNegativoDeDeduccionNoDejaRegistrarMasQueElTotal()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                int a = Deduccion(c, 90m), b = Deduccion(c, 90m);
+                using (var f = Recibos(c, 2)) AbonoNegativoDeduccion(f, a, b);
+                Assert.Equal(0m, D(c, "select count(*) from planilla.transaccionesdepago where iddeduccion in (:p0, :p1)", a, b));
+            });
+        }
+
         [Fact]
         public void Recibos_SubirElAbonoDeUnaDeduccionNoPierdeElAnterior()
         {

@@ -1080,8 +1080,9 @@ namespace Galnelin.CuentasXCobrar
 		}
 
 		/// <summary>
-		/// Checks an Abono typed in grdSaldos against two limits: the amount still unassigned and
-		/// the document's pending balance.
+		/// Checks an Abono typed in grdSaldos: a negative amount goes back to zero, and the rest is
+		/// checked against two limits: the amount still unassigned and the document's pending
+		/// balance.
 		/// </summary>
 		private void grdSaldos_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
@@ -1091,8 +1092,17 @@ namespace Galnelin.CuentasXCobrar
 				// Grid rows are matched to mccSaldos by position. This is why row deletion is
 				// cancelled in grdSaldos_BeforeRowsDeleted.
 				MovimientoCliente mcActual = (MovimientoCliente)mccSaldos[e.Cell.Row.Index];
+				// The remaining amount as shown, never less than zero.
+				decimal dDisponible = Math.Max(txtMontoRestante.Value, 0);
 
-				if ((decimal)e.Cell.Value <= txtMontoRestante.Value)
+				if ((decimal)e.Cell.Value < 0)
+				{
+					// Only rows above zero are saved, so a negative amount would only raise the
+					// remaining amount. The cell goes back to zero, which raises this handler again.
+					MessageBox.Show("Error: No puede asignar un monto negativo.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					e.Cell.Value = (decimal)0;
+				}
+				else if ((decimal)e.Cell.Value <= dDisponible)
 				{
 					if ((decimal)e.Cell.Value <= mcActual.Cargo)
 					{					
@@ -1119,9 +1129,9 @@ namespace Galnelin.CuentasXCobrar
 				if( bVolver )
 				{
 					// Volver a poner el monto anterior.
-					if( txtMontoRestante.Value < mcActual.Cargo )
+					if( dDisponible < mcActual.Cargo )
 					{
-						e.Cell.Value = txtMontoRestante.Value;
+						e.Cell.Value = dDisponible;
 					}
 					else
 					{

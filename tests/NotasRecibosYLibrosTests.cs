@@ -768,6 +768,27 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
+        static frmIngresoRecibosV3 RecibosV3(PgSqlConnection c, int opcion)
+        {
+            var f = new frmIngresoRecibosV3(c, Entorno.Sucursal, Entorno.Usuario);
+            f.Show();
+            C<UltraOptionSet>(f, "OpcionRecibo").Value = opcion;
+            return f;
+        }
+
+        [Fact]
+        public void RecibosV3_UnAbonoNegativoNoDejaRegistrarMasQueElTotal()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 1000m, 1000m);
+                using (var f = RecibosV3(c, 1)) AbonoNegativoFactura(f, cuenta);
+                Assert.Equal(2000m, Saldo(c, cuenta));
+            });
+        }
+
         [Fact]
         public void RecibosV3_ChequeDevuelto()
         {

@@ -1081,8 +1081,8 @@ namespace Galnelin.CuentasXCobrar
 
 		/// <summary>
 		/// Checks an Abono typed in grdSaldos: a negative amount goes back to zero, and the rest is
-		/// checked against two limits: the amount still unassigned and the document's pending
-		/// balance.
+		/// checked against two limits: what fits in the row (the amount still unassigned plus the
+		/// row's own Abono) and the document's pending balance.
 		/// </summary>
 		private void grdSaldos_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
@@ -1092,8 +1092,9 @@ namespace Galnelin.CuentasXCobrar
 				// Grid rows are matched to mccSaldos by position. This is why row deletion is
 				// cancelled in grdSaldos_BeforeRowsDeleted.
 				MovimientoCliente mcActual = (MovimientoCliente)mccSaldos[e.Cell.Row.Index];
-				// The remaining amount as shown, never less than zero.
-				decimal dDisponible = Math.Max(txtMontoRestante.Value, 0);
+				// What fits in this row: the remaining amount as shown plus the Abono the row already
+				// held, never less than zero.
+				decimal dDisponible = Math.Max(txtMontoRestante.Value + mcActual.Credito, 0);
 
 				if ((decimal)e.Cell.Value < 0)
 				{
@@ -1122,10 +1123,10 @@ namespace Galnelin.CuentasXCobrar
 					MessageBox.Show("Error: No puede asignar un monto mayor al monto restante por asignar.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 					bVolver = true;
 				}
-				// A rejected amount is replaced by the lower of the remaining amount and the
-				// balance. For example, remaining 300, balance 450 and a typed 400 gives a cell
-				// value of 300. Setting the cell raises this handler again, and the lower value
-				// passes both checks.
+				// A rejected amount is replaced by the lower of what fits in the row and the
+				// balance. For example, remaining 300, none of it in this row, balance 450 and a
+				// typed 400 gives a cell value of 300. Setting the cell raises this handler again,
+				// and the lower value passes both checks.
 				if( bVolver )
 				{
 					// Volver a poner el monto anterior.

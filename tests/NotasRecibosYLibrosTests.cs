@@ -777,6 +777,21 @@ namespace Galnelin.CuentasxCobrar.Tests
         }
 
         [Fact]
+        public void RecibosV3_SubirElAbonoYaAsignadoDeUnaFacturaLoAcepta()
+        {
+            U(() =>
+            {
+                Dialogos.Limpiar();
+                var c = Entorno.Conexion();
+                string cuenta = Cuenta(c, 600m);
+                using (var f = RecibosV3(c, 1)) SubirAbonoFactura(f, cuenta);
+                Assert.Contains("Se ha creado el Recibo No.", Dialogos.Texto);
+                Assert.Equal(300m, Saldo(c, cuenta));
+                Assert.Equal(300m, D(c, "select sum(monto) from public.recibosdetalle where cuentacredito = :p0", cuenta));
+            });
+        }
+
+        [Fact]
         public void RecibosV3_UnAbonoNegativoNoDejaRegistrarMasQueElTotal()
         {
             U(() =>

@@ -186,17 +186,17 @@ namespace Galnelin.CuentasxCobrar.Tests
                     f.Show();
                     CargarCuenta(f, cuenta);
                     C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
-                    var grid = C<UltraGrid>(f, "grdSaldos");
-                    grid.Rows[0].Cells["credito"].Value = -100m;
+                    var grid = Rejilla(f, "grdSaldos");
+                    TeclearMonto(grid, grid.Rows[0].Cells["credito"], "-100");
                     Assert.Contains("monto negativo", Dialogos.Texto);
                     Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
                     Assert.Equal(300m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-                    grid.Rows[1].Cells["credito"].Value = 400m;   // no cabe: se ajusta a 300
+                    TeclearMonto(grid, grid.Rows[1].Cells["credito"], "400");   // no cabe: se ajusta a 300
                     Assert.Equal(300m, Convert.ToDecimal(grid.Rows[1].Cells["credito"].Value));
                     Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
 
                     C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 200m;   // el total baja de lo repartido
-                    grid.Rows[0].Cells["credito"].Value = 50m;   // no cabe: se ajusta a cero, no a -100
+                    TeclearMonto(grid, grid.Rows[0].Cells["credito"], "50");   // no cabe: se ajusta a cero, no a -100
                     Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
                     Assert.Equal(-100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
                     H(f, "cmdRegistrar_Click");
@@ -219,12 +219,13 @@ namespace Galnelin.CuentasxCobrar.Tests
                     f.Show();
                     CargarCuenta(f, cuenta);
                     C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
-                    var celda = C<UltraGrid>(f, "grdSaldos").Rows[0].Cells["credito"];
-                    celda.Value = 100m;
-                    celda.Value = 250m;   // cabe: 200 restantes mas los 100 de la fila
+                    var grid = Rejilla(f, "grdSaldos");
+                    var celda = grid.Rows[0].Cells["credito"];
+                    TeclearMonto(grid, celda, "100");
+                    TeclearMonto(grid, celda, "250");   // cabe: 200 restantes mas los 100 de la fila
                     Assert.Equal(250m, Convert.ToDecimal(celda.Value));
                     Assert.Equal(50m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-                    celda.Value = 400m;   // no cabe: se ajusta a 300, el total
+                    TeclearMonto(grid, celda, "400");   // no cabe: se ajusta a 300, el total
                     Assert.Contains("mayor al monto restante", Dialogos.Texto);
                     Assert.Equal(300m, Convert.ToDecimal(celda.Value));
                     Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
@@ -272,14 +273,15 @@ namespace Galnelin.CuentasxCobrar.Tests
                     f.Show();
                     CargarCuenta(f, cuenta);
                     C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 100m;
-                    var filas = C<UltraGrid>(f, "grdSaldos").Rows.Cast<UltraGridRow>().ToList();
+                    var grid = Rejilla(f, "grdSaldos");
+                    var filas = grid.Rows.Cast<UltraGridRow>().ToList();
                     var nd = filas.First(r => r.Cells["tipodocumento"].Value.ToString() == "N/D").Cells["credito"];
                     var factura = filas.First(r => r.Cells["tipodocumento"].Value.ToString() == "FACT").Cells["credito"];
-                    nd.Value = 100m;
+                    TeclearMonto(grid, nd, "100");
                     Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-                    nd.Value = 0m;
+                    TeclearMonto(grid, nd, "0");
                     Assert.Equal(100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-                    factura.Value = 100m;
+                    TeclearMonto(grid, factura, "100");
                     Assert.Equal(100m, Convert.ToDecimal(factura.Value));
                     Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
                     H(f, "cmdRegistrar_Click");

@@ -29,6 +29,17 @@ namespace Galnelin.CuentasxCobrar.Tests
             return null;
         }
 
+        /// <summary>Teclea el numero de cuenta y Enter, elige el banco y deja su campo, como la persona.</summary>
+        static void NumeroYBanco(Form f, string cuenta, int codigobanco)
+        {
+            UltraCombo numero = C<UltraCombo>(f, "txtNumeroCuenta");
+            numero.Text = cuenta;
+            Invocar(numero.CajaInterna, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            UltraCombo banco = C<UltraCombo>(f, "cmbBanco");
+            banco.Value = codigobanco;
+            Invocar(banco, "OnLeave", EventArgs.Empty);
+        }
+
         static void ElegirFila(UltraCombo combo, string columna, object valor)
         {
             foreach (UltraGridRow r in combo.Rows)
@@ -136,10 +147,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             ConForma(cx => new frmMantenimientoCuentasBancarias(cx, Sucursal), (cx, f) =>
             {
                 Escalar(cx, "select public.b_sp_insert_cuentasbancarias(:p0, 1, 'SIN SUCURSAL', null, 1, 1, 1)", cuenta);
-                C<UltraCombo>(f, "txtNumeroCuenta").Text = cuenta;
-                Tecla(f, "txtNumeroCuenta_KeyDown", Keys.Enter);
-                C<UltraCombo>(f, "cmbBanco").Value = 1;
-                H(f, "cmbBanco_Leave");
+                NumeroYBanco(f, cuenta, 1);
                 Assert.Contains("Esta cuenta ya existe?", Dialogos.Texto);
                 Assert.Equal("SIN SUCURSAL", C<UltraTextEditor>(f, "txtCuentaNombre").Text);
             });
@@ -152,12 +160,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             ConForma(cx => new frmMantenimientoCuentasBancarias(cx, Sucursal), (cx, f) =>
             {
                 Escalar(cx, "select public.b_sp_insert_cuentasbancarias(:p0, 1, null, '01', 2, 2, 1)", cuenta);
-                UltraCombo numero = C<UltraCombo>(f, "txtNumeroCuenta");
-                numero.Text = cuenta;
-                Invocar(numero.CajaInterna, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-                UltraCombo banco = C<UltraCombo>(f, "cmbBanco");
-                banco.Value = 1;
-                Invocar(banco, "OnLeave", EventArgs.Empty);
+                NumeroYBanco(f, cuenta, 1);
                 Assert.Contains("Esta cuenta ya existe?", Dialogos.Texto);
                 Assert.Equal(2, Convert.ToInt32(C<UltraCombo>(f, "cmbTipoCuenta").Value));
                 Assert.Equal(2, Convert.ToInt32(C<UltraCombo>(f, "cmbMoneda").Value));
@@ -171,12 +174,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             ConForma(cx => new frmMantenimientoCuentasBancarias(cx, Sucursal), (cx, f) =>
             {
                 Escalar(cx, "select public.b_sp_insert_cuentasbancarias(:p0, 1, 'ANTES', '01', 1, 1, 1)", cuenta);
-                UltraCombo numero = C<UltraCombo>(f, "txtNumeroCuenta");
-                numero.Text = cuenta;
-                Invocar(numero.CajaInterna, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-                UltraCombo banco = C<UltraCombo>(f, "cmbBanco");
-                banco.Value = 1;
-                Invocar(banco, "OnLeave", EventArgs.Empty);
+                NumeroYBanco(f, cuenta, 1);
                 Assert.Contains("Esta cuenta ya existe?", Dialogos.Texto);
                 Assert.False(C<Infragistics.Win.Misc.UltraButton>(f, "cmdGuardar").Enabled);
                 C<UltraTextEditor>(f, "txtCuentaNombre").Text = "DESPUES";
@@ -205,12 +203,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 Action guardarSinMoneda = () =>
                 {
                     Dialogos.Limpiar();
-                    UltraCombo numero = C<UltraCombo>(f, "txtNumeroCuenta");
-                    numero.Text = cuenta;
-                    Invocar(numero.CajaInterna, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-                    UltraCombo banco = C<UltraCombo>(f, "cmbBanco");
-                    banco.Value = 2;
-                    Invocar(banco, "OnLeave", EventArgs.Empty);
+                    NumeroYBanco(f, cuenta, 2);
                     C<UltraCombo>(f, "cmbTipoCuenta").Value = 2;
                     C<UltraTextEditor>(f, "txtCuentaNombre").Text = "SIN MONEDA";
                     C<UltraCombo>(f, "txtCuentaAbiertaEn").Value = "01";

@@ -886,6 +886,18 @@ namespace Galnelin.CuentasxCobrar.Tests
             return fp;
         }
 
+        /// <summary>Contesta el dialogo de tarjeta: emisor 101, ultimos 4 digitos 4321 e identidad del portador.</summary>
+        static void ContestarTarjeta()
+        {
+            Dialogos.Al<frmPagoTarjetasCredito>(t => Despues(t, x =>
+            {
+                x.cmbEmisorTarjetaCredito.Value = 101;
+                x.txttarjetaUltimos4Digitos.Text = "4321";
+                x.txtNumeroIdentidad.Text = "0801-1970-11111";
+                Entorno.Invocar(x, "cmdAceptar_Click", x, EventArgs.Empty);
+            }));
+        }
+
         static UltraGridRow Tender(frmSeleccioneFormaPago fp, int tipoemisor)
         {
             var g = Ctl<UltraGrid>(fp, "grFormaPago");
@@ -920,13 +932,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 var c = Cx();
                 string fac = Factura(c, 300, 1, "forma_pago = 4");
-                Dialogos.Al<frmPagoTarjetasCredito>(t => Despues(t, x =>
-                {
-                    x.cmbEmisorTarjetaCredito.Value = 101;
-                    x.txttarjetaUltimos4Digitos.Text = "4321";
-                    x.txtNumeroIdentidad.Text = "0801-1970-11111";
-                    Entorno.Invocar(x, "cmdAceptar_Click", x, EventArgs.Empty);
-                }));
+                ContestarTarjeta();
                 Dialogos.Al<frmPagoCheque>(t => Despues(t, x =>
                 {
                     Ctl<Infragistics.Win.UltraWinEditors.UltraTextEditor>(x, "txtNombreDueño").Text = "ANA SOTO";
@@ -959,13 +965,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 var c = Cx();
                 string fac = Factura(c, 300, 1, "forma_pago = 4");
-                Dialogos.Al<frmPagoTarjetasCredito>(t => Despues(t, x =>
-                {
-                    x.cmbEmisorTarjetaCredito.Value = 101;
-                    x.txttarjetaUltimos4Digitos.Text = "4321";
-                    x.txtNumeroIdentidad.Text = "0801-1970-11111";
-                    Entorno.Invocar(x, "cmdAceptar_Click", x, EventArgs.Empty);
-                }));
+                ContestarTarjeta();
                 using (var fp = FormaPago(c, fac, 300))
                 {
                     Tender(fp, 1).Cells["DetallePago"].Value = 300m;
@@ -987,12 +987,7 @@ namespace Galnelin.CuentasxCobrar.Tests
             {
                 var c = Cx();
                 string fac = Factura(c, 300, 1, "forma_pago = 4");
-                Dialogos.Al<frmPagoTarjetasCredito>(t => Despues(t, x =>
-                {
-                    x.cmbEmisorTarjetaCredito.Value = 101;
-                    x.txttarjetaUltimos4Digitos.Text = "4321";
-                    Entorno.Invocar(x, "cmdAceptar_Click", x, EventArgs.Empty);
-                }));
+                ContestarTarjeta();
                 using (var fp = FormaPago(c, fac, 300))
                 {
                     var g = Ctl<UltraGrid>(fp, "grFormaPago");

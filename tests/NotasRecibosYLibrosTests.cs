@@ -65,6 +65,46 @@ namespace Galnelin.CuentasxCobrar.Tests
             grid.PerformAction(UltraGridAction.ExitEditMode);
         }
 
+        /// <summary>Con un total de 300 teclea 100 en la primera fila y luego sube el monto a 250 (cabe) y a 400 (se ajusta a 300).</summary>
+        static void SubirMontoDeLaPrimeraFila(Form f, string cuenta)
+        {
+            CargarCuenta(f, cuenta);
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
+            var grid = Rejilla(f, "grdSaldos");
+            var celda = grid.Rows[0].Cells["credito"];
+            TeclearMonto(grid, celda, "100");
+            TeclearMonto(grid, celda, "250");   // cabe: 200 restantes mas los 100 de la fila
+            Assert.Equal(250m, Convert.ToDecimal(celda.Value));
+            Assert.Equal(50m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+            TeclearMonto(grid, celda, "400");   // no cabe: se ajusta a 300, el total
+            Assert.Contains("mayor al monto restante", Dialogos.Texto);
+            Assert.Equal(300m, Convert.ToDecimal(celda.Value));
+            Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+        }
+
+        /// <summary>
+        /// Con un total de 300 teclea -100 en la primera fila (vuelve a cero con aviso) y 400 en la segunda (se ajusta a 300);
+        /// luego baja el total a 200 y teclea 50 en la primera, que se ajusta a cero y no a -100.
+        /// </summary>
+        static void MontoNegativoYTotalMenor(Form f, string cuenta)
+        {
+            CargarCuenta(f, cuenta);
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
+            var grid = Rejilla(f, "grdSaldos");
+            TeclearMonto(grid, grid.Rows[0].Cells["credito"], "-100");
+            Assert.Contains("monto negativo", Dialogos.Texto);
+            Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
+            Assert.Equal(300m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+            TeclearMonto(grid, grid.Rows[1].Cells["credito"], "400");   // no cabe: se ajusta a 300
+            Assert.Equal(300m, Convert.ToDecimal(grid.Rows[1].Cells["credito"].Value));
+            Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+
+            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 200m;   // el total baja de lo repartido
+            TeclearMonto(grid, grid.Rows[0].Cells["credito"], "50");   // no cabe: se ajusta a cero, no a -100
+            Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
+            Assert.Equal(-100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+        }
+
         // ------------------------------------------------------------------ notas (frmIngresoNotas)
 
         [Fact]
@@ -184,21 +224,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 using (var f = new frmIngresoNotas(c, Entorno.Sucursal, Entorno.Usuario, Entorno.Login(c)))
                 {
                     f.Show();
-                    CargarCuenta(f, cuenta);
-                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
-                    var grid = Rejilla(f, "grdSaldos");
-                    TeclearMonto(grid, grid.Rows[0].Cells["credito"], "-100");
-                    Assert.Contains("monto negativo", Dialogos.Texto);
-                    Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
-                    Assert.Equal(300m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-                    TeclearMonto(grid, grid.Rows[1].Cells["credito"], "400");   // no cabe: se ajusta a 300
-                    Assert.Equal(300m, Convert.ToDecimal(grid.Rows[1].Cells["credito"].Value));
-                    Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-
-                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 200m;   // el total baja de lo repartido
-                    TeclearMonto(grid, grid.Rows[0].Cells["credito"], "50");   // no cabe: se ajusta a cero, no a -100
-                    Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
-                    Assert.Equal(-100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    MontoNegativoYTotalMenor(f, cuenta);
                     H(f, "cmdRegistrar_Click");
                     Assert.Contains("No se ha asignado todo el monto del recibo como abono.", Dialogos.Texto);
                 }
@@ -217,18 +243,7 @@ namespace Galnelin.CuentasxCobrar.Tests
                 using (var f = new frmIngresoNotas(c, Entorno.Sucursal, Entorno.Usuario, Entorno.Login(c)))
                 {
                     f.Show();
-                    CargarCuenta(f, cuenta);
-                    C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
-                    var grid = Rejilla(f, "grdSaldos");
-                    var celda = grid.Rows[0].Cells["credito"];
-                    TeclearMonto(grid, celda, "100");
-                    TeclearMonto(grid, celda, "250");   // cabe: 200 restantes mas los 100 de la fila
-                    Assert.Equal(250m, Convert.ToDecimal(celda.Value));
-                    Assert.Equal(50m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-                    TeclearMonto(grid, celda, "400");   // no cabe: se ajusta a 300, el total
-                    Assert.Contains("mayor al monto restante", Dialogos.Texto);
-                    Assert.Equal(300m, Convert.ToDecimal(celda.Value));
-                    Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
+                    SubirMontoDeLaPrimeraFila(f, cuenta);
                     H(f, "cmdRegistrar_Click");
                     Assert.Contains("¡Notas de Credito Creadas con Exito!", Dialogos.Texto);
                 }
@@ -403,31 +418,23 @@ namespace Galnelin.CuentasxCobrar.Tests
             CargarCuenta(f, cuenta);
             C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = monto;
             C<UltraGrid>(f, "grdSaldos").Rows[0].Cells["credito"].Value = monto;
-            C<UltraTextEditor>(f, "txtConcepto").Text = "Pago";
+            RegistrarRecibo(f, "Pago");
+        }
+
+        /// <summary>Pone el concepto y el primer emisor y registra el recibo, sin imprimirlo.</summary>
+        static void RegistrarRecibo(Form f, string concepto)
+        {
+            C<UltraTextEditor>(f, "txtConcepto").Text = concepto;
             C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
             Dialogos.Responder(DialogResult.Yes, DialogResult.No);
             H(f, "cmdRegistrar_Click");
         }
 
-        /// <summary>Con un total de 300 abona 100 a la factura y luego sube el abono a 250 (cabe) y a 400 (se ajusta a 300), y registra.</summary>
+        /// <summary>Sube el abono ya asignado de la factura (<see cref="SubirMontoDeLaPrimeraFila"/>) y registra el recibo.</summary>
         static void SubirAbonoFactura(Form f, string cuenta)
         {
-            CargarCuenta(f, cuenta);
-            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
-            var grid = Rejilla(f, "grdSaldos");
-            var celda = grid.Rows[0].Cells["credito"];
-            TeclearMonto(grid, celda, "100");
-            TeclearMonto(grid, celda, "250");   // cabe: 200 restantes mas los 100 de la fila
-            Assert.Equal(250m, Convert.ToDecimal(celda.Value));
-            Assert.Equal(50m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-            TeclearMonto(grid, celda, "400");   // no cabe: se ajusta a 300, el total
-            Assert.Contains("mayor al monto restante", Dialogos.Texto);
-            Assert.Equal(300m, Convert.ToDecimal(celda.Value));
-            Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-            C<UltraTextEditor>(f, "txtConcepto").Text = "Abono";
-            C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
-            Dialogos.Responder(DialogResult.Yes, DialogResult.No);
-            H(f, "cmdRegistrar_Click");
+            SubirMontoDeLaPrimeraFila(f, cuenta);
+            RegistrarRecibo(f, "Abono");
         }
 
         [Fact]
@@ -445,31 +452,11 @@ namespace Galnelin.CuentasxCobrar.Tests
             });
         }
 
-        /// <summary>
-        /// Con un total de 300 teclea -100 en la primera factura (vuelve a cero con aviso) y 400 en la segunda (se ajusta a 300);
-        /// luego baja el total a 200 y teclea 50 en la primera, que se ajusta a cero y no a -100: el recibo no se registra.
-        /// </summary>
+        /// <summary>Abono negativo y total menor (<see cref="MontoNegativoYTotalMenor"/>): el recibo no se registra.</summary>
         static void AbonoNegativoFactura(Form f, string cuenta)
         {
-            CargarCuenta(f, cuenta);
-            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 300m;
-            var grid = Rejilla(f, "grdSaldos");
-            TeclearMonto(grid, grid.Rows[0].Cells["credito"], "-100");
-            Assert.Contains("monto negativo", Dialogos.Texto);
-            Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
-            Assert.Equal(300m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-            TeclearMonto(grid, grid.Rows[1].Cells["credito"], "400");   // no cabe: se ajusta a 300
-            Assert.Equal(300m, Convert.ToDecimal(grid.Rows[1].Cells["credito"].Value));
-            Assert.Equal(0m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-
-            C<UltraCurrencyEditor>(f, "txtMontoTotal").Value = 200m;   // el total baja de lo repartido
-            TeclearMonto(grid, grid.Rows[0].Cells["credito"], "50");   // no cabe: se ajusta a cero, no a -100
-            Assert.Equal(0m, Convert.ToDecimal(grid.Rows[0].Cells["credito"].Value));
-            Assert.Equal(-100m, C<UltraCurrencyEditor>(f, "txtMontoRestante").Value);
-            C<UltraTextEditor>(f, "txtConcepto").Text = "Abono";
-            C<UltraCombo>(f, "cmbEmisorRecibo").Value = C<UltraCombo>(f, "cmbEmisorRecibo").Rows[0].Cells[0].Value;
-            Dialogos.Responder(DialogResult.Yes, DialogResult.No);
-            H(f, "cmdRegistrar_Click");
+            MontoNegativoYTotalMenor(f, cuenta);
+            RegistrarRecibo(f, "Abono");
             Assert.Contains("No se ha asignado todo el monto del recibo como abono.", Dialogos.Texto);
         }
 
